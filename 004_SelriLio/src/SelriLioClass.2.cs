@@ -1,0 +1,866 @@
+namespace SelriLio
+{
+    using System;
+    using System.Collections;
+    using System.Resources;
+    using System.Runtime.InteropServices;
+    using System.Windows.Forms;
+    using ADMINADAPTORLib;
+    using CitDMSFTE;
+    using CitObjectModel;
+    using DMSADAPTORLib;
+    using ExplorerHelper;
+    using Helper;
+    using HelperClasses;
+    using SingletonClass;
+    using VBA;
+    using WindowsShell;
+    using XMLLib;
+
+    public partial class SelriLioClass : NeighborhoodClass
+    {
+        /// <summary>
+        /// Builds one download request for every selected Explorer item and hands the whole batch
+        /// to the download service in a single call.
+        /// </summary>
+        public override void MultiSelectDownload(WindowsShell.Nspace.IFolderObject[] fos, IList inparams)
+        {
+            string sessionID = this.singleInstance.sessionID;
+            string valueForProperty = "";
+            string objectType = "";
+            string title = "";
+            string permissions = "";
+            string spaceId = inparams[5].ToString();
+            string spaceType = inparams[6].ToString();
+            string spaceName = inparams[7].ToString();
+            string latestVersionId = "";
+            string fileName = "";
+            Root.writetoLog("folderItem", "Download", 1);
+            FTEServicesEH serviceshelper = new FTEServicesEHClass();
+            ExplorerHelperClass explorerHelper = new ExplorerHelperClassClass();
+            VBA.Collection coll = explorerHelper.CreateVBACollection();
+            VBA.Collection collection2 = explorerHelper.CreateVBACollection();
+            object sessionObject = sessionID;
+            object userObject = null;
+            object sessionID2 = "SessionId";
+            object userID = "UserId";
+            object missing = System.Reflection.Missing.Value;
+            object serviceObject = null;
+            // The session and user entries go in before any object, under the keys "SessionId" and
+            // "UserId", so they come first in the request whatever is selected.
+            collection2.Add(ref sessionObject, ref sessionID2, ref missing, ref missing);
+            collection2.Add(ref userObject, ref userID, ref missing, ref missing);
+            try
+            {
+                object serviceType;
+                object propertyDetails;
+                uint num = 0;
+                // The loop decides what to build from the runtime type name of each selected item,
+                // so renaming or moving the folderItem, Item or BinderItem classes changes which
+                // branch runs.
+                while (num < fos.Length)
+                {
+                    string typeName = fos[num].GetType().ToString();
+                    if (typeName == "SelriLio.folderItem")
+                    {
+                        Folder folderDetails = new FolderClass();
+                        folderItem item = (folderItem) fos[num];
+                        objectType = item.GetValueForProperty("ObjectType");
+                        valueForProperty = item.GetValueForProperty("ObjectId");
+                        title = item.GetValueForProperty("Title");
+                        permissions = item.GetValueForProperty("permissions");
+                        // Permission keys are numbered by selection index, for example "Perm0" and
+                        // "Perm1", because a VBA Collection raises an error when a key is added
+                        // twice.
+                        serviceType = "Perm" + num.ToString();
+                        folderDetails.objectType = objectType;
+                        folderDetails.objectId = valueForProperty;
+                        folderDetails.title = title;
+                        folderDetails.fileType = "FO";
+                        serviceObject = permissions;
+                        // All items share one permission collection, so after two items it holds
+                        // both "Perm0" and "Perm1", and each object gets the collection as it
+                        // stands at that point.
+                        coll.Add(ref serviceObject, ref serviceType, ref missing, ref missing);
+                        folderDetails.permissionColl = coll;
+                        folderDetails.parentSpace.objectId = spaceId;
+                        folderDetails.parentSpace.objectName = spaceName;
+                        folderDetails.parentSpace.objectType = spaceType;
+                        // Object keys are numbered the same way, for example "Object2" for the
+                        // third selection, so that each one is unique within the request.
+                        propertyDetails = "Object" + num.ToString();
+                        serviceObject = folderDetails;
+                        collection2.Add(ref serviceObject, ref propertyDetails, ref missing, ref missing);
+                        serviceObject = null;
+                        // The local wrapper is released once the folder has been added to the
+                        // request.
+                        Marshal.ReleaseComObject(folderDetails);
+                        folderDetails = null;
+                    }
+                    else if (typeName == "SelriLio.Item")
+                    {
+                        Item item2 = (Item) fos[num];
+                        objectType = item2.GetValueForProperty("ObjectType");
+                        valueForProperty = item2.GetValueForProperty("ObjectId");
+                        title = item2.GetValueForProperty("Title");
+                        // Only documents and compound documents are handled under Item. Any other
+                        // object type shows a message and is left out of the batch, and the loop
+                        // goes on with the next selection.
+                        if (objectType == "mitezo.bizcomponent.dms.model.Document")
+                        {
+                            latestVersionId = item2.GetValueForProperty("LatestVersionId");
+                            fileName = item2.GetValueForProperty("filename");
+                            permissions = item2.GetValueForProperty("permissions");
+                            serviceType = "Perm" + num.ToString();
+                            Document document = new DocumentClass();
+                            document.objectType = objectType;
+                            document.objectId = valueForProperty;
+                            document.title = title;
+                            serviceObject = permissions;
+                            coll.Add(ref serviceObject, ref serviceType, ref missing, ref missing);
+                            document.permissionColl = coll;
+                            document.parentFolder.parentSpace.objectId = spaceId;
+                            document.parentFolder.parentSpace.objectName = spaceName;
+                            document.parentFolder.parentSpace.objectType = spaceType;
+                            document.latestVersion.objectId = latestVersionId;
+                            document.latestVersion.userFileName = fileName;
+                            // The file type code sets the kind of object in the request: "FI" for
+                            // a document, "MF" for a compound document, "FO" for a folder and "BI"
+                            // for a binder.
+                            document.fileType = "FI";
+                            propertyDetails = "Object" + num.ToString();
+                            serviceObject = document;
+                            collection2.Add(ref serviceObject, ref propertyDetails, ref missing, ref missing);
+                            serviceObject = null;
+                            Marshal.ReleaseComObject(document);
+                            document = null;
+                        }
+                        else if (objectType == "mitezo.bizcomponent.dms.model.CompoundDocument")
+                        {
+                            CompoundDocument document2 = new CompoundDocumentClass();
+                            latestVersionId = item2.GetValueForProperty("LatestVersionId");
+                            fileName = item2.GetValueForProperty("filename");
+                            permissions = item2.GetValueForProperty("permissions");
+                            serviceType = "Perm" + num.ToString();
+                            document2.objectType = objectType;
+                            document2.objectId = valueForProperty;
+                            document2.title = title;
+                            serviceObject = permissions;
+                            coll.Add(ref serviceObject, ref serviceType, ref missing, ref missing);
+                            document2.permissionColl = coll;
+                            document2.parentFolder.parentSpace.objectId = spaceId;
+                            document2.parentFolder.parentSpace.objectName = spaceName;
+                            document2.parentFolder.parentSpace.objectType = spaceType;
+                            document2.latestVersion.objectId = latestVersionId;
+                            document2.latestVersion.userFileName = fileName;
+                            document2.fileType = "MF";
+                            propertyDetails = "Object" + num.ToString();
+                            serviceObject = document2;
+                            collection2.Add(ref serviceObject, ref propertyDetails, ref missing, ref missing);
+                            serviceObject = null;
+                            Marshal.ReleaseComObject(document2);
+                            document2 = null;
+                        }
+                        else
+                        {
+                            // Items of an unknown type are skipped, but the rest of the selection
+                            // is still downloaded.
+                            MessageBox.Show("Unknown Item Type");
+                        }
+                    }
+                    else if (typeName == "SelriLio.BinderItem")
+                    {
+                        Binder binder = new BinderClass();
+                        BinderItem item3 = (BinderItem) fos[num];
+                        objectType = item3.GetValueForProperty("ObjectType");
+                        valueForProperty = item3.GetValueForProperty("ObjectId");
+                        title = item3.GetValueForProperty("Title");
+                        permissions = item3.GetValueForProperty("permissions");
+                        serviceType = "Perm" + num.ToString();
+                        binder.objectType = objectType;
+                        binder.objectId = valueForProperty;
+                        binder.title = title;
+                        // A binder has no stored file name, so its title is used as the file name.
+                        binder.latestVersion.userFileName = title;
+                        binder.fileType = "BI";
+                        serviceObject = permissions;
+                        coll.Add(ref serviceObject, ref serviceType, ref missing, ref missing);
+                        binder.permissionColl = coll;
+                        // A binder holds its space directly rather than through a parent folder,
+                        // unlike the document branches.
+                        binder.SpaceId = spaceId;
+                        binder.SpaceName = spaceName;
+                        binder.SpaceType = spaceType;
+                        propertyDetails = "Object" + num.ToString();
+                        serviceObject = binder;
+                        collection2.Add(ref serviceObject, ref propertyDetails, ref missing, ref missing);
+                        serviceObject = null;
+                        Marshal.ReleaseComObject(binder);
+                        binder = null;
+                    }
+                    num += 1;
+                }
+                // Nothing is downloaded until every selection has been added. Any exception in the
+                // loop skips the download for the whole batch.
+                serviceshelper.Download(ref collection2);
+            }
+            catch (Exception)
+            {
+            }
+            // The code below runs whether or not the download succeeded, so the COM objects are
+            // released either way.
+            Root.writetoLog("folderItem", "Download", 2);
+            Marshal.ReleaseComObject(coll);
+            coll = null;
+            Marshal.ReleaseComObject(collection2);
+            collection2 = null;
+            missing = null;
+            sessionID2 = null;
+            userID = null;
+            sessionObject = null;
+            userObject = null;
+            serviceObject = null;
+            Marshal.ReleaseComObject(serviceshelper);
+            Marshal.ReleaseComObject(explorerHelper);
+            serviceshelper = null;
+            explorerHelper = null;
+            Root.writetoLog("folderItem", "Download", 3);
+        }
+
+        /// <summary>
+        /// Downloads a single folder, document, compound document or binder.
+        /// </summary>
+        public override void Download(IList inparams)
+        {
+            string sessionID = this.singleInstance.sessionID;
+            string objectId = inparams[1].ToString();
+            string objectType = inparams[2].ToString();
+            string title = inparams[3].ToString();
+            string permissions = inparams[4].ToString();
+            string spaceId = inparams[5].ToString();
+            string spaceType = inparams[6].ToString();
+            string spaceName = inparams[7].ToString();
+            Root.writetoLog("folderItem", "Download", 1);
+            FTEServicesEH serviceshelper = new FTEServicesEHClass();
+            ExplorerHelperClass explorerHelper = new ExplorerHelperClassClass();
+            VBA.Collection coll = explorerHelper.CreateVBACollection();
+            VBA.Collection collection2 = explorerHelper.CreateVBACollection();
+            object missing = System.Reflection.Missing.Value;
+            object sessionID2 = "SessionId";
+            object userID = "UserId";
+            object sessionObject = sessionID;
+            object userObject = null;
+            object serviceObject;
+            try
+            {
+                FolderClass folderDetails;
+                DocumentClass document;
+                CompoundDocumentClass document2;
+                BinderClass binder;
+                // If the type is not one of the four handled here, nothing is added to the
+                // request, but Download is still called with an empty request.
+                if (objectType == "mitezo.bizcomponent.dms.model.Folder")
+                {
+                    folderDetails = new FolderClass();
+                    folderDetails.objectType = objectType;
+                    folderDetails.objectId = objectId;
+                    folderDetails.title = title;
+                    folderDetails.fileType = "FO";
+                    serviceObject = permissions;
+                    // Unlike the batch path, permissions and the object are added here without
+                    // keys, so the service reads them by position.
+                    coll.Add(ref serviceObject, ref missing, ref missing, ref missing);
+                    folderDetails.permissionColl = coll;
+                    folderDetails.parentSpace.objectId = spaceId;
+                    folderDetails.parentSpace.objectName = spaceName;
+                    folderDetails.parentSpace.objectType = spaceType;
+                    // In every branch the session and user entries are added after the object is
+                    // built but before the object itself, so the object is always the third entry.
+                    collection2.Add(ref sessionObject, ref sessionID2, ref missing, ref missing);
+                    collection2.Add(ref userObject, ref userID, ref missing, ref missing);
+                    serviceObject = folderDetails;
+                    collection2.Add(ref serviceObject, ref missing, ref missing, ref missing);
+                    serviceObject = null;
+                    Marshal.ReleaseComObject(folderDetails);
+                    folderDetails = null;
+                }
+                else if (objectType == "mitezo.bizcomponent.dms.model.Document")
+                {
+                    // Entries 8 and 9 are read only in this branch and the compound-document
+                    // branch, so callers downloading folders or binders may pass a shorter list.
+                    string latestVersionId = inparams[8].ToString();
+                    string fileName = inparams[9].ToString();
+                    document = new DocumentClass();
+                    document.objectType = objectType;
+                    document.objectId = objectId;
+                    document.title = title;
+                    serviceObject = permissions;
+                    coll.Add(ref serviceObject, ref missing, ref missing, ref missing);
+                    document.permissionColl = coll;
+                    document.parentFolder.parentSpace.objectId = spaceId;
+                    document.parentFolder.parentSpace.objectName = spaceName;
+                    document.parentFolder.parentSpace.objectType = spaceType;
+                    document.latestVersion.objectId = latestVersionId;
+                    document.latestVersion.userFileName = fileName;
+                    document.fileType = "FI";
+                    collection2.Add(ref sessionObject, ref sessionID2, ref missing, ref missing);
+                    collection2.Add(ref userObject, ref userID, ref missing, ref missing);
+                    serviceObject = document;
+                    collection2.Add(ref serviceObject, ref missing, ref missing, ref missing);
+                    serviceObject = null;
+                    Marshal.ReleaseComObject(document);
+                    document = null;
+                }
+                else if (objectType == "mitezo.bizcomponent.dms.model.CompoundDocument")
+                {
+                    string versionId = inparams[8].ToString();
+                    string str5 = inparams[9].ToString();
+                    document2 = new CompoundDocumentClass();
+                    document2.objectType = objectType;
+                    document2.objectId = objectId;
+                    document2.title = title;
+                    serviceObject = permissions;
+                    coll.Add(ref serviceObject, ref missing, ref missing, ref missing);
+                    document2.permissionColl = coll;
+                    document2.parentFolder.parentSpace.objectId = spaceId;
+                    document2.parentFolder.parentSpace.objectName = spaceName;
+                    document2.parentFolder.parentSpace.objectType = spaceType;
+                    document2.latestVersion.objectId = versionId;
+                    document2.latestVersion.userFileName = str5;
+                    document2.fileType = "MF";
+                    collection2.Add(ref sessionObject, ref sessionID2, ref missing, ref missing);
+                    collection2.Add(ref userObject, ref userID, ref missing, ref missing);
+                    serviceObject = document2;
+                    collection2.Add(ref serviceObject, ref missing, ref missing, ref missing);
+                    serviceObject = null;
+                    Marshal.ReleaseComObject(document2);
+                    document2 = null;
+                }
+                else if (objectType == "mitezo.bizcomponent.dms.model.Binder")
+                {
+                    binder = new BinderClass();
+                    binder.objectType = objectType;
+                    binder.objectId = objectId;
+                    binder.title = title;
+                    binder.latestVersion.userFileName = title;
+                    binder.fileType = "BI";
+                    serviceObject = permissions;
+                    coll.Add(ref serviceObject, ref missing, ref missing, ref missing);
+                    binder.permissionColl = coll;
+                    binder.SpaceId = spaceId;
+                    binder.SpaceName = spaceName;
+                    binder.SpaceType = spaceType;
+                    collection2.Add(ref sessionObject, ref sessionID2, ref missing, ref missing);
+                    collection2.Add(ref userObject, ref userID, ref missing, ref missing);
+                    serviceObject = binder;
+                    collection2.Add(ref serviceObject, ref missing, ref missing, ref missing);
+                    serviceObject = null;
+                    Marshal.ReleaseComObject(binder);
+                    binder = null;
+                }
+                serviceshelper.Download(ref collection2);
+            }
+            catch (Exception)
+            {
+            }
+            Root.writetoLog("folderItem", "Download", 2);
+            Marshal.ReleaseComObject(coll);
+            coll = null;
+            Marshal.ReleaseComObject(collection2);
+            collection2 = null;
+            missing = null;
+            sessionID2 = null;
+            userID = null;
+            sessionObject = null;
+            userObject = null;
+            serviceObject = null;
+            Marshal.ReleaseComObject(serviceshelper);
+            Marshal.ReleaseComObject(explorerHelper);
+            serviceshelper = null;
+            explorerHelper = null;
+            Root.writetoLog("folderItem", "Download", 3);
+        }
+
+        /// <summary>
+        /// Uploads the files in inparams[9] into the folder described by entries 1 to 7, then
+        /// refreshes the Explorer view.
+        /// </summary>
+        public override IList Upload(IList inparams)
+        {
+            IFolderServices services;
+            string sessionID = this.singleInstance.sessionID;
+            string objectId = inparams[1].ToString();
+            string objectType = inparams[2].ToString();
+            string title = inparams[3].ToString();
+            string permissions = inparams[4].ToString();
+            string spaceId = inparams[5].ToString();
+            string spaceType = inparams[6].ToString();
+            string spaceName = inparams[7].ToString();
+            // Entry 8 may be null. In that case the refresh message goes to the handle kept in the
+            // singleton.
+            IWin32Window owner = (IWin32Window) inparams[8];
+            VBA.Collection fileDetails = (VBA.Collection) inparams[9];
+            string loginResponse = this.singleInstance.loginresponse;
+            Root.writetoLog("folderItem", "Upload", 1);
+            ExplorerHelperClass explorerHelper = new ExplorerHelperClassClass();
+            VBA.Collection coll = explorerHelper.CreateVBACollection();
+            VBA.Collection initParams = explorerHelper.CreateVBACollection();
+            object missing = System.Reflection.Missing.Value;
+            object serviceObject;
+            object folderObject = null;
+            object sessionID2 = "SessionId";
+            object userObject = null;
+            object objectValue = null;
+            object userID = "UserId";
+            object itemDetails = "FileDetails";
+            object loginObject = loginResponse;
+            object exitArguments = "LoginResponse";
+            object sessionObject = sessionID;
+            try
+            {
+                Folder folder = new FolderClass();
+                folder.objectType = objectType;
+                folder.objectId = objectId;
+                folder.title = title;
+                serviceObject = permissions;
+                coll.Add(ref serviceObject, ref missing, ref missing, ref missing);
+                folder.permissionColl = coll;
+                folder.parentSpace.objectId = spaceId;
+                folder.parentSpace.objectName = spaceName;
+                folder.parentSpace.objectType = spaceType;
+                // The upload request holds these entries in order: session id, user id, the target
+                // folder without a key, the file details under "FileDetails", and the login
+                // response under "LoginResponse".
+                initParams.Add(ref sessionObject, ref sessionID2, ref missing, ref missing);
+                initParams.Add(ref userObject, ref userID, ref missing, ref missing);
+                folderObject = folder;
+                initParams.Add(ref folderObject, ref missing, ref missing, ref missing);
+                objectValue = fileDetails;
+                initParams.Add(ref objectValue, ref itemDetails, ref missing, ref missing);
+                initParams.Add(ref loginObject, ref exitArguments, ref missing, ref missing);
+                explorerHelper.Upload(ref initParams);
+                services = new DMSServiceClass();
+                // The folder contents are fetched again after the upload, so the refresh below
+                // lists the new files.
+                services.getFolderElements(sessionID, enumElementType.elementContainsFolder, objectId, null, 2);
+                Marshal.ReleaseComObject(services);
+                services = null;
+                // The singleton is fetched again before the flag is set, so the flag is set on the
+                // current shared instance.
+                this.singleInstance = Singleton.getInstance;
+                // The flag is set before the refresh message is sent, so that handling the refresh
+                // sees it.
+                this.singleInstance.getF5Key = true;
+                if (owner != null)
+                {
+                    // This sends the browser refresh command, which has the same effect as
+                    // pressing F5 in that window.
+                    DllHelper.SendMessage(owner.Handle, WM_COMMAND, FCIDM_BROWSER_REFRESH, 0);
+                }
+                else
+                {
+                    DllHelper.SendMessage(this.singleInstance.RefreshHandle, WM_COMMAND, FCIDM_BROWSER_REFRESH, 0);
+                }
+                Marshal.ReleaseComObject(folder);
+                folder = null;
+                Marshal.ReleaseComObject(serviceObject);
+                serviceObject = null;
+            }
+            catch (Exception)
+            {
+            }
+            Marshal.ReleaseComObject(coll);
+            coll = null;
+            Marshal.ReleaseComObject(initParams);
+            initParams = null;
+            missing = null;
+            sessionID2 = null;
+            userID = null;
+            objectValue = null;
+            userObject = null;
+            itemDetails = null;
+            loginObject = null;
+            exitArguments = null;
+            sessionObject = null;
+            folderObject = null;
+            // The caller's file-details collection is released here, so the caller must not use it
+            // after Upload returns.
+            Marshal.ReleaseComObject(fileDetails);
+            fileDetails = null;
+            Root.writetoLog("folderItem", "Upload", 2);
+            Marshal.ReleaseComObject(explorerHelper);
+            explorerHelper = null;
+            Root.writetoLog("folderItem", "Upload", 3);
+            return null;
+        }
+
+        /// <summary>
+        /// Returns one processLogColl for each workflow instance of a process template or workflow
+        /// shortcut. If the server reports an error the result is null, otherwise it is a list that
+        /// may be empty.
+        /// </summary>
+        public override IList getInstancesforProcess(IList inparams)
+        {
+            string sessionID = this.singleInstance.sessionID;
+            string objectId = inparams[1].ToString();
+            string objectType = inparams[2].ToString();
+            string title = inparams[3].ToString();
+            string permissions = inparams[4].ToString();
+            string spaceId = inparams[5].ToString();
+            string spaceType = inparams[6].ToString();
+            IList list = new ArrayList();
+            Root.writetoLog("Process", "GetInstancesforProcess", 1);
+            CXMLWriter writer = new CXMLWriter();
+            CXMLNode node = new CXMLNode();
+            CXMLNode node2 = new CXMLNode();
+            CXmlReader reader = new CXmlReader();
+            CXMLNodeList list2 = new CXMLNodeList();
+            CXMLNode node3 = new CXMLNode();
+            try
+            {
+                string response;
+                string str4;
+                string str9;
+                string str10;
+                int num;
+                int num2;
+                string str12;
+                string str13;
+                string str14;
+                string str15;
+                string str16;
+                string str17;
+                string str18;
+                string str19;
+                string str20;
+                string str21;
+                string str22;
+                string str23;
+                writer.init();
+                node2 = null;
+                // Only the BPTemplate type is named "BPTemplate". Every other type is treated as a
+                // workflow shortcut.
+                if (objectType == "mitezo.bizcomponent.wms.model.BPTemplate")
+                {
+                    str4 = "BPTemplate";
+                }
+                else
+                {
+                    str4 = "WorkflowShortcut";
+                }
+                node = writer.createNode(str4, node2);
+                writer.appendChildElement(node, "objectId", objectId);
+                response = null;
+                if (this.ServerError(response))
+                {
+                    return null;
+                }
+                str9 = "";
+                str10 = "";
+                str12 = "";
+                str13 = "";
+                str14 = "";
+                str15 = "";
+                str16 = "";
+                str17 = "";
+                str18 = "";
+                str19 = "";
+                str20 = "";
+                str21 = "";
+                str22 = "";
+                // The path matches instances under either root element, so one reader handles both
+                // template and shortcut responses.
+                str23 = "MitezoData/Models/BPTemplate/workflowInstances|MitezoData/Models/WorkflowShortcut/workflowInstances";
+                reader.initWithXMLString(response);
+                list2 = reader.getNodeList(str23);
+                string str26 = "status";
+                string str27 = "instanceCreatorPriority";
+                string str5 = "workflowInstanceNumber";
+                string str7 = "workflowInstanceRevNumber";
+                string str29 = "instanceTitle";
+                string str30 = "workflowInstTargetDueTime";
+                string str31 = "createUser";
+                string str32 = "firstName";
+                string str33 = "lastName";
+                string str34 = "ownerUser";
+                string str35 = "workflowInstStartTime";
+                string str36 = "objectId";
+                string str37 = "objectType";
+                ResourceManager resourceManager = ClassNeighborhoodClass.getResourceManager();
+                num = list2.getLength();
+                // Fields missing from a node keep the value read for the previous instance,
+                // because the locals are set to empty only once, before the loop.
+                for (num2 = 0; num2 < num; num2 += 1)
+                {
+                    node3 = list2.getItem(num2);
+                    if (node3.IsNodePresent(str26))
+                    {
+                        str10 = node3.getValueForChild(str26);
+                    }
+                    if (node3.IsNodePresent(str27))
+                    {
+                        str12 = node3.getValueForChild(str27);
+                        // The priority is shown as "Low" only when it is "1". Any other value,
+                        // including an empty one, is shown as "High".
+                        if (str12 == "1")
+                        {
+                            str12 = resourceManager.GetString("Low");
+                        }
+                        else
+                        {
+                            str12 = resourceManager.GetString("High");
+                        }
+                    }
+                    if (node3.IsNodePresent(str5))
+                    {
+                        str13 = node3.getValueForChild(str5);
+                    }
+                    if (node3.IsNodePresent(str7))
+                    {
+                        str14 = node3.getValueForChild(str7);
+                    }
+                    if (node3.IsNodePresent(str29))
+                    {
+                        str15 = node3.getValueForChild(str29);
+                    }
+                    if (node3.IsNodePresent(str30))
+                    {
+                        str16 = node3.getValueForChild(str30);
+                    }
+                    if (node3.IsNodePresent(str31))
+                    {
+                        // A user name is made from the first name, a space and the last name. For
+                        // example "Ann" and "Lee" give "Ann Lee", and missing parts leave the
+                        // space in place.
+                        str17 = node3.getChildNode(str31).getValueForChild(str32) + " " + node3.getChildNode(str31).getValueForChild(str33);
+                    }
+                    if (node3.IsNodePresent(str34))
+                    {
+                        str19 = node3.getChildNode(str34).getValueForChild(str32) + " " + node3.getChildNode(str34).getValueForChild(str33);
+                    }
+                    if (node3.IsNodePresent(str35))
+                    {
+                        str20 = node3.getValueForChild(str35);
+                    }
+                    if (node3.IsNodePresent(str36))
+                    {
+                        str22 = node3.getValueForChild(str36);
+                    }
+                    if (node3.IsNodePresent(str37))
+                    {
+                        str21 = node3.getValueForChild(str37);
+                    }
+                    // The order of the constructor arguments is fixed, and the object id comes
+                    // before the object type here, which is the reverse of how they are read
+                    // above.
+                    list.Add(new processLogColl(str9, str10, str12, str13, str14, str15, str16, str17, str18, str19, str20, str22, str21, title, permissions, spaceId, spaceType, sessionID));
+                }
+            }
+            catch (Exception)
+            {
+            }
+            finally
+            {
+                // Logging steps 2 and 3 always run, even after an early return or an exception.
+                Root.writetoLog("Process", "GetInstancesforProcess", 2);
+                reader = null;
+                list2 = null;
+                node3 = null;
+                writer = null;
+                node = null;
+                node2 = null;
+                Root.writetoLog("Process", "GetInstancesforProcess", 3);
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// Opens a document or compound document through the document service. Other object types
+        /// do nothing.
+        /// </summary>
+        public override void Open(IList inparams)
+        {
+            string sessionID = this.singleInstance.sessionID;
+            string objectId = inparams[1].ToString();
+            string objectType = inparams[2].ToString();
+            string title = inparams[3].ToString();
+            string permissions = inparams[4].ToString();
+            string parentSpaceId = inparams[5].ToString();
+            string parentSpaceType = inparams[6].ToString();
+            string parentSpaceName = inparams[7].ToString();
+            string fileVersionId = inparams[8].ToString();
+            string objectName = inparams[9].ToString();
+            string objectDesc = inparams[10].ToString();
+            string enumObjectType = inparams[11].ToString();
+            string strObjectTypeIcon = inparams[12].ToString();
+            Root.writetoLog("Item", "Open", 1);
+            FTEServicesEH serviceshelper = new FTEServicesEHClass();
+            ExplorerHelperClass explorerHelper = new ExplorerHelperClassClass();
+            VBA.Collection coll = explorerHelper.CreateVBACollection();
+            VBA.Collection collection2 = explorerHelper.CreateVBACollection();
+            object missing = System.Reflection.Missing.Value;
+            object serviceObject;
+            object userObject;
+            object sessionID2 = "SessionId";
+            object userID = "UserId";
+            object sessionObject = sessionID;
+            object sessionId = "SessionObject";
+            object userId = null;
+            try
+            {
+                Document document;
+                clsSession session;
+                CompoundDocument document2;
+                if (objectType == "mitezo.bizcomponent.dms.model.Document")
+                {
+                    document = new DocumentClass();
+                    document.objectType = objectType;
+                    document.objectId = objectId;
+                    document.title = title;
+                    serviceObject = permissions;
+                    coll.Add(ref serviceObject, ref missing, ref missing, ref missing);
+                    document.permissionColl = coll;
+                    document.parentFolder.parentSpace.objectId = parentSpaceId;
+                    document.parentFolder.parentSpace.objectName = parentSpaceName;
+                    document.parentFolder.parentSpace.objectType = parentSpaceType;
+                    document.latestVersion.objectId = fileVersionId;
+                    document.latestVersion.userFileName = objectName;
+                    document.fileType = "FI";
+                    session = new clsSessionClass();
+                    // The open request holds, in order, the session id, the user id, a new session
+                    // object under "SessionObject", and the document without a key.
+                    collection2.Add(ref sessionObject, ref sessionID2, ref missing, ref missing);
+                    collection2.Add(ref userId, ref userID, ref missing, ref missing);
+                    userObject = session;
+                    collection2.Add(ref userObject, ref sessionId, ref missing, ref missing);
+                    userObject = document;
+                    collection2.Add(ref userObject, ref missing, ref missing, ref missing);
+                    // The session and the document are released only after the open call has
+                    // returned.
+                    serviceshelper.ExplorerDocumentOpen(ref collection2);
+                    Marshal.ReleaseComObject(session);
+                    session = null;
+                    Marshal.ReleaseComObject(document);
+                    document = null;
+                    Marshal.ReleaseComObject(serviceObject);
+                    serviceObject = null;
+                }
+                else if (objectType == "mitezo.bizcomponent.dms.model.CompoundDocument")
+                {
+                    document2 = new CompoundDocumentClass();
+                    document2.objectType = objectType;
+                    document2.objectId = objectId;
+                    document2.title = title;
+                    serviceObject = permissions;
+                    coll.Add(ref serviceObject, ref missing, ref missing, ref missing);
+                    document2.permissionColl = coll;
+                    document2.parentFolder.parentSpace.objectId = parentSpaceId;
+                    document2.parentFolder.parentSpace.objectName = parentSpaceName;
+                    document2.parentFolder.parentSpace.objectType = parentSpaceType;
+                    document2.latestVersion.objectId = fileVersionId;
+                    document2.latestVersion.userFileName = objectName;
+                    document2.fileType = "MF";
+                    session = new clsSessionClass();
+                    collection2.Add(ref sessionObject, ref sessionID2, ref missing, ref missing);
+                    collection2.Add(ref userId, ref userID, ref missing, ref missing);
+                    userObject = session;
+                    collection2.Add(ref userObject, ref sessionId, ref missing, ref missing);
+                    userObject = document2;
+                    collection2.Add(ref userObject, ref missing, ref missing, ref missing);
+                    serviceshelper.ExplorerDocumentOpen(ref collection2);
+                    Marshal.ReleaseComObject(session);
+                    session = null;
+                    Marshal.ReleaseComObject(document2);
+                    document2 = null;
+                    Marshal.ReleaseComObject(serviceObject);
+                    serviceObject = null;
+                }
+            }
+            catch (Exception)
+            {
+            }
+            Root.writetoLog("Item", "Open", 2);
+            serviceObject = null;
+            missing = null;
+            sessionID2 = null;
+            userID = null;
+            sessionObject = null;
+            userId = null;
+            userObject = null;
+            Marshal.ReleaseComObject(coll);
+            coll = null;
+            Marshal.ReleaseComObject(collection2);
+            collection2 = null;
+            Marshal.ReleaseComObject(serviceshelper);
+            Marshal.ReleaseComObject(explorerHelper);
+            serviceshelper = null;
+            explorerHelper = null;
+            Root.writetoLog("Item", "Open", 3);
+        }
+
+        /// <summary>
+        /// Views a document. Its request is purely positional, with no keys.
+        /// </summary>
+        public override void View(IList inparams)
+        {
+            string sessionID = this.singleInstance.sessionID;
+            string objectId = inparams[1].ToString();
+            string objectType = inparams[2].ToString();
+            string title = inparams[3].ToString();
+            string permissions = inparams[4].ToString();
+            string parentSpaceId = inparams[5].ToString();
+            string parentSpaceType = inparams[6].ToString();
+            string parentSpaceName = inparams[7].ToString();
+            string fileVersionId = inparams[8].ToString();
+            string objectName = inparams[9].ToString();
+            Root.writetoLog("Item", "View", 1);
+            ExplorerHelperClass explorerHelper = new ExplorerHelperClassClass();
+            VBA.Collection coll = explorerHelper.CreateVBACollection();
+            object missing = System.Reflection.Missing.Value;
+            try
+            {
+                missing = System.Reflection.Missing.Value;
+                object objectValue = sessionID;
+                object userObject = null;
+                object obj4 = parentSpaceId;
+                object obj5 = objectId;
+                object obj6 = fileVersionId;
+                object obj7 = objectName;
+                object obj8;
+                // Any type other than CompoundDocument is sent as a plain Document type.
+                if (objectType == "mitezo.bizcomponent.dms.model.CompoundDocument")
+                {
+                    obj8 = "mitezo.bizcomponent.dms.model.CompoundDocument";
+                }
+                else
+                {
+                    obj8 = "mitezo.bizcomponent.dms.model.Document";
+                }
+                // The order of the entries is fixed: session id, user id, parent space id, object
+                // id, version id, file name and object type. Changing the order changes what the
+                // viewer receives.
+                coll.Add(ref objectValue, ref missing, ref missing, ref missing);
+                coll.Add(ref userObject, ref missing, ref missing, ref missing);
+                coll.Add(ref obj4, ref missing, ref missing, ref missing);
+                coll.Add(ref obj5, ref missing, ref missing, ref missing);
+                coll.Add(ref obj6, ref missing, ref missing, ref missing);
+                coll.Add(ref obj7, ref missing, ref missing, ref missing);
+                coll.Add(ref obj8, ref missing, ref missing, ref missing);
+                explorerHelper.View(ref coll);
+            }
+            catch (Exception exception)
+            {
+                // This is the only method in the class that logs exceptions. The others swallow
+                // them silently.
+                Logger.write(exception);
+            }
+            Marshal.ReleaseComObject(coll);
+            coll = null;
+            missing = null;
+            Root.writetoLog("Item", "View", 2);
+            Marshal.ReleaseComObject(explorerHelper);
+            explorerHelper = null;
+            Root.writetoLog("Item", "View", 3);
+        }
+    }
+}

@@ -1,0 +1,74 @@
+using System.Collections;
+
+using System.Windows.Forms;
+using XMLLib;
+
+namespace errorHelper {
+    /// <summary>
+    /// 错误对象集合
+    /// </summary>
+    public class CErrorObjectColl
+    {
+        /// <summary>
+        /// 错误对象集合
+        /// </summary>
+        private System.Collections.IList mCol;
+
+        /// <summary>
+        /// 构造函数
+        /// </summary>
+        public CErrorObjectColl() {
+            // An ArrayList keeps insertion order, so indexes match the order messages were read.
+            mCol = new System.Collections.ArrayList();
+        }
+
+        /// <summary>
+        /// 增加错误对象
+        /// </summary>
+		/// <param name="severityCode">错误级别</param>
+		/// <param name="MessageId">错误信息ID</param>
+		/// <param name="MessageText">错误内容</param>
+        /// <returns>错误对象</returns>
+		public CErrorObject Add(ref int severityCode,ref string MessageId ,ref string MessageText)
+		{
+			// A new object is built on every call; the ref arguments are only read, so callers may
+			// reuse their variables.
+			CErrorObject newMem = new CErrorObject();
+            newMem.severityCode = severityCode;
+            newMem.MessageId = MessageId;
+			newMem.MessageText = MessageText;
+			mCol.Add(newMem);
+            return newMem;
+		}
+
+
+
+		/// <summary>
+        /// 返回指定值的错误对象
+        /// </summary>
+		/// <param name="vntIndexKey">错误对象集合索引</param>
+        public CErrorObject Item( int vntIndexKey ) {
+            // Index is zero-based; an index outside 0..Count-1 throws ArgumentOutOfRangeException.
+            return (CErrorObject)this.mCol[vntIndexKey];
+        }
+
+        /// <summary>
+        /// 返回错误集合数量
+        /// </summary>
+        public int Count {
+            get {
+                return mCol.Count;
+            }
+        }
+
+        /// <summary>
+        /// 移除指定的错误对象
+        /// </summary>
+        /// <param name="vntIndexKey">集合索引</param>
+        public void Remove( int vntIndexKey ) {
+            // Later entries shift down by one after removal, so held indexes past this one become
+            // stale.
+            mCol.RemoveAt(vntIndexKey);
+        }
+    }
+}

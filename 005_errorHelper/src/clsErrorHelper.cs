@@ -79,7 +79,7 @@ namespace errorHelper {
             int severityCode_temp;
             string MessageId="" ;
             string messageTextStr;
-            CXMLNode SubErrorNodeList;
+            CXMLNodeList SubErrorNodeList;
 
             // Each ServiceMessageList node becomes its own CErrorObjectColl, so tmpColl holds one
             // group per list, not one entry per message.

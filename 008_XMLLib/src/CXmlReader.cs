@@ -208,9 +208,8 @@ namespace XMLLib
 							{
 								if (strTestValue == strTagValue)
 								{
-									// Moves the node across documents without importing it; see
-									// the note on ownership for AppendChild.
-									tempCXMLNode.node =n_Assembler.AppendChild(parentNode.RemoveChild(subNode));
+									// Imported, because the assembled document owns n_Assembler.
+									tempCXMLNode.node =n_Assembler.AppendChild(objAssemblyDOM.ImportNode(parentNode.RemoveChild(subNode), true));
 									bRetVal = true;									
 								}
 							}
@@ -219,7 +218,7 @@ namespace XMLLib
 							{
 								if (strTestValue != strTagValue)
 								{
-									tempCXMLNode.node = n_Assembler.AppendChild(parentNode.RemoveChild(subNode));
+									tempCXMLNode.node = n_Assembler.AppendChild(objAssemblyDOM.ImportNode(parentNode.RemoveChild(subNode), true));
 									bRetVal = true;
 								}
 							}

@@ -1,0 +1,34 @@
+// Stand-in (COM on Mono): there is no COM here. Two ways make an object a COM object to Mono:
+// - a stand-in class derives from ComBase.ComObject and calls ComServer.Creatable(typeof(itself))
+//   in its static constructor; its members then run directly;
+// - a [ComImport] class the project itself declares is served by ComServer.Serve: `new C()` then
+//   gives a runtime-callable wrapper whose calls reach a managed server object.
+using System;
+using System.Collections;
+using System.Reflection;
+using System.Runtime.InteropServices;
+
+namespace ComStub
+{
+    public static class ComServer
+    {
+        /// <summary>Lets `new T()` of a class derived from ComBase.ComObject make a COM object.</summary>
+        public static void Creatable(Type type)
+        {
+            Table()[type] = (ObjectCreationDelegate)(outer => Marshal.GetIUnknownForObject(new object()));
+        }
+
+        /// <summary>Makes `new C()` of the project's [ComImport] class C reach a server made by create.</summary>
+        public static void Serve(Type comImportClass, Func<object> create)
+        {
+            Table()[comImportClass] = (ObjectCreationDelegate)(outer => Marshal.GetIUnknownForObject(create()));
+        }
+
+        static Hashtable Table()
+        {
+            // Mono keeps the object-creation callbacks in this private table, keyed by type.
+            FieldInfo field = typeof(ExtensibleClassFactory).GetField("hashtable", BindingFlags.NonPublic | BindingFlags.Static);
+            return (Hashtable)field.GetValue(null);
+        }
+    }
+}

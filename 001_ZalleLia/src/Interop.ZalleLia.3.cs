@@ -189,6 +189,34 @@ namespace ZalleLia
     }
 
     /// <summary>
+    /// Default interface of class clsConnector
+    /// </summary>
+    [ComImport()]
+    [Guid("2D7E4B18-6A3C-4F95-8B21-0C9E5D3A7F12")]
+    [TypeLibType(((short)(16)))]
+    public interface _clsConnector
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1610809345)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        VBA.Collection Sessions([In()] [Out()] [Optional()] [MarshalAs(UnmanagedType.BStr)] ref string str);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1610809346)]
+        void SiteSetup([In()] [MarshalAs(UnmanagedType.Interface)] clsCitSession objCitSession);
+    }
+
+    /// <summary>
+    /// Coclass interface of class clsConnector
+    /// </summary>
+    [ComImport()]
+    [Guid("2D7E4B18-6A3C-4F95-8B21-0C9E5D3A7F12")]
+    [CoClass(typeof(clsConnectorClass))]
+    public interface clsConnector : _clsConnector
+    {
+    }
+
+    /// <summary>
     /// Class clsConnector
     /// </summary>
     [ComImport()]
@@ -209,6 +237,47 @@ namespace ZalleLia
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1610809346)]
         public virtual extern void SiteSetup([In()] [MarshalAs(UnmanagedType.Interface)] clsCitSession objCitSession);
+    }
+
+    /// <summary>
+    /// Default interface of class clsSite
+    /// </summary>
+    [ComImport()]
+    [Guid("4A8F2C61-3B7D-4E09-9D54-1E6C8B2A5F23")]
+    [TypeLibType(((short)(16)))]
+    public interface _clsSite
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1610809345)]
+        bool IsValidInfo();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1610809346)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        clsSite Clone();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1610809347)]
+        bool SetValue([In()] [MarshalAs(UnmanagedType.BStr)] string sKey, [In()] [Out()] [MarshalAs(UnmanagedType.BStr)] ref string sValue);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1610809348)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string GetValue([In()] [MarshalAs(UnmanagedType.BStr)] string sKey);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1610809351)]
+        bool SetValuesToNode([In()] [Out()] [MarshalAs(UnmanagedType.Interface)] ref citXmlLib.CXMLNode Node);
+    }
+
+    /// <summary>
+    /// Coclass interface of class clsSite
+    /// </summary>
+    [ComImport()]
+    [Guid("4A8F2C61-3B7D-4E09-9D54-1E6C8B2A5F23")]
+    [CoClass(typeof(clsSiteClass))]
+    public interface clsSite : _clsSite
+    {
     }
 
     /// <summary>
@@ -250,6 +319,59 @@ namespace ZalleLia
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1610809351)]
         public virtual extern bool SetValuesToNode([In()] [Out()] [MarshalAs(UnmanagedType.Interface)] ref citXmlLib.CXMLNode Node);
+    }
+
+    /// <summary>
+    /// Default interface of class clsSites
+    /// </summary>
+    [ComImport()]
+    [Guid("5B9A3D72-4C8E-4F1A-8E65-2F7D9C3B6A34")]
+    [TypeLibType(((short)(16)))]
+    public interface _clsSites
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1610809347)]
+        [return: MarshalAs(UnmanagedType.Struct)]
+        object Init();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1610809348)]
+        bool AddSite([In()] [Out()] [MarshalAs(UnmanagedType.Interface)] ref clsSite oSite);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1610809349)]
+        bool ModifySite([In()] [MarshalAs(UnmanagedType.Interface)] clsSite oModifiedSite);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1610809350)]
+        bool RemoveSite([In()] [Out()] [MarshalAs(UnmanagedType.Interface)] ref clsSite oSiteToRemove);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1610809351)]
+        bool Commit();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1610809352)]
+        bool Rollback();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1610809354)]
+        bool ShowSiteSummaryForm();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1610809355)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string GetSitePresLoggedIn([In()] [MarshalAs(UnmanagedType.Interface)] clsCitSession objCurrentSession);
+    }
+
+    /// <summary>
+    /// Coclass interface of class clsSites
+    /// </summary>
+    [ComImport()]
+    [Guid("5B9A3D72-4C8E-4F1A-8E65-2F7D9C3B6A34")]
+    [CoClass(typeof(clsSitesClass))]
+    public interface clsSites : _clsSites
+    {
     }
 
     /// <summary>

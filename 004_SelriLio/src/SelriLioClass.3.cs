@@ -16,20 +16,8 @@ using errorHelper;
 
 namespace SelriLio
 {
-	[UserAgent("CW", false)]
-	public class SelriLioClass : NeighborhoodClass
+	public partial class SelriLioClass : NeighborhoodClass
 	{
-		private const string FOLDER = "mitezo.bizcomponent.dms.model.Folder";
-        private const string DOCUMENT = "mitezo.bizcomponent.dms.model.Document";
-		private const string BINDER = "mitezo.bizcomponent.dms.model.Binder";
-		private const string COMPOUND_DOCUMENT = "mitezo.bizcomponent.dms.model.CompoundDocument";
-		private const string PROJECT = "mitezo.bizcomponent.admin.model.Project";
-
-		private const int FCIDM_BROWSER_REFRESH = 0xA220;
-		private const int WM_COMMAND = 0x0111;
-
-		public SingletonClass.Singleton singleInstance;
-	
 		/// <summary>
 		/// Builds the keyed VBA collection that ExplorerHelper.Search reads. The search scope is a
 		/// folder when invokingObjectType is "SearchFolder" and the project in every other case.

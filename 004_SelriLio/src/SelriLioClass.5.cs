@@ -22,7 +22,7 @@ using SingletonClass;
 
 namespace SelriLio
 {	
-	public partial class SelriLioClass : WindowsShell.Nspace.NeighborhoodClass
+	public partial class SelriLioClass : NeighborhoodClass
 	{
 		/// <summary>
 		/// Gathers session, project and per-item details for the selected folders, documents and

@@ -24,24 +24,8 @@ using WindowsShell.Interop;
 
 namespace SelriLio
 {
-    [UserAgent("CW", false)]
-    public class SelriLioClass : NeighborhoodClass
+    public partial class SelriLioClass : NeighborhoodClass
     {
-        #region MEMBER VARIABLES
-
-        private const string FOLDER = "mitezo.bizcomponent.dms.model.Folder";
-        private const string DOCUMENT = "mitezo.bizcomponent.dms.model.Document";
-        private const string BINDER = "mitezo.bizcomponent.dms.model.Binder";
-        private const string COMPOUND_DOCUMENT = "mitezo.bizcomponent.dms.model.CompoundDocument";
-        private const string PROJECT = "mitezo.bizcomponent.admin.model.Project";
-        private const string DOCFOLDER = "DOCFOLDER";
-        private const int FCIDM_BROWSER_REFRESH = 41504;
-        private const int WM_COMMAND = 0x0111;
-        public DllHelper.CSIDL RootSpecialFolder;
-        public Singleton singleInstance;
-
-        #endregion
-
         #region INTERFACE METHODS
 
         /// <summary>

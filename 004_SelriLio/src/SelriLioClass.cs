@@ -3,7 +3,6 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Reflection;
 using System.IO;
-using NeighborhoodClass;
 using SingletonClass;
 using System.Resources;
 namespace SelriLio
@@ -12,7 +11,7 @@ namespace SelriLio
 	/// Summary description for SelriLioClass.
 	/// </summary>
 	[UserAgent("CW",false)]
-	public partial class SelriLioClass:NeighborhoodClass.NeighborhoodClass
+	public partial class SelriLioClass:NeighborhoodClass
 	{
 		const string FOLDER		 			= "mitezo.bizcomponent.dms.model.Folder";		
 		const string DOCUMENT 	 			= "mitezo.bizcomponent.dms.model.Document";		

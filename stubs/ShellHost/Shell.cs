@@ -1,0 +1,282 @@
+// Stand-in for the Windows shell that hosts the namespace extension: it plays the shell's part and
+// no more. It creates MainClass and binds to its Root, lists a folder's items with their display
+// names and column values, walks into a child by restoring it from its persisted data (as the
+// shell does with path data), shows and runs a context-menu command by its text on one or more
+// selected items, renames, drops files onto a folder, drags items out to a real folder through the
+// copy hook, and lists the folder again when the extension sends its refresh message to the
+// window. Message boxes and dialogs are answered by the `answer` command (see Answer).
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using SelriLio;
+using SingletonClass;
+using WindowsShell.Interop;
+using WindowsShell.Nspace;
+
+namespace ShellHost
+{
+    public class Shell : Form
+    {
+        const int WM_COMMAND = 0x0111, FCIDM_BROWSER_REFRESH = 0xA220;
+        const uint FO_COPY = 2;
+
+        readonly MainClass extension = new MainClass();
+        readonly List<IFolderObject> path = new List<IFolderObject>();
+        IFolderObject[] shown = new IFolderObject[0];
+        readonly Queue<string> commands = new Queue<string>();
+        readonly Queue<string[]> answers = new Queue<string[]>();
+        readonly HashSet<Form> seen = new HashSet<Form>();
+        readonly Timer timer = new Timer();
+        bool busy;
+        public TextWriter Out;
+
+        /// <summary>
+        /// Plays the installer: the session stand-in is registered and AppInstallDir names the folder
+        /// the extension is built into (bin/, which holds its logs folder and placeholder icons).
+        /// </summary>
+        public static void Install()
+        {
+            Session.CitSessionServer.Register();
+            string dir = Path.GetDirectoryName(typeof(MainClass).Assembly.Location);
+            Directory.CreateDirectory(Path.Combine(dir, "logs"));
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"Software\Mitezo\ProjectNet\Client"))
+                key.SetValue("AppInstallDir", dir);
+        }
+
+        public Shell(TextWriter output)
+        {
+            Out = output;
+            Text = "ShellHost";
+            path.Add(extension.Root);
+            timer.Interval = 100;
+            timer.Tick += (s, e) => Tick();
+            timer.Start();
+        }
+
+        public IFolderObject Current { get { return path[path.Count - 1]; } }
+
+        public MainClass Extension { get { return extension; } }
+
+        /// <summary>Queues a command line for the window's loop (standard input reads go here).</summary>
+        public void Enqueue(string line) { lock (commands) commands.Enqueue(line); }
+
+        /// <summary>Answers the next (or the open) dialog: types text into its first text box, then presses the button.</summary>
+        public void Answer(string button, string text) { lock (answers) answers.Enqueue(new[] { button, text }); }
+
+        protected override void WndProc(ref Message m)
+        {
+            if (m.Msg == WM_COMMAND && (int)m.WParam == FCIDM_BROWSER_REFRESH)
+            {
+                Out.WriteLine("(refresh)");
+                List();
+            }
+            base.WndProc(ref m);
+        }
+
+        void Tick()
+        {
+            Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f != this && f.Visible);
+            if (dialog != null && !seen.Contains(dialog))
+            {
+                seen.Add(dialog);
+                Describe(dialog);
+            }
+            string head;
+            lock (commands) head = commands.Count > 0 ? commands.Peek() : null;
+            if (head != null && head.StartsWith("answer ") && (dialog != null || !busy))
+            {
+                lock (commands) commands.Dequeue();
+                string[] words = head.Substring(7).Trim().Split(new[] { ' ' }, 2);
+                Answer(words[0], words.Length > 1 ? words[1] : null);
+                return;
+            }
+            string[] answer = null;
+            if (dialog != null)
+                lock (answers) if (answers.Count > 0) answer = answers.Dequeue();
+            if (answer != null)
+                Press(dialog, answer[0], answer[1]);
+            else if (!busy && head != null && dialog == null)
+            {
+                lock (commands) commands.Dequeue();
+                busy = true;
+                try { Execute(head); } finally { busy = false; }
+            }
+        }
+
+        void Describe(Form dialog)
+        {
+            FieldInfo message = dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+            IEnumerable<string> texts = message != null ? new[] { (string)message.GetValue(dialog) }
+                : AllControls(dialog).Where(c => c is Label || c is TextBox).Select(c => c.Text);
+            Out.WriteLine("dialog \"" + dialog.Text + "\": " + string.Join(" / ", texts) + "  [" +
+                string.Join("] [", AllControls(dialog).OfType<Button>().Select(b => b.Text.Replace("&", ""))) + "]");
+        }
+
+        void Press(Form dialog, string button, string text)
+        {
+            TextBox box = AllControls(dialog).OfType<TextBox>().FirstOrDefault();
+            if (text != null && box != null) box.Text = text;
+            Button target = AllControls(dialog).OfType<Button>().FirstOrDefault(b => string.Equals(b.Text.Replace("&", ""), button, StringComparison.OrdinalIgnoreCase));
+            Out.WriteLine("answered " + button + (text != null ? " (" + text + ")" : ""));
+            if (target != null) target.PerformClick();
+            else if (string.Equals(button, "close", StringComparison.OrdinalIgnoreCase)) dialog.Close();
+        }
+
+        static IEnumerable<Control> AllControls(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control d in AllControls(c)) yield return d;
+            }
+        }
+
+        /// <summary>Runs one command; see Program.cs for the list.</summary>
+        public void Execute(string line)
+        {
+            string[] words = line.Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            if (words.Length == 0) return;
+            Out.WriteLine("> " + line.Trim());
+            try
+            {
+                string rest = line.Trim().Substring(words[0].Length).Trim();
+                switch (words[0])
+                {
+                    case "list": List(); break;
+                    case "cd": Enter(Pick(rest)); break;
+                    case "up": if (path.Count > 1) path.RemoveAt(path.Count - 1); List(); break;
+                    case "menu": ShowMenu(Selection(words.Skip(1))); break;
+                    case "run": Run(words.Skip(1).ToArray()); break;
+                    case "rename": Pick(words[1]).SetName(this, rest.Substring(words[1].Length).Trim(), NameOptions.Normal); List(); break;
+                    case "drop": Drop(words.Skip(1).ToArray()); break;
+                    case "dragout": DragOut(words[1], Selection(words.Skip(2))); break;
+                    case "quit": Close(); break;
+                    default: Out.WriteLine("unknown command " + words[0]); break;
+                }
+            }
+            catch (Exception ex)
+            {
+                Out.WriteLine("error: " + ex.GetType().Name + ": " + ex.Message);
+            }
+        }
+
+        /// <summary>Lists the current folder: its columns, then each item with its display name and column values.</summary>
+        public void List()
+        {
+            IEnumerable items = Current.GetItems(this);
+            shown = items == null ? new IFolderObject[0] : items.Cast<IFolderObject>().ToArray();
+            Column[] columns = Current.Columns.Cast<Column>().ToArray();
+            Out.WriteLine("in " + string.Join("\\", path.Skip(1).Select(f => f.GetDisplayName(NameOptions.Normal))) + ": " + shown.Length + " items; columns " + string.Join(" | ", columns.Select(c => c.Name)));
+            for (int i = 0; i < shown.Length; i++)
+                Out.WriteLine("[" + (i + 1) + "] " + shown[i].GetDisplayName(NameOptions.Normal) + " | " +
+                    string.Join(" | ", columns.Select(c => Convert.ToString(shown[i].GetColumnValue(c)))));
+        }
+
+        IFolderObject Pick(string which)
+        {
+            if (shown.Length == 0) List();
+            int n;
+            if (int.TryParse(which, out n)) return shown[n - 1];
+            return shown.First(f => f.GetDisplayName(NameOptions.Normal) == which);
+        }
+
+        IFolderObject[] Selection(IEnumerable<string> numbers)
+        {
+            return numbers.Select(Pick).ToArray();
+        }
+
+        /// <summary>Walks into a child as the shell does: the child's persisted data is handed to its folder's Restore.</summary>
+        void Enter(IFolderObject child)
+        {
+            IFolderObject restored = Current.Restore(child.Persist());
+            if (restored == null) { Out.WriteLine("cannot open " + child.GetDisplayName(NameOptions.Normal)); return; }
+            path.Add(restored);
+            List();
+        }
+
+        /// <summary>No selection: the current folder's own menu; one item: its menu; several: the folder's menu for them.</summary>
+        ShellMenuItem[] MenuFor(IFolderObject[] selection)
+        {
+            if (selection.Length == 0) return Current.MenuItems;
+            if (selection.Length == 1) return selection[0].MenuItems;
+            return Current.GetMenuItems(selection);
+        }
+
+        void ShowMenu(IFolderObject[] selection)
+        {
+            foreach (ShellMenuItem item in MenuFor(selection))
+                Out.WriteLine(item.Separator ? "  ---" : "  " + (item.IsDefault ? "*" : "") + item.Text.Replace("&", "") + (item.Enabled ? "" : " (disabled)"));
+        }
+
+        /// <summary>run TEXT [N...]: the command of that text on the items numbered N (none: the current folder).</summary>
+        void Run(string[] words)
+        {
+            int count = words.Reverse().TakeWhile(w => w.All(char.IsDigit)).Count();
+            string text = string.Join(" ", words.Take(words.Length - count));
+            IFolderObject[] selection = Selection(words.Skip(words.Length - count));
+            ShellMenuItem item = MenuFor(selection).FirstOrDefault(m => !m.Separator && string.Equals(m.Text.Replace("&", ""), text, StringComparison.OrdinalIgnoreCase));
+            if (item == null) { Out.WriteLine("no command " + text); return; }
+            if (!item.Enabled) { Out.WriteLine(text + " is disabled"); return; }
+            if (item.Verb != null) { if (selection.Length == 1) Enter(selection[0]); return; }
+            item.Handler(this, EventArgs.Empty);
+            Out.WriteLine("done " + text);
+        }
+
+        /// <summary>Drops real files onto the current folder: a data object holding them as CF_HDROP.</summary>
+        void Drop(string[] files)
+        {
+            Current.DropData(new DroppedFiles(files.Select(Path.GetFullPath).ToArray()));
+            Out.WriteLine("dropped " + files.Length);
+        }
+
+        /// <summary>
+        /// Drags items of the current folder out to a real folder. The drag source hands the
+        /// extension the folder and the items' id lists (the Singleton's drag fields) and offers the
+        /// staging folder, whose copy the shell first puts to the copy hook.
+        /// </summary>
+        void DragOut(string destination, IFolderObject[] selection)
+        {
+            Singleton state = Singleton.getInstance;
+            state.getfolderObject = Current;
+            state.getPidlTemp = selection.Select(f => Pidl(f.Persist())).ToArray();
+            string staging = Registry.LocalMachine.OpenSubKey(@"Software\Mitezo\ProjectNet\Client").GetValue("AppInstallDir") + "\\CWDragDropFolder";
+            string target = Path.GetFullPath(destination).Replace('/', '\\').TrimEnd('\\') + "\\CWDragDropFolder";
+            uint result = extension.CopyCallback(Handle, FO_COPY, 0, staging, 0x10, target, 0x10);
+            Out.WriteLine(result == 6 ? "copy hook let the shell copy" : "copy hook took the copy");
+        }
+
+        /// <summary>A one-item id list: the item id (size, then the data) and the zero terminator.</summary>
+        static IntPtr Pidl(byte[] data)
+        {
+            IntPtr pidl = Marshal.AllocHGlobal(data.Length + 4);
+            Marshal.WriteInt16(pidl, (short)(data.Length + 2));
+            Marshal.Copy(data, 0, pidl + 2, data.Length);
+            Marshal.WriteInt16(pidl + 2 + data.Length, 0);
+            return pidl;
+        }
+
+        /// <summary>The shell's data object for files dropped from a real folder (CF_HDROP only).</summary>
+        class DroppedFiles : IDataObject
+        {
+            readonly string[] files;
+
+            public DroppedFiles(string[] files) { this.files = files; }
+
+            public int QueryGetData(ref FORMATETC format) { return format.cfFormat == 15 ? 0 : 1; }
+
+            public int GetData(ref FORMATETC format, ref STGMEDIUM medium)
+            {
+                if (format.cfFormat != 15) return 1;
+                medium.tymed = TYMED.TYMED_HGLOBAL;
+                medium.hGlobal = DllHelper.CreateHDrop(files);
+                return 0;
+            }
+        }
+    }
+}

@@ -41,6 +41,37 @@ namespace alriVel
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(1610809391)]
         public virtual extern void AboutBox();
+        
+        /// <summary>
+        /// The events of __branorenFileDialogDLL_Event; their add and remove calls reach
+        /// __branorenFileDialogDLL_EventProvider.
+        /// </summary>
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event __branorenFileDialogDLL_FileBrowseEventHandler FileBrowse;
+        
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event __branorenFileDialogDLL_FileSelectedEventHandler FileSelected;
+        
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event __branorenFileDialogDLL_PathChangedEventHandler PathChanged;
+        
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event __branorenFileDialogDLL_CancelDialogEventHandler CancelDialog;
+        
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event __branorenFileDialogDLL_DialogDestroyEventHandler DialogDestroy;
+        
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event __branorenFileDialogDLL_TypeChangedEventHandler TypeChanged;
+        
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event __branorenFileDialogDLL_DialogInitEventHandler DialogInit;
+        
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event __branorenFileDialogDLL_ShareViolationEventHandler ShareViolation;
+        
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event __branorenFileDialogDLL_CommandEventHandler Command;
     }
     
     /// <summary>

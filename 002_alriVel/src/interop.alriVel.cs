@@ -693,6 +693,24 @@ namespace alriVel
     }
 
     /// <summary>
+    /// The managed event interface of the __branorenFileDialogDLL source. Its add and remove calls
+    /// are served by __branorenFileDialogDLL_EventProvider.
+    /// </summary>
+    [ComEventInterface(typeof(__branorenFileDialogDLL), typeof(__branorenFileDialogDLL_EventProvider)), ComVisible(false), TypeLibType((short)0x10)]
+    public interface __branorenFileDialogDLL_Event
+    {
+        event __branorenFileDialogDLL_FileBrowseEventHandler FileBrowse;
+        event __branorenFileDialogDLL_FileSelectedEventHandler FileSelected;
+        event __branorenFileDialogDLL_PathChangedEventHandler PathChanged;
+        event __branorenFileDialogDLL_CancelDialogEventHandler CancelDialog;
+        event __branorenFileDialogDLL_DialogDestroyEventHandler DialogDestroy;
+        event __branorenFileDialogDLL_TypeChangedEventHandler TypeChanged;
+        event __branorenFileDialogDLL_DialogInitEventHandler DialogInit;
+        event __branorenFileDialogDLL_ShareViolationEventHandler ShareViolation;
+        event __branorenFileDialogDLL_CommandEventHandler Command;
+    }
+
+    /// <summary>
     /// These delegates are for managed subscribers only and are not exposed to COM.
     /// </summary>
     [ComVisible(false)]
@@ -751,5 +769,13 @@ namespace alriVel
         void ShowOpen();
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(0x6003002f)]
         void AboutBox();
+    }
+
+    /// <summary>
+    /// The coclass interface: `new branorenFileDialogDLL()` creates branorenFileDialogDLLClass.
+    /// </summary>
+    [ComImport, Guid("A93F817F-6C49-11D3-A42C-0000F80065D0"), CoClass(typeof(branorenFileDialogDLLClass))]
+    public interface branorenFileDialogDLL : _branorenFileDialogDLL, __branorenFileDialogDLL_Event
+    {
     }
 }

@@ -14,6 +14,7 @@ namespace DMSServer
         /// <summary>Runs work for the session's user; an unknown session or a failure is an error reply.</summary>
         public static string Run(string sessionId, Func<Store, string, string> work)
         {
+            lock (Gate)
             try
             {
                 Store s = Store.Open();
@@ -24,6 +25,9 @@ namespace DMSServer
             catch (ServerException e) { return Reply.Error(e.Id, e.Message); }
             catch (Exception e) { return Reply.Error("SERVER", e.Message); }
         }
+
+        /// <summary>One call at a time reads and writes the store.</summary>
+        static readonly object Gate = new object();
 
         public class ServerException : Exception
         {
@@ -79,7 +83,11 @@ namespace DMSServer
         /// <summary>Opens a session for the configured user and returns the login response.</summary>
         public static string Login(out string sessionId)
         {
-            Store s = Store.Open();
+            lock (Gate) return Login(Store.Open(), out sessionId);
+        }
+
+        static string Login(Store s, out string sessionId)
+        {
             string user = (string)s.Top.Attribute("user");
             sessionId = Guid.NewGuid().ToString("N");
             s.Top.Add(new XElement("Session", new XAttribute("id", sessionId), new XAttribute("user", user), new XAttribute("started", Store.Now())));
@@ -98,7 +106,11 @@ namespace DMSServer
 
         public static void Logout(string sessionId)
         {
-            Store s = Store.Open();
+            lock (Gate) Logout(Store.Open(), sessionId);
+        }
+
+        static void Logout(Store s, string sessionId)
+        {
             s.Top.Elements("Session").Where(e => (string)e.Attribute("id") == sessionId).Remove();
             s.Save();
         }
@@ -307,7 +319,8 @@ namespace DMSServer
             });
         }
 
-        /// <summary>Stores the local file as the document's new version and ends the user's check-out.</summary>
+        /// <summary>Stores the local file as the document's new version and ends the user's check-out;
+        /// a file equal to the latest version is no change and adds none.</summary>
         public static string CheckIn(string sessionId, string docId, string localFile)
         {
             return Run(sessionId, (s, user) =>
@@ -315,6 +328,9 @@ namespace DMSServer
                 XElement doc = Get(s, docId, user, "MODIFY");
                 Unlocked(doc, user);
                 if (!File.Exists(localFile)) throw new ServerException("NOFILE", "There is no local file " + localFile + ".");
+                XElement last = s.Latest(doc);
+                if (last != null && File.ReadAllBytes(s.FilePath(last)).SequenceEqual(File.ReadAllBytes(localFile)))
+                    throw new ServerException("NOCHANGE", "'" + Title(doc) + "' has not changed since version " + (string)last.Attribute("number") + ".");
                 XElement v = s.AddVersion(doc, localFile, user, Path.GetFileName(localFile));
                 doc.SetAttributeValue("checkedOutBy", null);
                 s.Log(doc, user, "Checked in version " + (string)v.Attribute("number"));

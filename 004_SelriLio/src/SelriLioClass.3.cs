@@ -12,6 +12,7 @@ using HelperClasses;
 using DMSADAPTORLib;
 using XMLLib;
 using CitObjectModel;
+using Version = CitObjectModel.Version;
 using errorHelper;
 
 namespace SelriLio

@@ -11,6 +11,7 @@ using System.Windows.Forms;
 using ADMINADAPTORLib;
 using CitDMSFTE;
 using CitObjectModel;
+using Binder = CitObjectModel.Binder;
 using DMSADAPTORLib;
 using ExplorerHelper;
 using HelperClasses;

@@ -462,8 +462,8 @@ namespace SelriLio
                     else
                     {
                         singleInstance1 = SingletonClass.Singleton.getInstance;
-                        IFolderObject[] fi;
-                        fi = singleInstance1.getfolderObject;
+                        IFolderObject fi;
+                        fi = (IFolderObject)singleInstance1.getfolderObject;
                         // The dragged items are read from the id lists that the Singleton kept
                         // from the drag source, not from pDataObj. The key state kept there also
                         // decides copy versus move.

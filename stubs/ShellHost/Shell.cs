@@ -32,7 +32,7 @@ namespace ShellHost
         readonly Queue<string> commands = new Queue<string>();
         readonly Queue<string[]> answers = new Queue<string[]>();
         readonly HashSet<Form> seen = new HashSet<Form>();
-        readonly Timer timer = new Timer();
+        readonly Timer dialogs = new Timer(), runner = new Timer();
         bool busy;
         public TextWriter Out;
 
@@ -54,9 +54,13 @@ namespace ShellHost
             Out = output;
             Text = "ShellHost";
             path.Add(extension.Root);
-            timer.Interval = 100;
-            timer.Tick += (s, e) => Tick();
-            timer.Start();
+            // Two timers: a timer does not fire again while its own handler runs, and a command's
+            // dialog runs inside the command's handler.
+            dialogs.Interval = runner.Interval = 100;
+            dialogs.Tick += (s, e) => AnswerDialogs();
+            runner.Tick += (s, e) => RunNext();
+            dialogs.Start();
+            runner.Start();
         }
 
         public IFolderObject Current { get { return path[path.Count - 1]; } }
@@ -79,34 +83,43 @@ namespace ShellHost
             base.WndProc(ref m);
         }
 
-        void Tick()
+        Form OpenDialog()
         {
-            Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f != this && f.Visible);
-            if (dialog != null && !seen.Contains(dialog))
-            {
-                seen.Add(dialog);
+            return Application.OpenForms.Cast<Form>().LastOrDefault(f => f != this && f.Visible);
+        }
+
+        /// <summary>
+        /// Shows each new dialog once and presses the first pending answer. An `answer` line waiting
+        /// at the head of the commands applies to the open dialog, or, when no command runs, to the
+        /// next dialog that opens.
+        /// </summary>
+        void AnswerDialogs()
+        {
+            Form dialog = OpenDialog();
+            if (dialog != null && seen.Add(dialog))
                 Describe(dialog);
-            }
-            string head;
-            lock (commands) head = commands.Count > 0 ? commands.Peek() : null;
-            if (head != null && head.StartsWith("answer ") && (dialog != null || !busy))
-            {
-                lock (commands) commands.Dequeue();
-                string[] words = head.Substring(7).Trim().Split(new[] { ' ' }, 2);
-                Answer(words[0], words.Length > 1 ? words[1] : null);
-                return;
-            }
+            lock (commands)
+                if (commands.Count > 0 && commands.Peek().StartsWith("answer ") && (dialog != null || !busy))
+                {
+                    string[] words = commands.Dequeue().Substring(7).Trim().Split(new[] { ' ' }, 2);
+                    Answer(words[0], words.Length > 1 ? words[1] : null);
+                }
             string[] answer = null;
             if (dialog != null)
                 lock (answers) if (answers.Count > 0) answer = answers.Dequeue();
             if (answer != null)
                 Press(dialog, answer[0], answer[1]);
-            else if (!busy && head != null && dialog == null)
-            {
-                lock (commands) commands.Dequeue();
-                busy = true;
-                try { Execute(head); } finally { busy = false; }
-            }
+        }
+
+        void RunNext()
+        {
+            string next = null;
+            lock (commands)
+                if (!busy && OpenDialog() == null && commands.Count > 0 && !commands.Peek().StartsWith("answer "))
+                    next = commands.Dequeue();
+            if (next == null) return;
+            busy = true;
+            try { Execute(next); } finally { busy = false; }
         }
 
         void Describe(Form dialog)
@@ -262,7 +275,7 @@ namespace ShellHost
         }
 
         /// <summary>The shell's data object for files dropped from a real folder (CF_HDROP only).</summary>
-        class DroppedFiles : IDataObject
+        class DroppedFiles : WindowsShell.Interop.IDataObject
         {
             readonly string[] files;
 

@@ -1,0 +1,77 @@
+using System;
+using System.IO;
+using SelriLio;
+using ShellHost;
+using SingletonClass;
+using Xunit;
+
+/// <summary>The extension as the shell stand-in drives it, against a copy of the sample store.</summary>
+public class ExtensionTests : IDisposable
+{
+    readonly StringWriter output = new StringWriter();
+    readonly Shell shell;
+
+    static ExtensionTests()
+    {
+        string root = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(MainClass).Assembly.Location), ".."));
+        string store = Path.Combine(Path.GetTempPath(), "extension-tests-store");
+        if (Directory.Exists(store)) Directory.Delete(store, true);
+        Copy(Path.Combine(root, "stubs", "SampleStore"), store);
+        Environment.SetEnvironmentVariable("MITEZO_STORE", store);
+        Shell.Install();
+    }
+
+    static void Copy(string from, string to)
+    {
+        Directory.CreateDirectory(to);
+        foreach (string f in Directory.GetFiles(from)) File.Copy(f, Path.Combine(to, Path.GetFileName(f)));
+        foreach (string d in Directory.GetDirectories(from)) Copy(d, Path.Combine(to, Path.GetFileName(d)));
+    }
+
+    public ExtensionTests() { shell = new Shell(output); }
+
+    public void Dispose() { shell.Dispose(); }
+
+    string Run(params string[] lines)
+    {
+        output.GetStringBuilder().Clear();
+        foreach (string line in lines) shell.Execute(line);
+        return output.ToString();
+    }
+
+    [Fact]
+    public void BrowsesFromRootToTheDocumentsOfASubFolder()
+    {
+        string listed = Run("list", "cd Harbour Bridge", "cd Documents", "cd Drawings", "cd Details");
+        Assert.NotNull(Singleton.getInstance.sessionID);
+        Assert.Contains("[1] Harbour Bridge | Harbour Bridge | Robert Smith", listed);
+        Assert.Contains("columns Title | Locked | Size | Date | Version | Revision | File Name | Creator | Owner | Document Number", listed);
+        Assert.Contains("[1] Bearing detail | Bearing detail |  | 1 KB | 2024-03-06 08:10 | 1 | A | bearing-detail.txt | Jane Doe | Jane Doe | DOC-003", listed);
+    }
+
+    [Fact]
+    public void LogoutAsksFirst()
+    {
+        Run("list");
+        shell.Answer("No", null);
+        Assert.Contains("Are you sure you want to log out?", Run("run Logout"));
+        Assert.NotNull(Singleton.getInstance.sessionID);
+        shell.Answer("Yes", null);
+        Run("run Logout");
+        Assert.Null(Singleton.getInstance.sessionID);
+        Assert.Contains("  Login", Run("menu"));
+    }
+
+    [Fact]
+    public void LoginLogsInAgain()
+    {
+        if (Singleton.getInstance.sessionID != null)
+        {
+            shell.Answer("Yes", null);
+            Run("run Logout");
+        }
+        Run("run Login");
+        Assert.NotNull(Singleton.getInstance.sessionID);
+        Assert.Contains("[2] Engineering office", Run("list"));
+    }
+}

@@ -12,6 +12,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
+using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using SelriLio;
@@ -32,7 +33,7 @@ namespace ShellHost
         readonly Queue<string> commands = new Queue<string>();
         readonly Queue<string[]> answers = new Queue<string[]>();
         readonly HashSet<Form> seen = new HashSet<Form>();
-        readonly Timer dialogs = new Timer(), runner = new Timer();
+        readonly System.Windows.Forms.Timer dialogs = new System.Windows.Forms.Timer(), runner = new System.Windows.Forms.Timer();
         bool busy;
         public TextWriter Out;
 
@@ -68,7 +69,20 @@ namespace ShellHost
         public MainClass Extension { get { return extension; } }
 
         /// <summary>Queues a command line for the window's loop (standard input reads go here).</summary>
-        public void Enqueue(string line) { lock (commands) commands.Enqueue(line); }
+        public void Enqueue(string line)
+        {
+            lock (commands) { commands.Enqueue(line); Monitor.PulseAll(commands); }
+        }
+
+        /// <summary>The next queued line, waited for: what a console prompt of a running command reads.</summary>
+        public string NextLine()
+        {
+            lock (commands)
+            {
+                while (commands.Count == 0) Monitor.Wait(commands);
+                return commands.Dequeue();
+            }
+        }
 
         /// <summary>Answers the next (or the open) dialog: types text into its first text box, then presses the button.</summary>
         public void Answer(string button, string text) { lock (answers) answers.Enqueue(new[] { button, text }); }
@@ -166,9 +180,10 @@ namespace ShellHost
                     case "up": if (path.Count > 1) path.RemoveAt(path.Count - 1); List(); break;
                     case "menu": ShowMenu(Selection(words.Skip(1))); break;
                     case "run": Run(words.Skip(1).ToArray()); break;
-                    case "rename": Pick(words[1]).SetName(this, rest.Substring(words[1].Length).Trim(), NameOptions.Normal); List(); break;
+                    case "rename": Rename(Pick(words[1]), rest.Substring(words[1].Length).Trim()); break;
                     case "drop": Drop(words.Skip(1).ToArray()); break;
                     case "dragout": DragOut(words[1], Selection(words.Skip(2))); break;
+                    case "drag": Drag(words.Skip(1).ToArray()); break;
                     case "quit": Close(); break;
                     default: Out.WriteLine("unknown command " + words[0]); break;
                 }
@@ -188,7 +203,15 @@ namespace ShellHost
             Out.WriteLine("in " + string.Join("\\", path.Skip(1).Select(f => f.GetDisplayName(NameOptions.Normal))) + ": " + shown.Length + " items; columns " + string.Join(" | ", columns.Select(c => c.Name)));
             for (int i = 0; i < shown.Length; i++)
                 Out.WriteLine("[" + (i + 1) + "] " + shown[i].GetDisplayName(NameOptions.Normal) + " | " +
-                    string.Join(" | ", columns.Select(c => Convert.ToString(shown[i].GetColumnValue(c)))));
+                    string.Join(" | ", columns.Select(c => Convert.ToString(shown[i].GetColumnValue(c)))) + Icon(shown[i].GetIcon(false)));
+        }
+
+        /// <summary>The icon's file name, and whether it loads.</summary>
+        static string Icon(ShellIcon icon)
+        {
+            if (icon == null) return "";
+            string name = icon.FileName.Substring(icon.FileName.LastIndexOfAny(new[] { '/', '\\' }) + 1);
+            return "   (icon " + name + (icon.GetIcon() == null ? ", missing)" : ")");
         }
 
         IFolderObject Pick(string which)
@@ -241,11 +264,52 @@ namespace ShellHost
             Out.WriteLine("done " + text);
         }
 
+        /// <summary>Renames in place, as the shell's view does; the view shows the item's new name.</summary>
+        void Rename(IFolderObject item, string name)
+        {
+            item.SetName(this, name, NameOptions.Normal);
+            Out.WriteLine("renamed to " + item.GetDisplayName(NameOptions.Normal));
+        }
+
         /// <summary>Drops real files onto the current folder: a data object holding them as CF_HDROP.</summary>
         void Drop(string[] files)
         {
             Current.DropData(new DroppedFiles(files.Select(Path.GetFullPath).ToArray()));
             Out.WriteLine("dropped " + files.Length);
+        }
+
+        /// <summary>
+        /// drag N... to M [copy]: drags items of the current folder onto its folder M, moving them
+        /// (a copy with Ctrl held, key state 9). The drag source hands the extension its drag state;
+        /// the data carry the staging folder, which is no file.
+        /// </summary>
+        void Drag(string[] words)
+        {
+            int to = Array.IndexOf(words, "to");
+            IFolderObject target = Current.Restore(Pick(words[to + 1]).Persist());
+            int keyState = words.Contains("copy") ? 9 : 1;
+            StartDrag(Selection(words.Take(to)), keyState);
+            Singleton.getInstance.getCopy2Move2 = true;
+            try
+            {
+                if (target.DropEffect(keyState, 0) == 0) { Out.WriteLine("the folder takes no drop"); return; }
+                target.DropData(new DroppedFiles(new[] { Staging() }));
+                Out.WriteLine("dropped on " + target.GetDisplayName(NameOptions.Normal));
+            }
+            finally { Singleton.getInstance.getCopy2Move2 = false; }
+        }
+
+        void StartDrag(IFolderObject[] selection, int keyState)
+        {
+            Singleton state = Singleton.getInstance;
+            state.getfolderObject = Current;
+            state.getPidlTemp = selection.Select(f => Pidl(f.Persist())).ToArray();
+            state.getKeyState = keyState;
+        }
+
+        static string Staging()
+        {
+            return Registry.LocalMachine.OpenSubKey(@"Software\Mitezo\ProjectNet\Client").GetValue("AppInstallDir") + "\\CWDragDropFolder";
         }
 
         /// <summary>
@@ -255,12 +319,9 @@ namespace ShellHost
         /// </summary>
         void DragOut(string destination, IFolderObject[] selection)
         {
-            Singleton state = Singleton.getInstance;
-            state.getfolderObject = Current;
-            state.getPidlTemp = selection.Select(f => Pidl(f.Persist())).ToArray();
-            string staging = Registry.LocalMachine.OpenSubKey(@"Software\Mitezo\ProjectNet\Client").GetValue("AppInstallDir") + "\\CWDragDropFolder";
+            StartDrag(selection, 1);
             string target = Path.GetFullPath(destination).Replace('/', '\\').TrimEnd('\\') + "\\CWDragDropFolder";
-            uint result = extension.CopyCallback(Handle, FO_COPY, 0, staging, 0x10, target, 0x10);
+            uint result = extension.CopyCallback(Handle, FO_COPY, 0, Staging(), 0x10, target, 0x10);
             Out.WriteLine(result == 6 ? "copy hook let the shell copy" : "copy hook took the copy");
         }
 

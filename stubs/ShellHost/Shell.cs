@@ -151,8 +151,9 @@ namespace ShellHost
             if (text != null && box != null) box.Text = text;
             Button target = AllControls(dialog).OfType<Button>().FirstOrDefault(b => string.Equals(b.Text.Replace("&", ""), button, StringComparison.OrdinalIgnoreCase));
             Out.WriteLine("answered " + button + (text != null ? " (" + text + ")" : ""));
-            if (target != null) target.PerformClick();
-            else if (string.Equals(button, "close", StringComparison.OrdinalIgnoreCase)) dialog.Close();
+            // Pressed after this tick, so a box that the press opens is answered by the next ticks.
+            if (target != null) dialog.BeginInvoke((Action)target.PerformClick);
+            else if (string.Equals(button, "close", StringComparison.OrdinalIgnoreCase)) dialog.BeginInvoke((Action)dialog.Close);
         }
 
         static IEnumerable<Control> AllControls(Control parent)
@@ -200,7 +201,8 @@ namespace ShellHost
             IEnumerable items = Current.GetItems(this);
             shown = items == null ? new IFolderObject[0] : items.Cast<IFolderObject>().ToArray();
             Column[] columns = Current.Columns.Cast<Column>().ToArray();
-            Out.WriteLine("in " + string.Join("\\", path.Skip(1).Select(f => f.GetDisplayName(NameOptions.Normal))) + ": " + shown.Length + " items; columns " + string.Join(" | ", columns.Select(c => c.Name)));
+            string root = ((NsExtensionAttribute)Attribute.GetCustomAttribute(typeof(MainClass), typeof(NsExtensionAttribute))).Name;
+            Out.WriteLine("in " + string.Join("\\", new[] { root }.Concat(path.Skip(1).Select(f => f.GetDisplayName(NameOptions.Normal)))) + ": " + shown.Length + " items; columns " + string.Join(" | ", columns.Select(c => c.Name)));
             for (int i = 0; i < shown.Length; i++)
                 Out.WriteLine("[" + (i + 1) + "] " + shown[i].GetDisplayName(NameOptions.Normal) + " | " +
                     string.Join(" | ", columns.Select(c => Convert.ToString(shown[i].GetColumnValue(c)))) + Icon(shown[i].GetIcon(false)));

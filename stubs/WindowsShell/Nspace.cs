@@ -28,7 +28,7 @@ namespace WindowsShell.Nspace
         Folder = 0x20000000,
         HasSubFolder = unchecked((int)0x80000000),
         HasSubfolder = HasSubFolder,
-        DefaultAttributes = CanCopy,
+        DefaultAttributes = None,
     }
 
     /// <summary>Which form of the name the shell asks for.</summary>

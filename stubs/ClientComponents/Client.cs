@@ -88,6 +88,8 @@ namespace ExplorerHelper
                 { "latestversionid", version.objectId }, { "folderobjectId", folder.objectId }, { "folderTitle", folder.objectName }, { "folderobjectType", folder.objectType } };
         }
 
+        public static string Name(CitObjectModel.ModelObject o) { return string.IsNullOrEmpty(o.title) ? o.objectId : o.title; }
+
         public static string Permission(VBA.Collection c)
         {
             return c == null || c.Count() == 0 ? "" : Items(c).Last().ToString();

@@ -91,8 +91,8 @@ namespace ExplorerHelper
             foreach (ModelObject doc in Client.Of<ModelObject>(c))
             {
                 string local = Client.LocalFile(doc.objectId);
-                if (local == null) { Client.Show("Error: '" + doc.title + "' has no local copy to check in; open or check it out first."); continue; }
-                Client.Report(Server.CheckIn(Sid(c), doc.objectId, local), "Checked in '" + doc.title + "' from " + local + ".");
+                if (local == null) { Client.Show("Error: '" + Client.Name(doc) + "' has no local copy to check in; open or check it out first."); continue; }
+                Client.Report(Server.CheckIn(Sid(c), doc.objectId, local), "Checked in '" + Client.Name(doc) + "' from " + local + ".");
             }
         }
 
@@ -100,7 +100,7 @@ namespace ExplorerHelper
         public void CheckOut(ref VBA.Collection c)
         {
             foreach (ModelObject doc in Client.Of<ModelObject>(c))
-                if (Client.Report(Server.CheckOut(Sid(c), doc.objectId), "Checked out '" + doc.title + "'."))
+                if (Client.Report(Server.CheckOut(Sid(c), doc.objectId), "Checked out '" + Client.Name(doc) + "'."))
                     CitDMSFTE.FTEServicesEHClass.OpenLocal(Sid(c), doc, "CHECKOUT");
         }
 

@@ -62,7 +62,7 @@ namespace DMSADAPTORLib
 
         public string deleteFolders(string sessionId, object ids, object dataObject, int refresh)
         {
-            return Server.Delete(sessionId, ids, Store.FolderType);
+            return Server.Delete(sessionId, ids, "Folder");
         }
 
         public string createEmptyDocuments(string sessionId, string request, object dataObject, int refresh)
@@ -72,7 +72,7 @@ namespace DMSADAPTORLib
 
         public string deleteDocuments(string sessionId, object ids, object dataObject, int refresh)
         {
-            return Server.Delete(sessionId, ids, Store.DocumentType);
+            return Server.Delete(sessionId, ids, "Document");
         }
 
         public string lockDMSEntities(string sessionId, string request, object dataObject, int refresh)
@@ -100,7 +100,7 @@ namespace DMSADAPTORLib
 
         public string deleteBinders(string sessionId, object ids, object dataObject, int refresh)
         {
-            return Server.Delete(sessionId, ids, Store.BinderType);
+            return Server.Delete(sessionId, ids, "Binder");
         }
 
         public string lockBinders(string sessionId, object ids, string reason, object dataObject, int refresh)
@@ -132,7 +132,7 @@ namespace DMSADAPTORLib
 
         public string deleteCompoundDocuments(string sessionId, object ids, object dataObject, int refresh)
         {
-            return Server.Delete(sessionId, ids, Store.CompoundType);
+            return Server.Delete(sessionId, ids, "Document");
         }
 
         public string getReferences(string sessionId, string request, object dataObject, int refresh)

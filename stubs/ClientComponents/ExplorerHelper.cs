@@ -169,11 +169,20 @@ namespace ExplorerHelper
 
         public void ShowBinderHistory(ref VBA.Collection c) { ShowHistory(ref c); }
 
-        /// <summary>Lists a binder's documents; Operation "Modify" sets them from the document ids typed in.</summary>
+        /// <summary>Lists a binder's documents; Operation "Modify" sets them from the document ids typed in,
+        /// "Create" makes a binder in the folder given.</summary>
         public void OpenBinder(ref VBA.Collection c)
         {
             BinderClass binder = Nested<BinderClass>(c).First();
-            if ((Client.Text(c, "Operation") ?? "").ToUpper().StartsWith("MODIFY"))
+            string operation = (Client.Text(c, "Operation") ?? "").ToUpper();
+            if (operation == "CREATE")
+            {
+                string title = Client.Ask("Name of the new binder in '" + binder.title + "':");
+                string ids = Client.Ask("Its documents (ids separated by ';'):");
+                Client.Report(Server.CreateBinder(Sid(c), binder.objectId, title, ids.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Trim())), "Binder '" + title + "' created.");
+                return;
+            }
+            if (operation == "MODIFY")
             {
                 string ids = Client.Ask("Documents of binder '" + binder.title + "' (ids separated by ';'):");
                 Client.Report(Server.ModifyBinder(Sid(c), binder.objectId, ids.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Trim()), null), "Binder '" + binder.title + "' modified.");
@@ -266,9 +275,15 @@ namespace ExplorerHelper
         /// <summary>Shows a reply's model as indented lines, or its error.</summary>
         static void ShowXml(string reply, string heading)
         {
-            if (!Client.Report(reply, heading)) return;
-            foreach (XElement e in XElement.Parse(reply).Element("Models").Descendants().Where(e => !e.HasElements))
-                Client.Show(new string(' ', 2 * (e.Ancestors().Count() - 2)) + e.Name.LocalName + ": " + e.Value);
+            if (Client.Report(reply, heading)) Show(XElement.Parse(reply).Element("Models"), "  ");
+        }
+
+        static void Show(XElement model, string indent)
+        {
+            foreach (XElement e in model.Elements())
+                if (e.Element("firstName") != null) Client.Show(indent + e.Name.LocalName + ": " + e.Element("firstName").Value + " " + e.Element("lastName").Value);
+                else if (!e.HasElements) Client.Show(indent + e.Name.LocalName + ": " + e.Value);
+                else { Client.Show(indent + e.Name.LocalName + ":"); Show(e, indent + "  "); }
         }
     }
 

@@ -48,7 +48,7 @@ namespace HelperClasses
     {
         static CSecurityParamCollectionClass() { ComStub.ComServer.Creatable(typeof(CSecurityParamCollectionClass)); }
 
-        public readonly List<string> ObjectIds = new List<string>();
+        public List<string> ObjectIds { get; } = new List<string>();
 
         public void Add(string objectId, string schemaType, string fileType1, string fileType2, string fileType3) { ObjectIds.Add(objectId); }
         public string SpaceId { get; set; }
@@ -66,7 +66,7 @@ namespace HelperClasses
     {
         static CAclParamsCollectionClass() { ComStub.ComServer.Creatable(typeof(CAclParamsCollectionClass)); }
 
-        public readonly List<string> ObjectIds = new List<string>();
+        public List<string> ObjectIds { get; } = new List<string>();
 
         public void Add(string objectType, VBA.Collection permissions, string objectId, string key) { ObjectIds.Add(objectId); }
     }

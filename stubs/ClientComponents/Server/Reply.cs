@@ -63,7 +63,9 @@ namespace DMSServer
                       new XElement("fileType", (string)e.Attribute("fileType") ?? "FI"),
                       new XElement("checkedOutBy", (string)e.Attribute("checkedOutBy")));
                 XElement v = s.Latest(e);
-                if (v != null) m.Add(Version(s, v, "latestVersion"));
+                m.Add(v != null ? Version(s, v, "latestVersion") : new XElement("latestVersion", new XElement("objectId"), new XElement("versionNumber"),
+                    new XElement("revisionNumber"), new XElement("userFileName"), new XElement("fileSize"),
+                    new XElement("uploadDate", (string)e.Attribute("originated")), Person(s, "creator", (string)e.Attribute("creator"))));
             }
             if (e.Name == "Binder")
                 m.Add(new XElement("binderStatus", (string)e.Attribute("status")),

@@ -197,15 +197,16 @@ namespace DMSServer
             return folder;
         }
 
-        /// <summary>Deletes the objects named, each of the given element; locked ones stay and fail the call.</summary>
-        public static string Delete(string sessionId, object ids, string type)
+        /// <summary>Deletes the objects named, each a store element of that name (a document or compound
+        /// document is a Document); when one is locked, nothing is deleted.</summary>
+        public static string Delete(string sessionId, object ids, string element)
         {
             return Run(sessionId, (s, user) =>
             {
                 List<XElement> found = Ids(ids).Select(id => Get(s, id, user, "FULLCONTROL")).ToList();
                 foreach (XElement e in found)
                 {
-                    if (Store.TypeOf(e) != type) throw new ServerException("TYPE", "'" + Title(e) + "' is not a " + type.Substring(type.LastIndexOf('.') + 1) + ".");
+                    if (e.Name != element) throw new ServerException("TYPE", "'" + Title(e) + "' is not a " + element + ".");
                     foreach (XElement inner in e.DescendantsAndSelf()) Unlocked(inner, user);
                 }
                 foreach (XElement e in found) e.Remove();
@@ -262,8 +263,8 @@ namespace DMSServer
 
         public static XElement NewDocument(Store s, XElement folder, string title, string user)
         {
-            XElement doc = new XElement("Document", new XAttribute("id", s.NewId("D")), new XAttribute("title", title),
-                new XAttribute("number", "DOC-" + s.Top.Descendants("Document").Count().ToString("000")),
+            string id = s.NewId("D");
+            XElement doc = new XElement("Document", new XAttribute("id", id), new XAttribute("title", title), new XAttribute("number", "DOC-" + id.Substring(1)),
                 new XAttribute("originated", Store.Now()), new XAttribute("creator", user), new XAttribute("owner", user));
             folder.Add(doc);
             s.Log(doc, user, "Created");
@@ -392,6 +393,7 @@ namespace DMSServer
             c.SetAttributeValue("id", s.NewId(e.Name.LocalName.Substring(0, 1)));
             c.SetAttributeValue("originated", Store.Now());
             c.SetAttributeValue("creator", user);
+            if (e.Name == "Document") c.SetAttributeValue("number", "DOC-" + ((string)c.Attribute("id")).Substring(1));
             dest.Add(c);
             if (e.Name == "Document")
             {
@@ -462,8 +464,14 @@ namespace DMSServer
 
         public static string Versions(string sessionId, string id)
         {
-            return Run(sessionId, (s, user) => Reply.Ok(new XElement("Versions",
-                Get(s, id, user, "VIEW").Elements("Version").Reverse().Select(v => Reply.Version(s, v, "version")))));
+            return Run(sessionId, (s, user) =>
+            {
+                XElement e = Get(s, id, user, "VIEW");
+                return Reply.Ok(new XElement("Versions", e.Elements("Version").Reverse().Select(v => Reply.Version(s, v, "version")),
+                    e.Elements("Revision").Reverse().Select(r => new XElement("revision", new XElement("revisionNumber", (string)r.Attribute("number")),
+                        new XElement("date", (string)r.Attribute("at")), Reply.Person(s, "user", (string)r.Attribute("user")),
+                        new XElement("entries", r.Elements("Entry").Select(x => new XElement("objectId", (string)x.Attribute("ref"))))))));
+            });
         }
 
         /// <summary>The documents, binders and folders under the scope whose title holds the text.</summary>
@@ -484,13 +492,39 @@ namespace DMSServer
                 Unlocked(b, user);
                 if (entries != null)
                 {
-                    List<string> ids = entries.ToList();
-                    foreach (string id in ids) if (s.Find(id)?.Name != "Document") throw new ServerException("TYPE", id + " is not a document.");
+                    List<string> ids = Documents(s, entries);
+                    b.Add(new XElement("Revision", new XAttribute("number", b.Elements("Revision").Count() + 1), new XAttribute("at", Store.Now()),
+                        new XAttribute("user", user), b.Elements("Entry")));
                     b.Elements("Entry").Remove();
                     b.Add(ids.Select(id => new XElement("Entry", new XAttribute("ref", id))));
                 }
                 if (status != null) b.SetAttributeValue("status", status);
                 s.Log(b, user, "Modified");
+                s.Save();
+                return Reply.Ok(Reply.Item(s, b, user, "Binder"));
+            });
+        }
+
+        static List<string> Documents(Store s, IEnumerable<string> ids)
+        {
+            List<string> list = ids.ToList();
+            foreach (string id in list) if (s.Find(id)?.Name != "Document") throw new ServerException("TYPE", id + " is not a document.");
+            return list;
+        }
+
+        /// <summary>Makes a draft binder of the documents in a binder folder.</summary>
+        public static string CreateBinder(string sessionId, string folderId, string title, IEnumerable<string> entries)
+        {
+            return Run(sessionId, (s, user) =>
+            {
+                XElement folder = Get(s, folderId, user, "MODIFY");
+                if ((string)folder.Attribute("kind") != "Binders") throw new ServerException("TYPE", "'" + Title(folder) + "' does not hold binders.");
+                if (string.IsNullOrWhiteSpace(title)) throw new ServerException("NAME", "A binder needs a name.");
+                XElement b = new XElement("Binder", new XAttribute("id", s.NewId("B")), new XAttribute("title", title), new XAttribute("status", "draft"),
+                    new XAttribute("originated", Store.Now()), new XAttribute("creator", user), new XAttribute("owner", user),
+                    Documents(s, entries).Select(id => new XElement("Entry", new XAttribute("ref", id))));
+                folder.Add(b);
+                s.Log(b, user, "Created");
                 s.Save();
                 return Reply.Ok(Reply.Item(s, b, user, "Binder"));
             });

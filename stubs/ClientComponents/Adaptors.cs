@@ -1,6 +1,7 @@
 // Stand-in for the server's adaptor components (DMSADAPTORLib, ADMINADAPTORLib): each call is
 // answered by the stand-in document server (Server/) from the store. COM objects to Mono, because
 // the code releases them with Marshal.ReleaseComObject.
+using System.Linq;
 using System.Runtime.InteropServices;
 using DMSServer;
 
@@ -156,8 +157,27 @@ namespace ADMINADAPTORLib
         string getTemplates(string sessionId, string spaceId, string request, int module);
     }
 
-    public class AdminServiceClass : ComBase.ComObject, IUserServices, ICAServices
+    /// <summary>The business processes of a space (request &lt;Space&gt;&lt;objectId&gt;) and the instances,
+    /// with their logs, of a process (request &lt;BPTemplate&gt; or &lt;WorkflowShortcut&gt; with &lt;objectId&gt;).</summary>
+    [ComImport, Guid("7C1F3D22-5A4B-4E8C-8B32-1D6F8E4B2C13")]
+    public interface IWorkflowServices
     {
+        string getSpaceProcesses(string sessionId, string request, object dataObject, int refresh);
+        string getProcessInstances(string sessionId, string request, object dataObject, int refresh);
+    }
+
+    public class AdminServiceClass : ComBase.ComObject, IUserServices, ICAServices, IWorkflowServices
+    {
+        public string getSpaceProcesses(string sessionId, string request, object dataObject, int refresh)
+        {
+            return Server.Processes(sessionId, Server.IdsIn(request).First());
+        }
+
+        public string getProcessInstances(string sessionId, string request, object dataObject, int refresh)
+        {
+            return Server.Instances(sessionId, Server.IdsIn(request).First());
+        }
+
         static AdminServiceClass() { ComStub.ComServer.Creatable(typeof(AdminServiceClass)); }
 
         public string getAllSpacesForUserOnIdentifier(string sessionId, string identifier, object dataObject, int refresh)

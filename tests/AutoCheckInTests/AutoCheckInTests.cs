@@ -8,6 +8,7 @@ using Mitezo.Velocity.AutoCheckIn;
 using Xunit;
 
 /// <summary>The desktop client's part around MonitorFiles, on a copy of the sample store.</summary>
+[Collection("store")]
 public class AutoCheckInTests : IDisposable
 {
     readonly string root = Path.Combine(Path.GetTempPath(), "autocheckin-" + Guid.NewGuid().ToString("N"));

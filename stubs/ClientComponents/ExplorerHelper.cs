@@ -115,14 +115,15 @@ namespace ExplorerHelper
             Client.Report(Server.Upload(Sid(c), folder.objectId, files), "Uploaded " + files.Count + " file(s) into '" + folder.title + "'.");
         }
 
-        /// <summary>Shows the document's latest file: downloads it to the view folder and names it.</summary>
+        /// <summary>Shows the document's latest file: downloads it to the view folder, names it, and shows a short text.</summary>
         public void View(ref VBA.Collection c)
         {
             List<object> a = Client.Items(c).ToList();
             string folder = Path.Combine(Client.InstallDir(), "View");
             List<string> written = new List<string>();
-            if (Client.Report(Server.Download(a[0].ToString(), new[] { a[3].ToString() }, folder, written), "Viewing " + string.Join(", ", written) + "."))
-                Client.Show(File.ReadAllText(written[0]));
+            if (!Client.Report(Server.Download(a[0].ToString(), new[] { a[3].ToString() }, folder, written), "Viewing " + string.Join(", ", written) + ".")) return;
+            byte[] content = File.ReadAllBytes(written[0]);
+            if (content.Length < 4096 && !content.Contains((byte)0)) Client.Show(System.Text.Encoding.UTF8.GetString(content));
         }
 
         /// <summary>Searches the folder or project by a title text that it asks for.</summary>

@@ -1,5 +1,6 @@
 // Stand-in for the client's helper classes (HelperClasses): the session object read from a login
-// response, and the security request that the Security command hands to the helper.
+// response, and the security request that the Security command hands to the helper. At the end, the
+// component namespaces that the code imports but takes no type from, each with a placeholder.
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using XMLLib;

@@ -24,6 +24,18 @@ namespace ComStub
             Table()[comImportClass] = (ObjectCreationDelegate)(outer => Marshal.GetIUnknownForObject(create()));
         }
 
+        /// <summary>
+        /// The managed server behind a created [ComImport] object: Mono hands back the managed object
+        /// behind its own wrapper. An event provider made over it gets its connection point without
+        /// a marshalled call, so the point stays a COM object (see shared/MONO-COM.md, point 5).
+        /// </summary>
+        public static object ServerOf(object created)
+        {
+            IntPtr unknown = Marshal.GetIUnknownForObject(created);
+            try { return Marshal.GetObjectForIUnknown(unknown); }
+            finally { Marshal.Release(unknown); }
+        }
+
         static Hashtable Table()
         {
             // Mono keeps the object-creation callbacks in this private table, keyed by type.

@@ -5,7 +5,6 @@
 // advise on the server's connection point, and RaiseNodeClick raises NodeClick to them. Nothing is
 // drawn.
 using System;
-using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using PVExplorerLib;
 
@@ -20,13 +19,8 @@ namespace ExplorerControl
             ComStub.ComServer.Serve(typeof(PVExplorerClass), () => new ExplorerServer());
         }
 
-        /// <summary>The server behind a control: Mono hands back the managed object behind its own wrapper.</summary>
-        public static ExplorerServer Of(PVExplorerClass control)
-        {
-            IntPtr unknown = Marshal.GetIUnknownForObject(control);
-            try { return (ExplorerServer)Marshal.GetObjectForIUnknown(unknown); }
-            finally { Marshal.Release(unknown); }
-        }
+        /// <summary>The server behind a control.</summary>
+        public static ExplorerServer Of(PVExplorerClass control) { return (ExplorerServer)ComStub.ComServer.ServerOf(control); }
 
         /// <summary>
         /// The control's events, as the .NET runtime gives them on Windows to a handler added to an
@@ -41,18 +35,17 @@ namespace ExplorerControl
             return (_DPVExplorerEvents_Event)Activator.CreateInstance(named.EventProvider, Of(control));
         }
 
-        readonly Dictionary<int, _DPVExplorerEvents> sinks = new Dictionary<int, _DPVExplorerEvents>();
+        ComStub.ConnectionPoint events;
+
+        /// <summary>Made on first use: one made while Mono is still making this server is no COM object.</summary>
+        ComStub.ConnectionPoint Point() { return events ?? (events = new ComStub.ConnectionPoint(typeof(_DPVExplorerEvents).GUID)); }
 
         public void RaiseNodeClick(object node)
         {
-            foreach (_DPVExplorerEvents sink in new List<_DPVExplorerEvents>(sinks.Values)) sink.NodeClick(node);
+            foreach (_DPVExplorerEvents sink in Point().Sinks()) sink.NodeClick(node);
         }
 
-        public void FindConnectionPoint(ref Guid riid, out UCOMIConnectionPoint ppCP)
-        {
-            if (riid != typeof(_DPVExplorerEvents).GUID) throw new COMException("No such connection point.", unchecked((int)0x80040200));
-            ppCP = new EventPoint(sinks);
-        }
+        public void FindConnectionPoint(ref Guid riid, out UCOMIConnectionPoint ppCP) { ppCP = ComStub.ConnectionPoint.For(Point(), riid); }
 
         public void EnumConnectionPoints(out UCOMIEnumConnectionPoints ppEnum) { throw new NotImplementedException(); }
         public void Refresh() { throw new NotImplementedException(); }
@@ -66,34 +59,5 @@ namespace ExplorerControl
         public bool DisplayRightPanes2(short PaneID, short PaneID2) { throw new NotImplementedException(); }
         public void PropWindow() { throw new NotImplementedException(); }
         public void AboutBox() { throw new NotImplementedException(); }
-    }
-
-    /// <summary>
-    /// The connection point of the _DPVExplorerEvents events, over the server's sinks by cookie. It
-    /// is a COM object to Mono (ComBase.ComObject), because the event provider releases it.
-    /// </summary>
-    public class EventPoint : ComBase.ComObject, UCOMIConnectionPoint
-    {
-        static EventPoint() { ComStub.ComServer.Creatable(typeof(EventPoint)); }
-
-        static int lastCookie;
-        readonly Dictionary<int, _DPVExplorerEvents> sinks;
-
-        public EventPoint(Dictionary<int, _DPVExplorerEvents> sinks) { this.sinks = sinks; }
-
-        public void Advise(object pUnkSink, out int pdwCookie)
-        {
-            pdwCookie = ++lastCookie;
-            sinks.Add(pdwCookie, (_DPVExplorerEvents)pUnkSink);
-        }
-
-        public void Unadvise(int dwCookie)
-        {
-            if (!sinks.Remove(dwCookie)) throw new COMException("Not advised.", unchecked((int)0x80040200));
-        }
-
-        public void GetConnectionInterface(out Guid pIID) { pIID = typeof(_DPVExplorerEvents).GUID; }
-        public void GetConnectionPointContainer(out UCOMIConnectionPointContainer ppCPC) { throw new NotImplementedException(); }
-        public void EnumConnections(out UCOMIEnumConnections ppEnum) { throw new NotImplementedException(); }
     }
 }

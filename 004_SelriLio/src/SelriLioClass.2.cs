@@ -550,7 +550,7 @@ namespace SelriLio
                 }
                 node = writer.createNode(str4, node2);
                 writer.appendChildElement(node, "objectId", objectId);
-                response = null;
+                response = ((IWorkflowServices)new AdminServiceClass()).getProcessInstances(sessionID, node.getXMLText(), null, 0);
                 if (this.ServerError(response))
                 {
                     return null;
@@ -726,6 +726,10 @@ namespace SelriLio
                     document.latestVersion.objectId = fileVersionId;
                     document.latestVersion.userFileName = objectName;
                     document.fileType = "FI";
+                    // Entries 10 to 12 are the parent folder's id, title and type.
+                    document.parentFolder.objectId = objectDesc;
+                    document.parentFolder.objectName = enumObjectType;
+                    document.parentFolder.objectType = strObjectTypeIcon;
                     session = new clsSessionClass();
                     // The open request holds, in order, the session id, the user id, a new session
                     // object under "SessionObject", and the document without a key.
@@ -760,6 +764,10 @@ namespace SelriLio
                     document2.latestVersion.objectId = fileVersionId;
                     document2.latestVersion.userFileName = objectName;
                     document2.fileType = "MF";
+                    // Entries 10 to 12 are the parent folder's id, title and type.
+                    document2.parentFolder.objectId = objectDesc;
+                    document2.parentFolder.objectName = enumObjectType;
+                    document2.parentFolder.objectType = strObjectTypeIcon;
                     session = new clsSessionClass();
                     collection2.Add(ref sessionObject, ref sessionID2, ref missing, ref missing);
                     collection2.Add(ref userId, ref userID, ref missing, ref missing);

@@ -316,13 +316,13 @@ namespace SelriLio
 		}
 		
 		/// <summary>
-		/// Gets dummy nodes for Documents and Binder
+		/// Gets dummy nodes for Documents, Binders and Business Process Logs
 		/// </summary>
 		/// <param name="inparams"></param>
 		/// <returns></returns>
 		public override IList getDummyNodes(IList inparams)
 		{
-			// Two placeholder nodes, for documents and binders, are built with type "Dummy". They
+			// Three placeholder nodes, for documents, binders and business process logs, are built with type "Dummy". They
 			// carry the space id, type, name and permission so that expanding one has what it
 			// needs to load the real folders.
 			IList strFold					= new ArrayList();
@@ -381,6 +381,8 @@ namespace SelriLio
 											"",
 											"",
                                             false, ""));
+				strFold.Add(new projectColl(rm.GetString("DummyBusinessProcessLogs"), "", "", "", "", "", "", "", "", "", "Dummy", "", "",
+											spaceID, spaceType, spacename, Spacepermission, sesID, loginresponse, "", "", "", false, ""));
 			}
 			catch(System.Exception){}
 			return strFold;
@@ -607,7 +609,7 @@ namespace SelriLio
                 nodeSpace = objXMLWriter.createNode(nodeSpaceName, parentNode);
                 objXMLWriter.appendChildElement(nodeSpace, "objectId", selectedSpaceID);
 
-                folderXMLResult = null;
+                folderXMLResult = ((ADMINADAPTORLib.IWorkflowServices)new ADMINADAPTORLib.AdminServiceClass()).getSpaceProcesses(sessID, nodeSpace.getXMLText(), null, 0);
 
                 if (ServerError(folderXMLResult))
                     return null;

@@ -53,6 +53,7 @@ public class BinderCommandTests : IDisposable
         // Sessions live in the store: each test logs in to this store and out again.
         LogOut();
         Environment.SetEnvironmentVariable("MITEZO_STORE", store);
+        using (Shell root = new Shell(TextWriter.Null)) root.Execute("run Login");
     }
 
     public void Dispose()

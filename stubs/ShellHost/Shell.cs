@@ -87,6 +87,13 @@ namespace ShellHost
         /// <summary>Answers the next (or the open) dialog: types text into its first text box, then presses the button.</summary>
         public void Answer(string button, string text) { lock (answers) answers.Enqueue(new[] { button, text }); }
 
+        /// <summary>A closed shell's timers stop, so it answers no later dialog.</summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) { dialogs.Dispose(); runner.Dispose(); }
+            base.Dispose(disposing);
+        }
+
         protected override void WndProc(ref Message m)
         {
             if (m.Msg == WM_COMMAND && (int)m.WParam == FCIDM_BROWSER_REFRESH)
@@ -273,9 +280,14 @@ namespace ShellHost
             Out.WriteLine("renamed to " + item.GetDisplayName(NameOptions.Normal));
         }
 
-        /// <summary>Drops real files onto the current folder: a data object holding them as CF_HDROP.</summary>
+        /// <summary>
+        /// Drops real files onto the current folder: a data object holding them as CF_HDROP. The
+        /// drop target hands the extension its window (the Singleton's RefreshHandle), which the
+        /// upload refreshes when it has no owner window.
+        /// </summary>
         void Drop(string[] files)
         {
+            Singleton.getInstance.RefreshHandle = Handle;
             Current.DropData(new DroppedFiles(files.Select(Path.GetFullPath).ToArray()));
             Out.WriteLine("dropped " + files.Length);
         }

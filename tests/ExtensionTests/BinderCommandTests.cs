@@ -14,7 +14,9 @@ using Xunit;
 /// </summary>
 public class BinderCommandTests : IDisposable
 {
-    static readonly string store = Path.Combine(Path.GetTempPath(), "binder-tests-store");
+    // One run's own store and download folders: other runs may go on beside it.
+    static readonly string run = Guid.NewGuid().ToString("N").Substring(0, 8);
+    static readonly string store = Path.Combine(Path.GetTempPath(), "binder-tests-store-" + run);
     static readonly string downloads = Path.Combine(Path.GetDirectoryName(typeof(MainClass).Assembly.Location), "Downloads");
     static int folders;
 
@@ -26,7 +28,6 @@ public class BinderCommandTests : IDisposable
     static BinderCommandTests()
     {
         string root = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(MainClass).Assembly.Location), ".."));
-        if (Directory.Exists(store)) Directory.Delete(store, true);
         Copy(Path.Combine(root, "stubs", "SampleStore"), store);
         XDocument d = XDocument.Load(Path.Combine(store, "store.xml"));
         d.Root.Elements("Space").First().Add(new XElement("Process", new XAttribute("id", "T2"), new XAttribute("kind", "WorkflowShortcut"),
@@ -146,12 +147,12 @@ public class BinderCommandTests : IDisposable
     [Fact]
     public void DownloadWritesTheBinderDocuments()
     {
-        InNewFolder(NewBinder("Downloaded binder"));
-        string folder = Path.Combine(downloads, "Downloaded binder");
-        if (Directory.Exists(folder)) Directory.Delete(folder, true);
+        InNewFolder(NewBinder("Downloaded " + run));
         Run("run Download 1");
+        string folder = Path.Combine(downloads, "Downloaded " + run);
         Assert.True(File.Exists(Path.Combine(folder, "site-plan.txt")));
         Assert.True(File.Exists(Path.Combine(folder, "bearing-detail.txt")));
+        Directory.Delete(folder, true);
     }
 
     [Fact]
@@ -236,12 +237,12 @@ public class BinderCommandTests : IDisposable
     [Fact]
     public void SeveralBindersAreDownloadedTogether()
     {
-        InNewFolder(NewBinder("Downloaded first"), NewBinder("Downloaded second"));
-        foreach (string title in new[] { "Downloaded first", "Downloaded second" })
-            if (Directory.Exists(Path.Combine(downloads, title))) Directory.Delete(Path.Combine(downloads, title), true);
+        InNewFolder(NewBinder("First " + run), NewBinder("Second " + run));
         Run("run Download 1 2");
-        Assert.True(File.Exists(Path.Combine(downloads, "Downloaded first", "site-plan.txt")));
-        Assert.True(File.Exists(Path.Combine(downloads, "Downloaded second", "bearing-detail.txt")));
+        Assert.True(File.Exists(Path.Combine(downloads, "First " + run, "site-plan.txt")));
+        Assert.True(File.Exists(Path.Combine(downloads, "Second " + run, "bearing-detail.txt")));
+        Directory.Delete(Path.Combine(downloads, "First " + run), true);
+        Directory.Delete(Path.Combine(downloads, "Second " + run), true);
     }
 
     [Fact]

@@ -29,6 +29,7 @@ public class BinderCommandTests : IDisposable
     {
         string root = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(MainClass).Assembly.Location), ".."));
         Copy(Path.Combine(root, "stubs", "SampleStore"), store);
+        AppDomain.CurrentDomain.ProcessExit += (s, e) => Directory.Delete(store, true);
         XDocument d = XDocument.Load(Path.Combine(store, "store.xml"));
         d.Root.Elements("Space").First().Add(new XElement("Process", new XAttribute("id", "T2"), new XAttribute("kind", "WorkflowShortcut"),
             new XAttribute("type", "mitezo.bizcomponent.wms.model.WorkflowShortcut"), new XAttribute("name", "Quick check"),

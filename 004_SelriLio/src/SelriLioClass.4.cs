@@ -442,23 +442,23 @@ namespace SelriLio
 		}//ProcessUnLock
 
 		/// <summary>
-		/// Shows the folder properties dialog through the helper. In this list inparams[3] is the
-		/// date and inparams[13] the owning window, which differs from the item handlers.
+		/// Shows the folder properties dialog through the helper. The list is folderItem.Properties':
+		/// title at 3, permission at 4, project name at 7, date at 11, owner at 12, window at 13.
 		/// </summary>
 		public override void ProcessFolderProperties(IList inparams)
 		{
 			string sessionId=singleInstance.sessionID;
 			string strObjId=inparams[1].ToString();
 			string strTypeId=inparams[2].ToString();
-			string strTitle=inparams[4].ToString();
+			string strTitle=inparams[3].ToString();
 			string strProjectId=inparams[5].ToString();
-			string strProjectName=inparams[6].ToString();
+			string strProjectName=inparams[7].ToString();
 			string strVersionNo=inparams[7].ToString();
 			string strVersionId=inparams[8].ToString();
-			string strP4Key=inparams[9].ToString();
+			string strP4Key=inparams[4].ToString();
 			string loginResponse=singleInstance.sessionID;
-			string strDate=inparams[3].ToString();
-			string strOwner=inparams[11].ToString();
+			string strDate=inparams[11].ToString();
+			string strOwner=inparams[12].ToString();
 			string strForm=inparams[12].ToString();
 			IWin32Window wndw = (IWin32Window) inparams[13];
 			string attrResponse="";
@@ -603,9 +603,10 @@ namespace SelriLio
 		}//ProcessFolderProperties
 		
 		/// <summary>
-		/// Shows item properties. It takes the parent key from inparams[10] and the window from
-		/// inparams[14]. LoginResponse here comes from singleInstance.loginresponse, while the
-		/// folder handler passes the session id.
+		/// Shows item properties. The list is Item.Properties': title at 3, permission at 4, project
+		/// id and name at 5 and 7, version id at 8, parent key (the folder id) at 10, window at 14.
+		/// LoginResponse here comes from singleInstance.loginresponse, while the folder handler
+		/// passes the session id.
 		/// </summary>
 		public override void ProcessProperties(IList inparams)
 		{
@@ -613,12 +614,12 @@ namespace SelriLio
 			string strObjId=inparams[1].ToString();
 			string strTypeId=inparams[2].ToString();
 			string strDate=inparams[3].ToString();
-			string strTitle=inparams[4].ToString();
+			string strTitle=inparams[3].ToString();
 			string strProjectId=inparams[5].ToString();
-			string strProjectName=inparams[6].ToString();
+			string strProjectName=inparams[7].ToString();
 			string strVersionNo=inparams[7].ToString();
 			string strVersionId=inparams[8].ToString();
-			string strP4Key=inparams[9].ToString();
+			string strP4Key=inparams[4].ToString();
 			string parentKey=inparams[10].ToString();
 			string strOwner=inparams[11].ToString();
 			string strForm=inparams[12].ToString();
@@ -713,12 +714,12 @@ namespace SelriLio
 			string strObjId=inparams[1].ToString();
 			string strTypeId=inparams[2].ToString();
 			string strDate=inparams[3].ToString();
-			string strTitle=inparams[4].ToString();
+			string strTitle=inparams[3].ToString();
 			string strProjectId=inparams[5].ToString();
-			string strProjectName=inparams[6].ToString();
+			string strProjectName=inparams[7].ToString();
 			string strVersionNo=inparams[7].ToString();
 			string strVersionId=inparams[8].ToString();
-			string strP4Key=inparams[9].ToString();
+			string strP4Key=inparams[4].ToString();
 			string parentKey=inparams[10].ToString();
 			string strOwner=inparams[11].ToString();
 			string strForm=inparams[12].ToString();

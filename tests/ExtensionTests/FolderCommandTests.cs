@@ -103,16 +103,16 @@ public class FolderCommandTests : IDisposable
 
     /// <summary>
     /// Puts a documents folder "Folder tests N" (id FnY) into Harbour Bridge, with a sub-folder
-    /// "Sub N" (FnYS) holding a document (DnY), a second sub-folder "Other N" (FnYO) and the
-    /// children given, and walks into it. Returns N.
+    /// "Sub N" (FnYS) holding a document (DnY) and a second sub-folder "Other N" (FnYO), and
+    /// walks into it. Returns N.
     /// </summary>
-    int InNewFolder(params object[] children)
+    int InNewFolder()
     {
         int n = ++folders;
         XDocument d = Store();
         d.Root.Elements("Space").First().Add(Folder("F" + n + "Y", "Folder tests " + n,
             Folder("F" + n + "YS", "Sub " + n, Document("D" + n + "Y", "Note " + n, "note" + n + ".txt")),
-            Folder("F" + n + "YO", "Other " + n), children));
+            Folder("F" + n + "YO", "Other " + n)));
         d.Save(Path.Combine(store, "store.xml"));
         Run("run Login", "list", "cd Harbour Bridge", "cd Documents", "cd Folder tests " + n);
         return n;
@@ -229,6 +229,7 @@ public class FolderCommandTests : IDisposable
         Run("run Download " + Index("Folder tests " + n));
         Assert.Equal("Note " + n + "\n", File.ReadAllText(Path.Combine(folder, "Sub " + n, "note" + n + ".txt")));
         Assert.True(Directory.Exists(Path.Combine(folder, "Other " + n)));
+        Directory.Delete(folder, true);
     }
 
     /// <summary>The number of the item of this title in the current folder's listing.</summary>

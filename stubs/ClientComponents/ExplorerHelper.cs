@@ -85,13 +85,13 @@ namespace ExplorerHelper
             Client.Show("Logged out.");
         }
 
-        /// <summary>Checks in the document's local copy (recorded in CheckoutLocations.xml) as a new version.</summary>
+        /// <summary>Checks in the document's local copy (recorded in CheckoutLocations.xml), else a file asked for, as a new version.</summary>
         public void CheckIn(ref VBA.Collection c)
         {
             foreach (ModelObject doc in Client.Of<ModelObject>(c))
             {
-                string local = Client.LocalFile(doc.objectId);
-                if (local == null) { Client.Show("Error: '" + Client.Name(doc) + "' has no local copy to check in; open or check it out first."); continue; }
+                string local = Client.LocalFile(doc.objectId) ?? Client.Ask("File to check in as '" + Client.Name(doc) + "' (Enter: none):");
+                if (local.Length == 0) { Client.Show("Error: '" + Client.Name(doc) + "' has no local copy to check in; open or check it out first."); continue; }
                 Client.Report(Server.CheckIn(Sid(c), doc.objectId, local), "Checked in '" + Client.Name(doc) + "' from " + local + ".");
             }
         }
@@ -121,7 +121,7 @@ namespace ExplorerHelper
             List<object> a = Client.Items(c).ToList();
             string folder = Path.Combine(Client.InstallDir(), "View");
             List<string> written = new List<string>();
-            if (!Client.Report(Server.Download(a[0].ToString(), new[] { a[3].ToString() }, folder, written), "Viewing " + string.Join(", ", written) + ".")) return;
+            if (!Client.Report(Server.Download(a[0].ToString(), new[] { a[3].ToString() }, folder, written, "VIEW"), "Viewing " + string.Join(", ", written) + ".")) return;
             byte[] content = File.ReadAllBytes(written[0]);
             if (content.Length < 4096 && !content.Contains((byte)0)) Client.Show(System.Text.Encoding.UTF8.GetString(content));
         }
@@ -202,7 +202,7 @@ namespace ExplorerHelper
             foreach (string id in Keyed(Client.Key(c, "colItem") as VBA.Collection, "ObjectId"))
             {
                 string reply = Server.Properties(Sid(c), id);
-                Client.Report(reply, "Properties of " + id + ":");
+                ShowXml(reply, "Properties of " + id + ":");
                 XElement m = XElement.Parse(reply).Element("Models");
                 models.Add(new XElement("ServiceMessageList", new XAttribute("severity", (string)m.Attribute("severity"))), m.Elements().Where(e => e.Name != "ServiceMessageList"));
             }

@@ -285,12 +285,12 @@ namespace DMSServer
             return target;
         }
 
-        /// <summary>Downloads a document, a binder's documents or a folder tree into a local folder.</summary>
-        public static string Download(string sessionId, IEnumerable<string> ids, string localFolder, List<string> written)
+        /// <summary>Downloads a document, a binder's documents or a folder tree into a local folder; viewing needs VIEW only.</summary>
+        public static string Download(string sessionId, IEnumerable<string> ids, string localFolder, List<string> written, string needed = "TRANSPORTEXPORT")
         {
             return Run(sessionId, (s, user) =>
             {
-                foreach (string id in ids) DownloadInto(s, Get(s, id, user, "TRANSPORTEXPORT"), user, localFolder, written);
+                foreach (string id in ids) DownloadInto(s, Get(s, id, user, needed), user, localFolder, written);
                 s.Save();
                 return Reply.Ok(written.Select(f => new XElement("file", f)));
             });
@@ -320,8 +320,8 @@ namespace DMSServer
             });
         }
 
-        /// <summary>Stores the local file as the document's new version and ends the user's check-out;
-        /// a file equal to the latest version is no change and adds none.</summary>
+        /// <summary>Stores the local file as the document's new version (an empty document has a file from then on)
+        /// and ends the user's check-out; a file equal to the latest version is no change and adds none.</summary>
         public static string CheckIn(string sessionId, string docId, string localFile)
         {
             return Run(sessionId, (s, user) =>
@@ -334,6 +334,7 @@ namespace DMSServer
                     throw new ServerException("NOCHANGE", "'" + Title(doc) + "' has not changed since version " + (string)last.Attribute("number") + ".");
                 XElement v = s.AddVersion(doc, localFile, user, Path.GetFileName(localFile));
                 doc.SetAttributeValue("checkedOutBy", null);
+                doc.SetAttributeValue("fileType", null);
                 s.Log(doc, user, "Checked in version " + (string)v.Attribute("number"));
                 s.Save();
                 return Reply.Ok(Reply.Item(s, doc, user, "Document"));

@@ -47,8 +47,9 @@ namespace SelriLio
 			ExplorerHelper.ExplorerHelperClass objExpHlpr = new ExplorerHelperClass();
 			
 			System.Windows.Forms.IWin32Window targetwindow = (System.Windows.Forms.IWin32Window) inparams[0];
-			string parentObjType = inparams[1].ToString();
-			string nodeKey = inparams[2].ToString();
+			// The list is PropertiesMultiSelect's: window, then the folder's own id and type.
+			parentObjectId = inparams[1].ToString();
+			string parentObjType = inparams[2].ToString();
 			folderName = inparams[3].ToString();
 			projId = inparams[5].ToString();
 			string ToolName=inparams[6].ToString();
@@ -369,8 +370,10 @@ namespace SelriLio
 			string tmpObjId = (string)inparams[1];
 			string tmpParentObjType = (string)inparams[2];
 			string tmpToopName = (string)inparams[3];
-			string tmpParentObjId = (string)inparams[4];
-			string tmpProjName = (string)inparams[5];
+			// The list is CopyToMultiSelect's: the folder's id, type and permission, then the
+			// project's name, type and id, and the command id.
+			string tmpParentObjId = (string)inparams[1];
+			string tmpProjName = (string)inparams[4];
 			string tmpCurrProjId = (string)inparams[6];
 			string tmpToolName = (string)inparams[7];
 			string tmploginResponse = singleInstance.loginresponse;
@@ -541,8 +544,9 @@ namespace SelriLio
 		}
 
 		/// <summary>
-		/// Handles a single-item copy. All parameters arrive positionally in inparams, and indices
-		/// 1, 8, 9, 10, 13, 14, 15 and 16 must be present.
+		/// Handles a single-item copy. The list is the one Item.CopyTo and folderItem.CopyTo fill
+		/// (as for ProcessMoveTo): object id and type at 1 and 2, permission at 4, project id and
+		/// name at 5 and 7, version id at 8, command id at 14, item kind at 15.
 		/// </summary>
 		public override void ProcessCopyTo(System.Collections.IList inparams)
 		{
@@ -551,17 +555,17 @@ namespace SelriLio
 			string verObjId="";
 			string objType="";
 			string title="";
-			string privilege = inparams[8].ToString();
+			string privilege = inparams[4].ToString();
 			string filename="";
 			string filetype="";
 			string value1="";
-			string currProjId = inparams[13].ToString();
-			string parentObjType = inparams[9].ToString();
-			string strParentKey =inparams[16].ToString();
+			string currProjId = inparams[5].ToString();
+			string parentObjType = inparams[2].ToString();
+			string strParentKey =inparams[15].ToString();
 			string nodeKey ="";
 			string strLoginResponse = singleInstance.loginresponse;
-			string currProjectName = inparams[14].ToString();
-			string toolName = inparams[15].ToString();
+			string currProjectName = inparams[7].ToString();
+			string toolName = inparams[14].ToString();
 
 			object missing = System.Reflection.Missing.Value;
 			ExplorerHelper.ExplorerHelperClass objExpHlpr = new ExplorerHelper.ExplorerHelperClass();
@@ -590,7 +594,7 @@ namespace SelriLio
             // forms.
             object tempObjId1 = inparams[1];
 			object tempVersObjId = "verObjId";
-			object tempVersObjId1 = inparams[10];
+			object tempVersObjId1 = inparams[8];
 			object tempPrivilege = "privilege";
 			object tempPrivilege1 = privilege;
 

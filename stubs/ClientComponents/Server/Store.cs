@@ -35,7 +35,13 @@ namespace DMSServer
             return new Store(root);
         }
 
-        public void Save() { Doc.Save(Path.Combine(Root, "store.xml")); }
+        /// <summary>Written beside and then put in place, so that no reader sees half a store.</summary>
+        public void Save()
+        {
+            string path = Path.Combine(Root, "store.xml"), written = path + ".new";
+            Doc.Save(written);
+            File.Replace(written, path, null);
+        }
 
         public XElement Top { get { return Doc.Root; } }
 

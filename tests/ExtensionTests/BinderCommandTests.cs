@@ -28,7 +28,7 @@ public class BinderCommandTests : IDisposable
     static BinderCommandTests()
     {
         string root = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(MainClass).Assembly.Location), ".."));
-        Copy(Path.Combine(root, "stubs", "SampleStore"), store);
+        TestStore.Copy(Path.Combine(root, "stubs", "SampleStore"), store);
         AppDomain.CurrentDomain.ProcessExit += (s, e) => Directory.Delete(store, true);
         XDocument d = XDocument.Load(Path.Combine(store, "store.xml"));
         d.Root.Elements("Space").First().Add(new XElement("Process", new XAttribute("id", "T2"), new XAttribute("kind", "WorkflowShortcut"),
@@ -38,13 +38,6 @@ public class BinderCommandTests : IDisposable
                 new XAttribute("creator", "rsmith"), new XAttribute("owner", "jdoe"))));
         d.Save(Path.Combine(store, "store.xml"));
         Shell.Install();
-    }
-
-    static void Copy(string from, string to)
-    {
-        Directory.CreateDirectory(to);
-        foreach (string f in Directory.GetFiles(from)) File.Copy(f, Path.Combine(to, Path.GetFileName(f)));
-        foreach (string d in Directory.GetDirectories(from)) Copy(d, Path.Combine(to, Path.GetFileName(d)));
     }
 
     public BinderCommandTests()

@@ -28,20 +28,13 @@ public class DocumentCommandTests : IDisposable
 
     static DocumentCommandTests()
     {
-        Copy(Path.Combine(Path.GetDirectoryName(typeof(MainClass).Assembly.Location), "..", "stubs", "SampleStore"), store);
+        TestStore.Copy(Path.Combine(Path.GetDirectoryName(typeof(MainClass).Assembly.Location), "..", "stubs", "SampleStore"), store);
         // An install folder of this class's own: the Open, View and Downloads folders and CheckoutLocations.xml.
         Directory.CreateDirectory(Path.Combine(install, "Downloads"));
         Directory.CreateDirectory(Path.Combine(install, "logs"));
         File.WriteAllText(Path.Combine(install, "CheckoutLocations.xml"), "<Locations></Locations>");
         AppDomain.CurrentDomain.ProcessExit += (s, e) => { Directory.Delete(store, true); Directory.Delete(install, true); };
         Shell.Install();
-    }
-
-    static void Copy(string from, string to)
-    {
-        Directory.CreateDirectory(to);
-        foreach (string f in Directory.GetFiles(from)) File.Copy(f, Path.Combine(to, Path.GetFileName(f)));
-        foreach (string d in Directory.GetDirectories(from)) Copy(d, Path.Combine(to, Path.GetFileName(d)));
     }
 
     public DocumentCommandTests()

@@ -16,16 +16,9 @@ public class ExtensionTests : IDisposable
         string root = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(MainClass).Assembly.Location), ".."));
         string store = Path.Combine(Path.GetTempPath(), "extension-tests-store");
         if (Directory.Exists(store)) Directory.Delete(store, true);
-        Copy(Path.Combine(root, "stubs", "SampleStore"), store);
+        TestStore.Copy(Path.Combine(root, "stubs", "SampleStore"), store);
         Environment.SetEnvironmentVariable("MITEZO_STORE", store);
         Shell.Install();
-    }
-
-    static void Copy(string from, string to)
-    {
-        Directory.CreateDirectory(to);
-        foreach (string f in Directory.GetFiles(from)) File.Copy(f, Path.Combine(to, Path.GetFileName(f)));
-        foreach (string d in Directory.GetDirectories(from)) Copy(d, Path.Combine(to, Path.GetFileName(d)));
     }
 
     public ExtensionTests() { shell = new Shell(output); }

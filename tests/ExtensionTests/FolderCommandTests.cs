@@ -29,16 +29,9 @@ public class FolderCommandTests : IDisposable
     {
         string root = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(MainClass).Assembly.Location), ".."));
         foreach (string d in new[] { store, work }) if (Directory.Exists(d)) Directory.Delete(d, true);
-        Copy(Path.Combine(root, "stubs", "SampleStore"), store);
+        TestStore.Copy(Path.Combine(root, "stubs", "SampleStore"), store);
         Directory.CreateDirectory(work);
         Shell.Install();
-    }
-
-    static void Copy(string from, string to)
-    {
-        Directory.CreateDirectory(to);
-        foreach (string f in Directory.GetFiles(from)) File.Copy(f, Path.Combine(to, Path.GetFileName(f)));
-        foreach (string d in Directory.GetDirectories(from)) Copy(d, Path.Combine(to, Path.GetFileName(d)));
     }
 
     public FolderCommandTests()

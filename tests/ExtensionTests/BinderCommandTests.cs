@@ -4,7 +4,6 @@ using System.Linq;
 using System.Xml.Linq;
 using SelriLio;
 using ShellHost;
-using SingletonClass;
 using Xunit;
 
 /// <summary>
@@ -46,28 +45,17 @@ public class BinderCommandTests : IDisposable
         Console.SetIn(new StringReader(""));
         shell = new Shell(output);
         // Sessions live in the store: each test logs in to this store and out again.
-        LogOut();
         Environment.SetEnvironmentVariable("MITEZO_STORE", store);
+        TestSession.LogOut();
         using (Shell root = new Shell(TextWriter.Null)) root.Execute("run Login");
     }
 
     public void Dispose()
     {
-        LogOut();
+        TestSession.LogOut();
         Environment.SetEnvironmentVariable("MITEZO_STORE", storeBefore);
         shell.Dispose();
         Console.SetOut(consoleBefore);
-    }
-
-    /// <summary>Logs out from the root's menu, in a shell of its own.</summary>
-    static void LogOut()
-    {
-        if (Singleton.getInstance.sessionID == null) return;
-        using (Shell root = new Shell(TextWriter.Null))
-        {
-            root.Answer("Yes", null);
-            root.Execute("run Logout");
-        }
     }
 
     /// <summary>Runs the lines; returns what the shell and the client components wrote.</summary>

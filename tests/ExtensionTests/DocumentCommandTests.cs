@@ -5,7 +5,6 @@ using System.Xml.Linq;
 using Microsoft.Win32;
 using SelriLio;
 using ShellHost;
-using SingletonClass;
 using Xunit;
 
 /// <summary>
@@ -46,22 +45,14 @@ public class DocumentCommandTests : IDisposable
         Console.SetIn(new StringReader(""));
         shell = new Shell(output);
         // Sessions live in the store: another store's session is no session here.
-        LogOut(shell);
+        TestSession.LogOut();
         shell.Execute("run Login");
-    }
-
-    /// <summary>Logs out as the user does, so the next login lists the projects afresh.</summary>
-    static void LogOut(Shell atRoot)
-    {
-        if (Singleton.getInstance.sessionID == null) return;
-        atRoot.Answer("Yes", null);
-        atRoot.Execute("run Logout");
     }
 
     public void Dispose()
     {
         shell.Dispose();
-        using (Shell atRoot = new Shell(output)) LogOut(atRoot);
+        TestSession.LogOut();
         Shell.Install();
         Console.SetOut(consoleBefore);
         Environment.SetEnvironmentVariable("MITEZO_STORE", storeBefore);

@@ -10,18 +10,21 @@ public class ExtensionTests : IDisposable
 {
     readonly StringWriter output = new StringWriter();
     readonly Shell shell;
+    static readonly string store = Path.Combine(Path.GetTempPath(), "extension-tests-store");
 
     static ExtensionTests()
     {
         string root = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(MainClass).Assembly.Location), ".."));
-        string store = Path.Combine(Path.GetTempPath(), "extension-tests-store");
         if (Directory.Exists(store)) Directory.Delete(store, true);
         TestStore.Copy(Path.Combine(root, "stubs", "SampleStore"), store);
-        Environment.SetEnvironmentVariable("MITEZO_STORE", store);
         Shell.Install();
     }
 
-    public ExtensionTests() { shell = new Shell(output); }
+    public ExtensionTests()
+    {
+        Environment.SetEnvironmentVariable("MITEZO_STORE", store);
+        shell = new Shell(output);
+    }
 
     public void Dispose() { shell.Dispose(); }
 

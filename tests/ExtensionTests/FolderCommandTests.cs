@@ -4,7 +4,6 @@ using System.Linq;
 using System.Xml.Linq;
 using SelriLio;
 using ShellHost;
-using SingletonClass;
 using WindowsShell.Nspace;
 using Xunit;
 
@@ -42,19 +41,12 @@ public class FolderCommandTests : IDisposable
         Console.SetOut(console);
         Console.SetIn(new StringReader(""));
         shell = new Shell(output);
-        LogOut();
-    }
-
-    void LogOut()
-    {
-        if (Singleton.getInstance.sessionID == null) return;
-        shell.Answer("Yes", null);
-        Run("run Logout");
+        TestSession.LogOut();
     }
 
     public void Dispose()
     {
-        LogOut();
+        TestSession.LogOut();
         shell.Dispose();
         Console.SetOut(consoleBefore);
         Environment.SetEnvironmentVariable("MITEZO_STORE", storeBefore);

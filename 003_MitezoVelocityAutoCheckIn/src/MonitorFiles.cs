@@ -8,6 +8,9 @@ using System.Runtime.InteropServices;
 
 namespace Mitezo.Velocity.AutoCheckIn
 {
+    // Mono raises a watcher's events on several threads at once, where Windows raises them one
+    // after another: each handler takes the lock, and a file event that comes after its watcher
+    // was turned off is dropped, so one save is checked in once and a reload runs alone.
     [ClassInterface(ClassInterfaceType.AutoDual)]
     [Guid("D41CFC3A-5763-43f4-9490-B03FB1DDD0D8")]
     public class MonitorFiles
@@ -60,11 +63,14 @@ namespace Mitezo.Velocity.AutoCheckIn
         /// </summary>
         private void checkoutLocationsFW_Changed(object sender, FileSystemEventArgs e)
         {
-            checkoutLocationsFW.EnableRaisingEvents = false;
-            stopWatching();
-            System.Threading.Thread.Sleep(2000);
-            StartWatching();
-            checkoutLocationsFW.EnableRaisingEvents = true;
+            lock (this)
+            {
+                checkoutLocationsFW.EnableRaisingEvents = false;
+                stopWatching();
+                System.Threading.Thread.Sleep(2000);
+                StartWatching();
+                checkoutLocationsFW.EnableRaisingEvents = true;
+            }
         }
 
         private void StartWatching()
@@ -127,6 +133,8 @@ namespace Mitezo.Velocity.AutoCheckIn
         /// </summary>
         private void fsw_Changed(object sender, FileSystemEventArgs e)
         {
+            lock (this)
+            if (((FileSystemWatcher)sender).EnableRaisingEvents)
             try
             {
                 CheckIn autoCheckIn = new CheckIn();
@@ -150,6 +158,8 @@ namespace Mitezo.Velocity.AutoCheckIn
         /// </summary>
         private void fsw_Renamed(object sender, RenamedEventArgs e)
         {
+            lock (this)
+            if (((FileSystemWatcher)sender).EnableRaisingEvents)
             try
             {
                 CheckIn autoCheckIn = new CheckIn();

@@ -13,6 +13,9 @@ namespace SelriLio
 	/// <summary>
 	/// Watches the files listed in CheckoutLocations.xml that were opened from the server, and
 	/// checks each one back in when it is saved.
+	/// Mono raises a watcher's events on several threads at once, where Windows raises them one
+	/// after another: each handler takes the lock, and a file event that comes after its watcher
+	/// was turned off is dropped, so one save is checked in once and a reload runs alone.
 	/// </summary>
 	public class MonitorFiles
 	{
@@ -47,11 +50,14 @@ namespace SelriLio
 		/// </summary>
 		private void checkoutLocationsFW_Changed(object sender, FileSystemEventArgs e)
 		{
-			checkoutLocationsFW.EnableRaisingEvents = false;
-			stopWatching();
-			Thread.Sleep(2000);
-			StartWatching();
-			checkoutLocationsFW.EnableRaisingEvents = true;
+			lock(this)
+			{
+				checkoutLocationsFW.EnableRaisingEvents = false;
+				stopWatching();
+				Thread.Sleep(2000);
+				StartWatching();
+				checkoutLocationsFW.EnableRaisingEvents = true;
+			}
 		}
 
 		private void StartWatching()
@@ -113,6 +119,8 @@ namespace SelriLio
 
 		private void fsw_Changed(object sender, FileSystemEventArgs e)
 		{
+			lock(this)
+			if(((FileSystemWatcher)sender).EnableRaisingEvents)
 			try
 			{
 				displayMessage("Changed : " + e.FullPath);
@@ -139,6 +147,8 @@ namespace SelriLio
         
 		private void fsw_Renamed(object sender, RenamedEventArgs e)
 		{
+			lock(this)
+			if(((FileSystemWatcher)sender).EnableRaisingEvents)
 			try
 			{
 				displayMessage("Renamed : " + e.FullPath);

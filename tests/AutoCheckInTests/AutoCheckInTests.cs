@@ -111,11 +111,17 @@ public class AutoCheckInTests : IDisposable
         Start();
         string added = Open("D3");
         Thread.Sleep(6000);
+        TextWriter before = Console.Out;
+        StringWriter shown = new StringWriter();
+        Console.SetOut(shown);
         File.AppendAllText(added, "bearing moved\n");
 
         XElement[] versions = AwaitVersions("D3", 2);
+        Console.SetOut(before);
         Assert.Equal(2, versions.Length);
         Assert.Contains("bearing moved", Content(versions[1]));
+        // One save, one check-in: no second attempt of the same file.
+        Assert.DoesNotContain("Error", shown.ToString());
     }
 
     [Fact]

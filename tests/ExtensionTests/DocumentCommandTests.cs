@@ -1,10 +1,14 @@
 using System;
+using System.Collections;
 using System.IO;
 using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
 using System.Xml.Linq;
 using Microsoft.Win32;
 using SelriLio;
 using ShellHost;
+using SingletonClass;
 using Xunit;
 
 /// <summary>
@@ -385,5 +389,93 @@ public class DocumentCommandTests : IDisposable
         shell.Answer("OK", null);
         item.Delete(shell, EventArgs.Empty);
         Assert.Contains("Unknown Item Type", output.ToString());
+    }
+
+    // ---- auto check-in: the file watchers raise their events on threads of their own ----
+
+    /// <summary>Pumps the test thread's messages (the shell answers dialogs from them) until the condition holds or the seconds are up.</summary>
+    static bool Within(double seconds, Func<bool> condition)
+    {
+        for (DateTime end = DateTime.Now.AddSeconds(seconds); DateTime.Now < end; Thread.Sleep(50))
+        {
+            Application.DoEvents();
+            if (condition()) return true;
+        }
+        return condition();
+    }
+
+    static int Versions(XElement doc) { return Find(Id(doc)).Elements("Version").Count(); }
+
+    /// <summary>Opens the document for editing and waits out the monitor's reloads of CheckoutLocations.xml; returns the local file.</summary>
+    string Opened(XElement doc)
+    {
+        InNewFolder(doc);
+        Run("run Open 1");
+        Thread.Sleep(5000);
+        return Path.Combine(install, "Open", Id(doc), FileOf((string)doc.Attribute("title")));
+    }
+
+    [Fact]
+    public void ASavedFileThatWasOpenedForEditingIsCheckedInOnce()
+    {
+        XElement doc = Doc("Watched plan");
+        string file = Opened(doc);
+        File.AppendAllText(file, " Edited.");
+        Assert.True(Within(10, () => Versions(doc) == 2));
+        File.AppendAllText(file, " Edited again.");
+        Within(3, () => false);
+        Assert.Equal(2, Versions(doc));
+        Assert.Equal("Watched plan, version 1. Edited.", File.ReadAllText(Path.Combine(store, "files", (string)Find(Id(doc)).Elements("Version").Last().Attribute("id"), "watched-plan.txt")));
+        Assert.DoesNotContain("Error", console.ToString());
+    }
+
+    [Fact]
+    public void AfterLogoutASavedFileIsNotSent()
+    {
+        XElement doc = Doc("Unwatched plan");
+        string file = Opened(doc);
+        TestSession.LogOut();
+        console.GetStringBuilder().Clear();
+        File.AppendAllText(file, " Edited.");
+        Within(3, () => false);
+        Assert.Equal(1, Versions(doc));
+        Assert.Equal("", console.ToString());
+    }
+
+    /// <summary>Watches a downloaded copy of a new document with a FileWatcher, changes it and answers the question with the button.</summary>
+    XElement WatchedAndChanged(string title, string button)
+    {
+        XElement doc = Doc(title);
+        int n = InNewFolder(doc);
+        Run("run Download 1");
+        string file = Path.Combine(install, "Downloads", FileOf(title));
+        // The check-in parameters as the document's own Check in command lists them.
+        IList parameters = new ArrayList { Singleton.getInstance.sessionID, Id(doc), "mitezo.bizcomponent.dms.model.Document", title, "FULLCONTROL",
+            "P1", "mitezo.bizcomponent.admin.model.Project", "Harbour Bridge", (string)doc.Element("Version").Attribute("id"), FileOf(title),
+            "F" + n + "X", "Document tests " + n, "mitezo.bizcomponent.dms.model.Folder" };
+        new FileWatcher(file, parameters).WatchNow();
+        // With no local copy recorded, the stand-in asks for the file to check in.
+        Console.SetIn(new StringReader(file + "\n"));
+        shell.Answer(button, null);
+        File.AppendAllText(file, " Edited.");
+        Assert.True(Within(10, () => output.ToString().Contains("answered " + button)));
+        Assert.Contains("File " + FileOf(title) + " has been modified.", output.ToString());
+        return doc;
+    }
+
+    [Fact]
+    public void FileWatcherChecksInAChangedFileWhenTheUserSaysOK()
+    {
+        XElement doc = WatchedAndChanged("Prompted plan", "OK");
+        Assert.True(Within(10, () => Versions(doc) == 2));
+    }
+
+    [Fact]
+    public void FileWatcherSendsNothingWhenTheUserCancels()
+    {
+        XElement doc = WatchedAndChanged("Kept plan", "Cancel");
+        Within(2, () => false);
+        Assert.Equal(1, Versions(doc));
+        Assert.DoesNotContain("Checked in", console.ToString());
     }
 }

@@ -8,6 +8,7 @@ namespace ZalleLia
     /// must stay equal to the one the component publishes. Changing or reordering the C# members
     /// has no effect on calls, but a wrong DispId reaches a different member or fails at runtime.
     /// </summary>
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     [Guid("610190BA-34B8-43DC-9201-8B7A905239C4")]
     [ComImport()]
@@ -280,6 +281,7 @@ namespace ZalleLia
     /// binding is by DispId, a change to one DispId here must be matched in the other interface, or
     /// the two will call different members for the same name.
     /// </summary>
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     [Guid("4F2C5466-D360-4520-BED7-736FEE57E350")]
     [ComImport()]

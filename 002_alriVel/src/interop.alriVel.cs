@@ -180,6 +180,7 @@ namespace alriVel
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
+                if (m_aEventSinkHelpers == null) return;
                 // Reads the count once before the loop. After RemoveAt the list is one shorter,
                 // but the loop breaks right after a removal, so the stale count is never used to
                 // index past the end.
@@ -208,9 +209,8 @@ namespace alriVel
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
-                                // While the list is null, calling remove again reads its Count and
-                                // throws. Removal is only safe while at least one sink is still
-                                // registered.
+                                // While the list is null, calling remove again finds nothing to
+                                // remove and returns.
                                 m_aEventSinkHelpers = null;
                             }
                             break;
@@ -241,6 +241,7 @@ namespace alriVel
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
+                if (m_aEventSinkHelpers == null) return;
                 int count = m_aEventSinkHelpers.Count;
                 int index = 0;
                 if (0 < count)
@@ -286,6 +287,7 @@ namespace alriVel
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
+                if (m_aEventSinkHelpers == null) return;
                 int count = m_aEventSinkHelpers.Count;
                 int index = 0;
                 if (0 < count)
@@ -331,6 +333,7 @@ namespace alriVel
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
+                if (m_aEventSinkHelpers == null) return;
                 int count = m_aEventSinkHelpers.Count;
                 int index = 0;
                 if (0 < count)
@@ -376,6 +379,7 @@ namespace alriVel
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
+                if (m_aEventSinkHelpers == null) return;
                 int count = m_aEventSinkHelpers.Count;
                 int index = 0;
                 if (0 < count)
@@ -421,6 +425,7 @@ namespace alriVel
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
+                if (m_aEventSinkHelpers == null) return;
                 int count = m_aEventSinkHelpers.Count;
                 int index = 0;
                 if (0 < count)
@@ -466,6 +471,7 @@ namespace alriVel
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
+                if (m_aEventSinkHelpers == null) return;
                 int count = m_aEventSinkHelpers.Count;
                 int index = 0;
                 if (0 < count)
@@ -511,6 +517,7 @@ namespace alriVel
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
+                if (m_aEventSinkHelpers == null) return;
                 int count = m_aEventSinkHelpers.Count;
                 int index = 0;
                 if (0 < count)
@@ -556,6 +563,7 @@ namespace alriVel
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
+                if (m_aEventSinkHelpers == null) return;
                 int count = m_aEventSinkHelpers.Count;
                 int index = 0;
                 if (0 < count)

@@ -92,6 +92,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				// The count is read before anything is removed, so aCount == 1 below means this
 				// was the only subscription left of any event kind. Example: with two
 				// subscriptions aCount is 2 and the removal keeps the connection; the next removal
@@ -159,6 +160,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -205,6 +207,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -251,6 +254,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -297,6 +301,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -343,6 +348,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -389,6 +395,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -434,6 +441,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -480,6 +488,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -526,6 +535,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -571,6 +581,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -617,6 +628,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -662,6 +674,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -708,6 +721,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -754,6 +768,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -799,6 +814,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -844,6 +860,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -889,6 +906,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -935,6 +953,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -980,6 +999,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -1025,6 +1045,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -1070,6 +1091,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -1115,6 +1137,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -1160,6 +1183,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -1205,6 +1229,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -1251,6 +1276,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -1296,6 +1322,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -1341,6 +1368,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -1387,6 +1415,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -1432,6 +1461,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -1477,6 +1507,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -1523,6 +1554,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -1567,6 +1599,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -1612,6 +1645,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -1658,6 +1692,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -1703,6 +1738,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -1748,6 +1784,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -1792,6 +1829,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -1837,6 +1875,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -1882,6 +1921,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -1926,6 +1966,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -1971,6 +2012,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -2016,6 +2058,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -2060,6 +2103,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -2105,6 +2149,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -2150,6 +2195,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -2194,6 +2240,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -2239,6 +2286,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -2283,6 +2331,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -2328,6 +2377,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -2373,6 +2423,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -2418,6 +2469,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -2462,6 +2514,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -2507,6 +2560,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -2551,6 +2605,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -2596,6 +2651,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -2640,6 +2696,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -2685,6 +2742,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -2730,6 +2788,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -2774,6 +2833,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -2819,6 +2879,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -2864,6 +2925,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -2908,6 +2970,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -2953,6 +3016,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -2997,6 +3061,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -3042,6 +3107,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -3088,6 +3154,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -3133,6 +3200,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -3178,6 +3246,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -3223,6 +3292,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -3269,6 +3339,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -3314,6 +3385,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -3359,6 +3431,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -3404,6 +3477,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -3448,6 +3522,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -3493,6 +3568,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -3538,6 +3614,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -3583,6 +3660,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -3627,6 +3705,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -3672,6 +3751,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -3717,6 +3797,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -3761,6 +3842,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -3806,6 +3888,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{
@@ -3851,6 +3934,7 @@ namespace PVExplorerLib
 		{
 			lock(this)
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int aCount = m_aEventSinkHelpers.Count;
 				for(int i=0; i < aCount; i++)
 				{

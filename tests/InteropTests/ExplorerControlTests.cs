@@ -24,6 +24,7 @@ namespace InteropTests
             events.NodeClick -= first;
             ExplorerServer.Of(explorer).RaiseNodeClick("b");
             events.NodeClick -= second;
+            events.NodeClick -= second;
             ExplorerServer.Of(explorer).RaiseNodeClick("c");
 
             Assert.Equal(new[] { "first a", "second a", "second b" }, seen);

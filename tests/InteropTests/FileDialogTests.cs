@@ -22,6 +22,7 @@ namespace InteropTests
             events.DialogInit -= first;
             dialog.ShowOpen();
             events.DialogInit -= second;
+            events.DialogInit -= second;
             dialog.ShowOpen();
             events.DialogInit += first;
             dialog.ShowOpen();

@@ -270,10 +270,10 @@ namespace errorHelper {
                     for (int inLoop = 0; inLoop < errCnt; inLoop++) {
                         //If we have three or more errors, put the counter in the message.
                         if (errCnt >= 3) {
-                            message = message + "Error " + Convert.ToString(inLoop);
+                            message = message + "Error " + Convert.ToString(inLoop) + ": ";
                         }
                         //Print out the message and its id
-                        message = message + tmpErrorObj.Item(inLoop).MessageText.Trim() + "\n" + tmpErrorObj.Item(inLoop).MessageId;
+                        message = message + tmpErrorObj.Item(inLoop).MessageText.Trim() + "\n" + tmpErrorObj.Item(inLoop).MessageId + "\n";
                     }
                 }
             }

@@ -145,7 +145,8 @@ namespace XMLLib
 			XmlNode srcXmlNode = srcNode.node;
 
             XmlNode returnXmlNode;
-			returnXmlNode = srcXmlNode.CloneNode(true);
+			// Imported into the destination's document, so a node from another document can be appended.
+			returnXmlNode = (destParentNode.node.OwnerDocument ?? (XmlDocument)destParentNode.node).ImportNode(srcXmlNode, true);
             returnNode = new CXMLNode();
 			XmlNode pNode = destParentNode.node;
 			returnNode.node = pNode.AppendChild(returnXmlNode);
@@ -189,10 +190,10 @@ namespace XMLLib
 			CXMLNode retValue = new CXMLNode();
 			if ( parent == null )
 			{
-                // nodeName is not used; only svalue becomes the section content. A CDATA section
-                // cannot sit directly under the document, so this branch throws.
+                // A CDATA section cannot sit directly under the document, so it goes into a new
+                // document element named nodeName.
                 retValue.node = dom.CreateCDataSection(svalue);
-				dom.AppendChild(retValue.node);
+				dom.AppendChild(dom.CreateElement(nodeName)).AppendChild(retValue.node);
 			}
 			else
 			{

@@ -254,8 +254,8 @@ namespace XMLLib
 			XmlNode srcXmlNode = srcNode.node;
 
             XmlNode returnXmlNode;
-			// Deep clone appended to destParentNode; both nodes must belong to the same document.
-			returnXmlNode = srcXmlNode.CloneNode(true);
+			// Deep copy imported into destParentNode's document and appended to it.
+			returnXmlNode = (destParentNode.node.OwnerDocument ?? (XmlDocument)destParentNode.node).ImportNode(srcXmlNode, true);
             returnNode = new CXMLNode();
 			XmlNode pNode = destParentNode.node;
 			returnNode.node = pNode.AppendChild(returnXmlNode);

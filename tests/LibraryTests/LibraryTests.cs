@@ -32,6 +32,12 @@ public class XmlLibTests
         Assert.Equal("second", items.getIthNamedNodeText(1, "Name"));
         Assert.Equal("second", reader.removeSingleNode("/Root/Item"));
         Assert.Equal("<Root><Item id=\"7\"><Name>second</Name></Item></Root>", reader.getXMLText());
+        var other = new CXMLWriter();
+        other.createCdataNode("Note", "a<b");
+        other.importNode(other.getNode("/Note"), reader.getNode("/Root/Item"));
+        reader.importNode(reader.getRootNode(), other.getNode("/Note"));
+        Assert.Equal("<Note><![CDATA[a<b]]><Item id=\"7\"><Name>second</Name></Item></Note>", other.getXMLText());
+        Assert.Equal("Note", reader.getNodeList("/Root/Note").getItem(0).getNodeName());
     }
 
     [Fact]
@@ -102,7 +108,7 @@ public class ErrorHelperTests
         };
         timer.Start();
         Assert.Equal(DialogResult.OK, helper.DisplayMessages(ref coll));
-        Assert.Contains("Error For Item 0 are: Bad name\nE01Locked\nE02Error For Item 1 is: Renamed\nW07", shown);
+        Assert.Contains("Error For Item 0 are: Bad name\nE01\nLocked\nE02\nError For Item 1 is: Renamed\nW07\n", shown);
     }
 }
 

@@ -271,4 +271,15 @@ public class BinderCommandTests : IDisposable
         item.Lock(shell, EventArgs.Empty);
         Assert.Contains("Unknown Item Type", output.ToString());
     }
+
+    [Fact]
+    public void ABinderListedAfterADocumentHasNoneOfItsValues()
+    {
+        InNewFolder(new XElement("Document", new XAttribute("title", "Listed first"), new XAttribute("number", "DOC-X"),
+            new XAttribute("originated", "2024-05-02T08:00:00.000"), new XAttribute("creator", "jdoe"), new XAttribute("owner", "jdoe"),
+            new XElement("Version", new XAttribute("id", "VListed"), new XAttribute("number", "1"), new XAttribute("revision", "C"),
+                new XAttribute("file", "first.txt"), new XAttribute("uploaded", "2024-05-02T08:00:00.000"), new XAttribute("creator", "jdoe"),
+                new XAttribute("size", "5"))), NewBinder("Listed second"));
+        Assert.Contains("[2] Listed second | Listed second |  |  | 2024-05-02 09:00 |  |  |  | Jane Doe | Jane Doe | ", Run("list"));
+    }
 }

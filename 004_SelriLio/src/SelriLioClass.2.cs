@@ -204,8 +204,9 @@ namespace SelriLio
                 // loop skips the download for the whole batch.
                 serviceshelper.Download(ref collection2);
             }
-            catch (Exception)
+            catch (Exception exception)
             {
+                Logger.write(exception);
             }
             // The code below runs whether or not the download succeeded, so the COM objects are
             // released either way.
@@ -360,8 +361,9 @@ namespace SelriLio
                 }
                 serviceshelper.Download(ref collection2);
             }
-            catch (Exception)
+            catch (Exception exception)
             {
+                Logger.write(exception);
             }
             Root.writetoLog("folderItem", "Download", 2);
             Marshal.ReleaseComObject(coll);
@@ -463,11 +465,11 @@ namespace SelriLio
                 }
                 Marshal.ReleaseComObject(folder);
                 folder = null;
-                Marshal.ReleaseComObject(serviceObject);
                 serviceObject = null;
             }
-            catch (Exception)
+            catch (Exception exception)
             {
+                Logger.write(exception);
             }
             Marshal.ReleaseComObject(coll);
             coll = null;
@@ -588,11 +590,11 @@ namespace SelriLio
                 string str37 = "objectType";
                 ResourceManager resourceManager = ClassNeighborhoodClass.getResourceManager();
                 num = list2.getLength();
-                // Fields missing from a node keep the value read for the previous instance,
-                // because the locals are set to empty only once, before the loop.
+                // Fields missing from a node are left empty for that instance.
                 for (num2 = 0; num2 < num; num2 += 1)
                 {
                     node3 = list2.getItem(num2);
+                    str10 = str12 = str13 = str14 = str15 = str16 = str17 = str19 = str20 = str21 = str22 = "";
                     if (node3.IsNodePresent(str26))
                     {
                         str10 = node3.getValueForChild(str26);
@@ -746,7 +748,6 @@ namespace SelriLio
                     session = null;
                     Marshal.ReleaseComObject(document);
                     document = null;
-                    Marshal.ReleaseComObject(serviceObject);
                     serviceObject = null;
                 }
                 else if (objectType == "mitezo.bizcomponent.dms.model.CompoundDocument")
@@ -780,12 +781,12 @@ namespace SelriLio
                     session = null;
                     Marshal.ReleaseComObject(document2);
                     document2 = null;
-                    Marshal.ReleaseComObject(serviceObject);
                     serviceObject = null;
                 }
             }
-            catch (Exception)
+            catch (Exception exception)
             {
+                Logger.write(exception);
             }
             Root.writetoLog("Item", "Open", 2);
             serviceObject = null;
@@ -858,8 +859,6 @@ namespace SelriLio
             }
             catch (Exception exception)
             {
-                // This is the only method in the class that logs exceptions. The others swallow
-                // them silently.
                 Logger.write(exception);
             }
             Marshal.ReleaseComObject(coll);

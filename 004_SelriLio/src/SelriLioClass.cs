@@ -209,6 +209,7 @@ namespace SelriLio
 				{
 					
 					projectNode							= xmlLoginNodeList.getItem(i);
+					objectId = projName = projType = user = permission = "";
 					if(projectNode.IsNodePresent(ATTR_OBJID))
 					{
 						objectId						= projectNode.getValueForChild(ATTR_OBJID);
@@ -567,8 +568,9 @@ namespace SelriLio
                         }
 				}
 			}
-			catch(System.Exception)
+			catch(System.Exception ex)
 			{
+				Logger.write(ex);
 			}
 			finally
 			{
@@ -682,8 +684,9 @@ namespace SelriLio
                 folderNode = null;
                 xmlLoginInReader = null;
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                Logger.write(ex);
             }
             finally
             {

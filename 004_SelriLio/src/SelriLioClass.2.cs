@@ -465,6 +465,7 @@ namespace SelriLio
                 }
                 Marshal.ReleaseComObject(folder);
                 folder = null;
+                if (Marshal.IsComObject(serviceObject)) Marshal.ReleaseComObject(serviceObject);
                 serviceObject = null;
             }
             catch (Exception exception)
@@ -748,6 +749,7 @@ namespace SelriLio
                     session = null;
                     Marshal.ReleaseComObject(document);
                     document = null;
+                    if (Marshal.IsComObject(serviceObject)) Marshal.ReleaseComObject(serviceObject);
                     serviceObject = null;
                 }
                 else if (objectType == "mitezo.bizcomponent.dms.model.CompoundDocument")
@@ -781,6 +783,7 @@ namespace SelriLio
                     session = null;
                     Marshal.ReleaseComObject(document2);
                     document2 = null;
+                    if (Marshal.IsComObject(serviceObject)) Marshal.ReleaseComObject(serviceObject);
                     serviceObject = null;
                 }
             }

@@ -154,24 +154,24 @@ namespace SelriLio
 				// Field order after the type marker is the restore contract: seventeen strings in
 				// exactly this sequence. Adding, removing or reordering a field breaks reading of
 				// folders persisted earlier. BinaryWriter.Write(string) throws on null, so a null
-				// field stops the write partway.
-				BW.Write(title);
-				BW.Write(lockstatus);
-				BW.Write(date);
-				BW.Write(revision);
-				BW.Write(creator);
-				BW.Write(owner);
-				BW.Write(objectid);
-				BW.Write(objecttype);
-				BW.Write(latestversionid);
-				BW.Write(binderstatus);
-				BW.Write(projectid);
-				BW.Write(projecttype);
-				BW.Write(projectname);
-				BW.Write(permissions);
-     			BW.Write(folderobjectId);
-				BW.Write(folderTitle);
-				BW.Write(folderobjectType);
+				// field is written as an empty string.
+				BW.Write(title ?? "");
+				BW.Write(lockstatus ?? "");
+				BW.Write(date ?? "");
+				BW.Write(revision ?? "");
+				BW.Write(creator ?? "");
+				BW.Write(owner ?? "");
+				BW.Write(objectid ?? "");
+				BW.Write(objecttype ?? "");
+				BW.Write(latestversionid ?? "");
+				BW.Write(binderstatus ?? "");
+				BW.Write(projectid ?? "");
+				BW.Write(projecttype ?? "");
+				BW.Write(projectname ?? "");
+				BW.Write(permissions ?? "");
+     			BW.Write(folderobjectId ?? "");
+				BW.Write(folderTitle ?? "");
+				BW.Write(folderobjectType ?? "");
 
 			}
 			catch(Exception e) 

@@ -1827,24 +1827,24 @@ namespace SelriLio
                 BinaryWriter bw = new BinaryWriter(cmem, System.Text.Encoding.Default);
                 // The tag 1 marks the bytes as a folderItem for Restore.
                 bw.Write(1);
-                bw.Write(title);
-                bw.Write(lockstatus);
-                bw.Write(size);
-                bw.Write(date);
-                bw.Write(version);
-                bw.Write(revision);
-                bw.Write(filename);
-                bw.Write(creator);
-                bw.Write(owner);
-                bw.Write(objectid);
-                bw.Write(objecttype);
-                bw.Write(latestversionid);
-                bw.Write(projectid);
-                bw.Write(projecttype);
-                bw.Write(projectname);
-                bw.Write(permissions);
-                bw.Write(folderType);
-                bw.Write(parentFolderTitle);
+                bw.Write(title ?? "");
+                bw.Write(lockstatus ?? "");
+                bw.Write(size ?? "");
+                bw.Write(date ?? "");
+                bw.Write(version ?? "");
+                bw.Write(revision ?? "");
+                bw.Write(filename ?? "");
+                bw.Write(creator ?? "");
+                bw.Write(owner ?? "");
+                bw.Write(objectid ?? "");
+                bw.Write(objecttype ?? "");
+                bw.Write(latestversionid ?? "");
+                bw.Write(projectid ?? "");
+                bw.Write(projecttype ?? "");
+                bw.Write(projectname ?? "");
+                bw.Write(permissions ?? "");
+                bw.Write(folderType ?? "");
+                bw.Write(parentFolderTitle ?? "");
                 // The attributes are written last and cached from the most recent Attributes call.
                 // A folder created through the public constructor writes 0 until Attributes has
                 // been read.

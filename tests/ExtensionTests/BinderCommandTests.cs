@@ -271,4 +271,16 @@ public class BinderCommandTests : IDisposable
         item.Lock(shell, EventArgs.Empty);
         Assert.Contains("Unknown Item Type", output.ToString());
     }
+
+    [Fact]
+    public void ABinderWithNoStatusIsRestoredWhole()
+    {
+        Run("list", "cd Harbour Bridge", "cd Binders", "cd Issued sets");
+        BinderItem item = new BinderItem("No status", "false", "", "", "", "", "X2", "mitezo.bizcomponent.dms.model.Binder", "", null, "P1",
+            "mitezo.bizcomponent.admin.model.Project", "Harbour Bridge", "FULLCONTROL", "", "", "F4", "Issued sets", "");
+        shell.Answer("OK", null);
+        WindowsShell.Nspace.IFolderObject restored = shell.Current.Restore(item.Persist());
+        Assert.DoesNotContain("answered", output.ToString());
+        Assert.Equal("FULLCONTROL", restored.GetValueForProperty("Permissions"));
+    }
 }

@@ -184,6 +184,8 @@ namespace SelriLio
             this.projecttype = projecttype;
             this.projectname = projectname;
             this.permissions = permissions;
+            this.SessionId = SessionId;
+            this.loginResponse = loginResponse;
             this.folderType = folderType;
             this.parentFolderTitle = parentFolderTitle;
 
@@ -501,7 +503,7 @@ namespace SelriLio
                                     dataString.Add(item.GetValueForProperty("FileType"));
                                     // Dropping an item onto the folder it already lives in ends
                                     // the whole operation silently, with no partial copy or move.
-                                    if (title == item.GetValueForProperty("FolderTitle"))
+                                    if (objectid == fi.GetValueForProperty("ObjectId"))
                                     {
                                         return;
                                     }
@@ -515,7 +517,7 @@ namespace SelriLio
                                     dataString.Add(foi.GetValueForProperty("Title"));
                                     dataString.Add(foi.GetValueForProperty("Filename"));
                                     dataString.Add(foi.GetValueForProperty("FileType"));
-                                    if (title == foi.GetValueForProperty("FolderTitle"))
+                                    if (objectid == fi.GetValueForProperty("ObjectId"))
                                     {
                                         return;
                                     }
@@ -545,7 +547,7 @@ namespace SelriLio
                                     item = (Item)fo;
                                     dataString.Add(item.GetValueForProperty("ObjectId"));
                                     dataString.Add(item.GetValueForProperty("ObjectType"));
-                                    if (title == item.GetValueForProperty("FolderTitle"))
+                                    if (objectid == fi.GetValueForProperty("ObjectId"))
                                     {
                                         return;
                                     }
@@ -557,7 +559,7 @@ namespace SelriLio
                                     dataString.Add(foi.GetValueForProperty("ObjectId"));
                                     dataString.Add(foi.GetValueForProperty("ObjectType"));
 
-                                    if (title == foi.GetValueForProperty("FolderTitle"))
+                                    if (objectid == fi.GetValueForProperty("ObjectId"))
                                     {
                                         return;
                                     }
@@ -1753,7 +1755,7 @@ namespace SelriLio
         }
         /// <summary>
         /// Opens the upload flow with an empty file collection. Choosing the files is left to the
-        /// receiver. Exceptions are swallowed without a message, unlike the other handlers.
+        /// receiver. Exceptions are shown in a message box, as in the other handlers.
         /// </summary>
         public void Upload(object sender, System.EventArgs args)
         {
@@ -1779,8 +1781,9 @@ namespace SelriLio
                 names2.Add(fileNames);
                 implementedClass.Upload(names2);
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                MessageBox.Show(e.Message);
             }
             finally
             {

@@ -197,13 +197,12 @@ namespace SelriLio
 
 		/// <summary>
 		/// The instance list is fetched once and cached. Later calls return the same list until the
-		/// object is rebuilt.
+		/// object is rebuilt; a fetch that fails is tried again on the next call.
 		/// </summary>
 		public override System.Collections.IEnumerable GetItems(System.Windows.Forms.IWin32Window owner)
 		{
 			if(items == null)
 			{
-				items = new ArrayList();
 				IList processcoll = new ArrayList();
 				// The parameter order is SessionId, objectid, objecttype, contenttype, projectid,
 				// projecttype, projectname. The implementation reads the parameters by position.
@@ -216,6 +215,9 @@ namespace SelriLio
 				processcoll.Add(projectname);
                 
 				processLoglist = implementedClass.getInstancesforProcess(processcoll);
+				if(processLoglist == null)
+					return new ArrayList();
+				items = new ArrayList();
 				foreach(processLogColl plc in processLoglist)
 				{
 					items.Add(new Instances(plc.state, plc.status, plc.ImportanceLevel, plc.number, plc.Revision, plc.title, plc.duedate,

@@ -214,11 +214,10 @@ namespace SelriLio
 		/// </summary>
 		public override IEnumerable GetItems(IWin32Window owner)
 		{
-			// The list is assigned before the fetch. If getDummyNodes throws, the empty list stays
-			// cached and the server is not asked again.
+			// The list is assigned after the fetch. If getDummyNodes throws, nothing is cached and
+			// the next call asks again.
 			if (items == null)
 			{
-				items = new ArrayList();
 				IList paramList = new System.Collections.ArrayList();
 				// The order is id, type, name, permissions, and the server side reads them by
 				// position.
@@ -228,6 +227,7 @@ namespace SelriLio
 				paramList.Add(this.permissions);
 
 				IList nodelist = implementedClass.getDummyNodes(paramList);
+				items = new ArrayList();
 				foreach( projectColl ia in nodelist )
 				{   
 					// The "" argument fills the slot that Restore fills from the persisted data.

@@ -282,4 +282,16 @@ public class BinderCommandTests : IDisposable
                 new XAttribute("size", "5"))), NewBinder("Listed second"));
         Assert.Contains("[2] Listed second | Listed second |  |  | 2024-05-02 09:00 |  |  |  | Jane Doe | Jane Doe | ", Run("list"));
     }
+
+    [Fact]
+    public void ABinderWithNoStatusIsRestoredWhole()
+    {
+        Run("list", "cd Harbour Bridge", "cd Binders", "cd Issued sets");
+        BinderItem item = new BinderItem("No status", "false", "", "", "", "", "X2", "mitezo.bizcomponent.dms.model.Binder", "", null, "P1",
+            "mitezo.bizcomponent.admin.model.Project", "Harbour Bridge", "FULLCONTROL", "", "", "F4", "Issued sets", "");
+        shell.Answer("OK", null);
+        WindowsShell.Nspace.IFolderObject restored = shell.Current.Restore(item.Persist());
+        Assert.DoesNotContain("answered", output.ToString());
+        Assert.Equal("FULLCONTROL", restored.GetValueForProperty("Permissions"));
+    }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using Microsoft.Win32;
 using SelriLio;
 using ShellHost;
 using SingletonClass;
@@ -69,5 +70,40 @@ public class ExtensionTests : IDisposable
         Run("run Login");
         Assert.NotNull(Singleton.getInstance.sessionID);
         Assert.Contains("[2] Engineering office", Run("list"));
+    }
+}
+
+/// <summary>A file type's icon, looked up through the registry's classes.</summary>
+public class ExtractIconTests : IDisposable
+{
+    readonly string extension = ".t" + Guid.NewGuid().ToString("N").Substring(0, 8);
+
+    public void Dispose()
+    {
+        Registry.ClassesRoot.DeleteSubKeyTree(extension, false);
+        Registry.ClassesRoot.DeleteSubKeyTree(extension + "file", false);
+    }
+
+    /// <summary>The icon's width, or the type of the exception (Shell32.dll's icons have no stand-in here).</summary>
+    static string Lookup(string extension)
+    {
+        try { return ExtractIconClass.GetIconImage(extension).Width.ToString(); }
+        catch (Exception e) { return e.GetType().Name; }
+    }
+
+    [Fact]
+    public void AnExtensionWithOnlyOpenWithEntriesGetsTheIconOfAnUnregisteredOne()
+    {
+        Registry.ClassesRoot.CreateSubKey(extension + "\\OpenWithProgids").Close();
+        Assert.Equal(Lookup(extension + "x"), Lookup(extension));
+    }
+
+    [Fact]
+    public void AQuotedDefaultIconPathGivesItsIcon()
+    {
+        string icon = Path.Combine(Path.GetDirectoryName(typeof(MainClass).Assembly.Location), "Velocity.ico");
+        using (RegistryKey key = Registry.ClassesRoot.CreateSubKey(extension)) key.SetValue("", extension + "file");
+        using (RegistryKey key = Registry.ClassesRoot.CreateSubKey(extension + "file\\DefaultIcon")) key.SetValue("", "\"" + icon + "\",0");
+        Assert.Equal("16", Lookup(extension));
     }
 }

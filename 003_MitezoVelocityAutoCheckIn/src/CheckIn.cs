@@ -82,7 +82,9 @@ namespace Mitezo.Velocity.AutoCheckIn
                 helper.CheckIn(ref collInput);
             }
             catch (Exception e)
-            {                
+            {
+                // A failed check-in reaches the caller, which keeps watching the file for the next save.
+                throw;
             }
             finally
             {

@@ -59,7 +59,8 @@ namespace Mitezo.Velocity.AutoCheckIn
 
         /// <summary>
         /// Reloads all watchers when the settings file is written. Events are turned off during the
-        /// reload, and the two-second sleep lets the writer finish before the file is read again.
+        /// reload, and the two-second sleep lets the writer finish before the file is read again; a
+        /// file that still cannot be read is read again at its next change.
         /// </summary>
         private void checkoutLocationsFW_Changed(object sender, FileSystemEventArgs e)
         {
@@ -68,7 +69,13 @@ namespace Mitezo.Velocity.AutoCheckIn
                 checkoutLocationsFW.EnableRaisingEvents = false;
                 stopWatching();
                 System.Threading.Thread.Sleep(2000);
-                StartWatching();
+                try
+                {
+                    StartWatching();
+                }
+                catch (Exception ex)
+                {
+                }
                 checkoutLocationsFW.EnableRaisingEvents = true;
             }
         }
@@ -112,7 +119,7 @@ namespace Mitezo.Velocity.AutoCheckIn
                             htbWatchedFiles.Add(localPath.ToUpper() + fileName.ToUpper(), wfo[i]);
                             fsw[i] = new FileSystemWatcher(localPath, fileName);
                             fsw[i].IncludeSubdirectories = false;
-                            fsw[i].NotifyFilter = NotifyFilters.FileName | NotifyFilters.Size | NotifyFilters.LastWrite | NotifyFilters.LastAccess;
+                            fsw[i].NotifyFilter = NotifyFilters.FileName | NotifyFilters.Size | NotifyFilters.LastWrite;
                             fsw[i].Changed += new FileSystemEventHandler(fsw_Changed);
                             fsw[i].Renamed += new RenamedEventHandler(fsw_Renamed);
                             fsw[i].Deleted += new FileSystemEventHandler(fsw_Deleted);

@@ -62,8 +62,8 @@ namespace SelriLio
                     NClass.ProcessCheckin(this.passbackParams);
                 }
 
-                // Ends the thread that raised the event, so the file is watched for one save only.
-                Thread.CurrentThread.Abort(this);
+                // Releases the watcher, so the file is watched for one save only.
+                fWatcher.Dispose();
 
             }
         }
@@ -83,7 +83,7 @@ namespace SelriLio
                     NClass.ProcessCheckin(this.passbackParams);
                 }
 
-                Thread.CurrentThread.Abort(this); 
+                fWatcher.Dispose(); 
 
             }
         }

@@ -46,7 +46,8 @@ namespace SelriLio
 		/// <summary>
 		/// Rebuilds every watcher when the location list changes. The list watcher is paused during
 		/// the rebuild so the rebuild does not trigger itself. The 2-second pause gives the writer
-		/// time to finish the file before it is read.
+		/// time to finish the file before it is read; a list that still cannot be read is read
+		/// again at its next change.
 		/// </summary>
 		private void checkoutLocationsFW_Changed(object sender, FileSystemEventArgs e)
 		{
@@ -55,7 +56,14 @@ namespace SelriLio
 				checkoutLocationsFW.EnableRaisingEvents = false;
 				stopWatching();
 				Thread.Sleep(2000);
-				StartWatching();
+				try
+				{
+					StartWatching();
+				}
+				catch(Exception se)
+				{
+					displayMessage("Exception in Changed event : "+ e.FullPath + " Exception:" + se.Message);
+				}
 				checkoutLocationsFW.EnableRaisingEvents = true;
 			}
 		}
@@ -100,7 +108,7 @@ namespace SelriLio
 							htbWatchedFiles.Add(localPath.ToUpper() + fileName.ToUpper(), wfo[i]);
 							fsw[i] = new FileSystemWatcher(localPath,fileName);
 							fsw[i].IncludeSubdirectories = false;
-							fsw[i].NotifyFilter =  NotifyFilters.Size|NotifyFilters.FileName|NotifyFilters.LastWrite|NotifyFilters.LastAccess;
+							fsw[i].NotifyFilter =  NotifyFilters.Size|NotifyFilters.FileName|NotifyFilters.LastWrite;
 							fsw[i].Changed += new FileSystemEventHandler(fsw_Changed);
 							fsw[i].Renamed += new RenamedEventHandler(fsw_Renamed);
 							fsw[i].Deleted += new FileSystemEventHandler(fsw_Deleted);
@@ -156,8 +164,9 @@ namespace SelriLio
 				implementedClass.ProcessCheckin(((WatchedFileObject)htbWatchedFiles[e.FullPath.ToUpper()]).getIList());
 				((FileSystemWatcher)sender).EnableRaisingEvents = false;
 			}
-			catch(Exception)
+			catch(Exception se)
 			{
+				displayMessage("Exception in Renamed event : "+ e.FullPath + " Exception:" + se.Message);
 			}
 		}
 

@@ -478,4 +478,30 @@ public class DocumentCommandTests : IDisposable
         Assert.Equal(1, Versions(doc));
         Assert.DoesNotContain("Checked in", console.ToString());
     }
+
+    [Fact]
+    public void AFileThatIsOnlyReadIsNotCheckedInAndItsLaterSaveIs()
+    {
+        XElement doc = Doc("Read plan");
+        string file = Opened(doc);
+        File.ReadAllText(file);
+        Within(3, () => false);
+        File.AppendAllText(file, " Edited.");
+        Assert.True(Within(10, () => Versions(doc) == 2));
+        Assert.DoesNotContain("Error", console.ToString());
+    }
+
+    [Fact]
+    public void AWatchListThatCouldNotBeReadIsReadAgainAtItsNextChange()
+    {
+        XElement doc = Doc("Relisted plan");
+        string file = Opened(doc), locations = Path.Combine(install, "CheckoutLocations.xml"), list = File.ReadAllText(locations);
+        // Half written when the monitor reads it.
+        File.WriteAllText(locations, "<Locations>");
+        Thread.Sleep(7000);
+        File.WriteAllText(locations, list);
+        Thread.Sleep(5000);
+        File.AppendAllText(file, " Edited.");
+        Assert.True(Within(10, () => Versions(doc) == 2));
+    }
 }

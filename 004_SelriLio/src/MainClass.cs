@@ -37,6 +37,7 @@ namespace SelriLio
 		{
 			RegistryKey regKeyVersion = Registry.LocalMachine.OpenSubKey(@"Software\Mitezo\ProjectNet\Client");
 			string AppInstallDir = regKeyVersion.GetValue("AppInstallDir").ToString();	 
+			regKeyVersion.Close();
 			string TempAppInstallDir = AppInstallDir + "\\CWDragDropFolder";
 			// This is an exact, case-sensitive match on the path.
 			if(pszSrcFile == TempAppInstallDir)

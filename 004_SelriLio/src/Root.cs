@@ -87,8 +87,12 @@ namespace SelriLio
 				// authentication.
 				this.Initialize();
 				implementedClass.AuthenticateUser();
-				mf = new MonitorFiles();
-				mf.start();
+				// Files are watched only when the login made a session.
+				if( singleInstance.sessionID != null )
+				{
+					mf = new MonitorFiles();
+					mf.start();
+				}
 			}
 			catch(Exception ex)
 			{
@@ -140,8 +144,11 @@ namespace SelriLio
 					if(singleInstance.sessionID == null)
 					{
 						ResultList = implementedClass.AuthenticateUser();
-						mf = new MonitorFiles();
-						mf.start();
+						if( singleInstance.sessionID != null )
+						{
+							mf = new MonitorFiles();
+							mf.start();
+						}
 					}
 					else
 					{
@@ -165,6 +172,8 @@ namespace SelriLio
 				}
 				catch(Exception ex)
 				{
+					// A list that failed is not kept, so the next listing fetches it again.
+					projectItemsList = null;
 					Logger.write(ex);
 				}
 			}

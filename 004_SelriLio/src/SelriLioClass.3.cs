@@ -144,6 +144,9 @@ namespace SelriLio
 			int i=0;
 			object missing = System.Reflection.Missing.Value;
 			string result="";
+			BinderServices binderServices = null;
+			DMSService docService = null;
+			IFolderServices folderServices = null;
 			IWin32Window owner = (IWin32Window) inparams[0];
 
 			ResourceManager resMan = ClassNeighborhoodClass.getResourceManager();
@@ -168,13 +171,14 @@ namespace SelriLio
 						case "SelriLio.folderItem":
 							folderItem folderItem = (folderItem) fos[j];
 							objectId = folderItem.GetValueForProperty("ObjectId");
+							// Folders are recorded in DeletedFolders before the user confirms.
+							// They are taken out again on No, when the server reports a message
+							// for them, or when the operation ends in the catch below. Hashtable.Add
+							// throws on a duplicate ObjectId, which ends the whole operation in
+							// that catch with nothing deleted.
+							GlobalVars.DeletedFolders.Add(objectId, folderItem.GetValueForProperty(""));
 							foldersArrList.Add(objectId); 
 							foldersCount ++ ;
-							// Folders are recorded in DeletedFolders before the user confirms.
-							// They are taken out again on No, or when the server reports a message
-							// for them. Hashtable.Add throws on a duplicate ObjectId, which ends
-							// the whole operation in the catch below with nothing deleted.
-							GlobalVars.DeletedFolders.Add(objectId, folderItem.GetValueForProperty(""));
 							break;
 	
 						case "SelriLio.Item":
@@ -210,24 +214,22 @@ namespace SelriLio
 					// selected. getF5Key is set even if the server reports an error.
 					if(binderCount>0)
 					{							
-						BinderServices binderServices = new BinderServicesClass();
+						binderServices = new BinderServicesClass();
 						result = binderServices.deleteBinders(sessionId, binderArray, missing, 0);
 						singleInstance.getF5Key = true;
 						ServerError(result);
-						Marshal.ReleaseComObject(binderServices as object);
 					}
 					if(docCount>0)
 					{
-						DMSService docService = new DMSServiceClass();
+						docService = new DMSServiceClass();
 						result = docService.deleteDocuments(sessionId, docArray, missing, 0);
 						singleInstance.getF5Key = true;
 						ServerError(result);
-						Marshal.ReleaseComObject(docService as object);
 					}
 
 					if(foldersCount>0)
 					{
-						IFolderServices folderServices = new DMSServiceClass();
+						folderServices = new DMSServiceClass();
 						result = folderServices.deleteFolders(sessionId, foldersArray, missing, 0);
 						singleInstance.getF5Key = true;
 						if (ServerError(result))
@@ -246,7 +248,6 @@ namespace SelriLio
 									GlobalVars.DeletedFolders.Remove(foldersArray[j]);
 							}
 						}
-						Marshal.ReleaseComObject(folderServices as object);							
 					}
 					// WM_COMMAND with FCIDM_BROWSER_REFRESH asks the Explorer window to refresh,
 					// the same as pressing F5. It is sent after a confirmed delete even if some
@@ -265,12 +266,21 @@ namespace SelriLio
 			}
 			catch(Exception e)
 			{
+				// The folders this scan recorded were not deleted, so they are shown again.
+				foreach(object id in foldersArrList)
+					GlobalVars.DeletedFolders.Remove(id);
 				Logger.write(e);
 			}
 
 			finally
 			{
 				missing=null;
+				if(binderServices != null)
+					Marshal.ReleaseComObject(binderServices as object);
+				if(docService != null)
+					Marshal.ReleaseComObject(docService as object);
+				if(folderServices != null)
+					Marshal.ReleaseComObject(folderServices as object);
 			}
 		}
 
@@ -298,6 +308,7 @@ namespace SelriLio
             object value, value1;
             object value2=null;
             object missing = System.Reflection.Missing.Value;
+            Security  securityObj = null;
 
             ExplorerHelper.ExplorerHelperClass clsExplorerHelper = new ExplorerHelper.ExplorerHelperClassClass();
 
@@ -309,6 +320,13 @@ namespace SelriLio
             {
                 for(uint j=0; j<fos.Length;j++)
                 {
+                    // Each item's ACL entry gets a permission collection of its own; the one
+                    // handed to aclParamColl before stays there.
+                    if(j>0)
+                    {
+                        Marshal.ReleaseComObject(permissionParamColl);
+                        permissionParamColl = clsExplorerHelper.CreateVBACollection();
+                    }
                     switch (fos[j].GetType().ToString())
                     {
                         case "SelriLio.BinderItem":
@@ -316,9 +334,8 @@ namespace SelriLio
                             permissionString  = binderItem.GetValueForProperty("permissions");
                             missing = System.Reflection.Missing.Value;
                             value = permissionString;
-                            // permissionParamColl is a single collection shared by every item.
-                            // Each item appends its permission string, and that same growing
-                            // collection is handed to aclParamColl.Add.
+                            // permissionParamColl holds this item's permission string only, and
+                            // is handed to aclParamColl.Add with it.
                             permissionParamColl.Add(value,missing,missing,missing);
                             schemaType = "Binder";
                             objectType = binderItem.GetValueForProperty("ObjectType");
@@ -392,7 +409,6 @@ namespace SelriLio
                 secParamColl.Mode = SecurityMode.SECURITY_SIMPLE;
 
                 //Preparing itemProps collection for Security call
-                Security  securityObj;
                 securityObj = new Security();
                 securityObj.AclParam = aclParamColl;
                 securityObj.SecurityParam = secParamColl;
@@ -427,6 +443,8 @@ namespace SelriLio
                 value2=null;
                 value1 = null;
 
+                if (securityObj != null)
+                    Marshal.ReleaseComObject(securityObj);
                 Marshal.ReleaseComObject(secParamColl);
                 secParamColl=null;
                 Marshal.ReleaseComObject(aclParamColl);
@@ -467,6 +485,7 @@ namespace SelriLio
             object value, value1;
             object value2=null;
             object missing = System.Reflection.Missing.Value;
+            Security  securityObj = null;
 
             ExplorerHelper.ExplorerHelperClass clsExplorerHelper = new ExplorerHelper.ExplorerHelperClassClass();
 
@@ -515,7 +534,6 @@ namespace SelriLio
                 secParamColl.Mode = SecurityMode.SECURITY_SIMPLE;
 
                 //Preparing itemProps collection for Security call
-                Security  securityObj;
                 securityObj = new Security();
                 securityObj.AclParam = aclParamColl;
                 securityObj.SecurityParam = secParamColl;
@@ -536,8 +554,9 @@ namespace SelriLio
                 value1 = null;
 
             }
-            catch( Exception ) 
+            catch( Exception e ) 
             {
+                Logger.write( e );
             }
             finally
             {
@@ -548,6 +567,8 @@ namespace SelriLio
                 value2=null;
                 value1 = null;
 
+                if (securityObj != null)
+                    Marshal.ReleaseComObject(securityObj);
                 Marshal.ReleaseComObject(secParamColl);
                 secParamColl=null;
                 Marshal.ReleaseComObject(aclParamColl);

@@ -328,4 +328,20 @@ public class FolderCommandTests : IDisposable
         // Any other copy is the shell's own.
         Assert.Equal(6u, shell.Extension.CopyCallback(IntPtr.Zero, 2, 0, "/tmp/a.txt", 0, target + "\\a.txt", 0));
     }
+
+    [Fact]
+    public void AFailedDeleteOfSeveralFoldersLeavesThemShown()
+    {
+        // Another window deletes "Other" first; this one still lists it, so deleting both fails.
+        int n = InNewFolder();
+        byte[] sub = Pick(1).Persist();
+        using (Shell first = new Shell(TextWriter.Null))
+        {
+            first.Answer("Yes", null);
+            foreach (string line in new[] { "list", "cd Harbour Bridge", "cd Documents", "cd Folder tests " + n, "run Delete 2" }) first.Execute(line);
+        }
+        Run("run Delete 1 2");
+        Assert.NotNull(Find("F" + n + "YS"));
+        Assert.NotNull(shell.Current.Restore(sub));
+    }
 }

@@ -114,7 +114,6 @@ namespace SelriLio
 					// The flag is set before the refresh message so the view reloads from the
 					// service rather than from cached contents.
 					singleInstance.getF5Key =true;
-					Marshal.ReleaseComObject(objBinderService);
 				}
 				else
 				{
@@ -126,7 +125,6 @@ namespace SelriLio
 					XMLReq=XMLReq.Replace("</Start>","");
 					attrResponse=objDocService.lockDMSEntities(sessionId,XMLReq,objMissing,0);  
 					singleInstance.getF5Key =true;
-					Marshal.ReleaseComObject(objDocService);
 				}
 				
 				// Explorer is refreshed only when the response is not a server error. Exceptions
@@ -141,6 +139,8 @@ namespace SelriLio
 			finally
 			{
 				objMissing=null;
+				Marshal.ReleaseComObject(objBinderService);
+				Marshal.ReleaseComObject(objDocService);
 			}
 		}//MultiSelectLock
 
@@ -164,6 +164,8 @@ namespace SelriLio
 			string attrResponse="";
 			CXmlReader oXmlReader = new CXmlReader();
 			object objMissing=System.Reflection.Missing.Value;
+			DMSADAPTORLib.DMSService objDocService=null;
+			DMSADAPTORLib.BinderServices objBinderService=null;
 			try
 			{
 				// The singleton is fetched again before the flag is set, so the instance written
@@ -173,7 +175,7 @@ namespace SelriLio
 				{
 					case DOCUMENT:
 					{ 
-						DMSADAPTORLib.DMSService objDocService=new DMSADAPTORLib.DMSService();
+						objDocService=new DMSADAPTORLib.DMSService();
 						XMLLib.CXMLWriter attrWriter=new CXMLWriter();
 						XMLLib.CXMLNode rootAttrNode=new XMLLib.CXMLNode();
 						XMLLib.CXMLNode attrNode=new XMLLib.CXMLNode();
@@ -189,26 +191,22 @@ namespace SelriLio
 						singleInstance.getF5Key =true;
 						if(!ServerError(attrResponse))
 							DllHelper.SendMessage(wndw.Handle, WM_COMMAND, FCIDM_BROWSER_REFRESH, 0);
-						Marshal.ReleaseComObject(objDocService);
 						break;
 					}
 					case BINDER:
 					{ 
-						DMSADAPTORLib.BinderServices objBinderService=new DMSADAPTORLib.BinderServices();
+						objBinderService=new DMSADAPTORLib.BinderServices();
 						// For a single binder the id is passed as a plain string, not as an array
 						// like the multi-select path.
 						attrResponse=objBinderService.lockBinders(sessionId,strObjId,"reason",objMissing,0);
 						singleInstance.getF5Key =true;
 						if(!ServerError(attrResponse))
 							DllHelper.SendMessage(wndw.Handle, WM_COMMAND, FCIDM_BROWSER_REFRESH, 0); 
-						// The COM proxy is released only after the refresh, and only when no
-						// exception occurred before this line.
-						Marshal.ReleaseComObject(objBinderService);
 						break;
 					}
 					case COMPOUND_DOCUMENT:
 					{ 
-						DMSADAPTORLib.DMSService objDocService=new DMSADAPTORLib.DMSService();
+						objDocService=new DMSADAPTORLib.DMSService();
 						XMLLib.CXMLWriter attrWriter=new CXMLWriter();
 						XMLLib.CXMLNode rootAttrNode=new XMLLib.CXMLNode();
 						XMLLib.CXMLNode attrNode=new XMLLib.CXMLNode();
@@ -222,7 +220,6 @@ namespace SelriLio
 						singleInstance.getF5Key =true;
 						if(!ServerError(attrResponse))
 							DllHelper.SendMessage(wndw.Handle, WM_COMMAND, FCIDM_BROWSER_REFRESH, 0);
-						Marshal.ReleaseComObject(objDocService);
 						break;
 					}
 					default:
@@ -242,6 +239,11 @@ namespace SelriLio
 			finally
 			{
 				objMissing=null;
+				// The COM proxy of the case that ran is released here, also after an exception.
+				if(objDocService!=null)
+					Marshal.ReleaseComObject(objDocService);
+				if(objBinderService!=null)
+					Marshal.ReleaseComObject(objBinderService);
 			}
 		}//process lock
 
@@ -326,7 +328,6 @@ namespace SelriLio
 					strBinderIds=(string[])binderIds.ToArray(typeof(string));					
 					attrResponse=objBinderService.unlockBinders(sessionId,strBinderIds,objMissing,0);
 					singleInstance.getF5Key =true;
-					Marshal.ReleaseComObject(objBinderService);
 				}
 				else
 				{
@@ -337,7 +338,6 @@ namespace SelriLio
 					XMLReq=XMLReq.Replace("</Start>","");
 					attrResponse=objDocService.unlockDMSEntities(sessionId,XMLReq,objMissing,0);  
 					singleInstance.getF5Key =true;
-					Marshal.ReleaseComObject(objDocService);
 				}
 				
 				if(!ServerError(attrResponse))
@@ -350,6 +350,8 @@ namespace SelriLio
 			finally
 			{
 				objMissing=null;
+				Marshal.ReleaseComObject(objBinderService);
+				Marshal.ReleaseComObject(objDocService);
 			}
 		}//MultiSelectUnLock
 
@@ -571,10 +573,9 @@ namespace SelriLio
 							GlobalVars.RenamedFolders.Remove(renameAttrValue);
 							}
 						}							
-						// The old title is recorded against this object id. If the old title is
-						// already a key, an error is thrown here and logged, and the refresh below
-						// is skipped.
-						GlobalVars.RenamedFolders.Add(strTitle,ObjIdValue);
+						// The old title is recorded against this object id, replacing an entry
+						// that another folder left under that title.
+						GlobalVars.RenamedFolders[strTitle]=ObjIdValue;
 						singleInstance=Singleton.getInstance;
 						singleInstance.getF5Key =true;
 						// Explorer is refreshed only after a rename. Closing the dialog without a

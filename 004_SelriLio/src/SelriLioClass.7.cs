@@ -133,6 +133,7 @@ namespace SelriLio
             ExplorerHelper.ExplorerHelperClass oCls = null;
             VBA.Collection oReqVBAColl = null;
             VBA.Collection oPrefVBAColl = null;
+            ICAServices admTemp = null;
 
             oCls = new ExplorerHelperClassClass();
 
@@ -208,14 +209,15 @@ namespace SelriLio
                 {
                     // Proceed only if return value is  , the user has  Clicked OK
 
-                    ICAServices admTemp = (ICAServices)new AdminServiceClass();
+                    admTemp = (ICAServices)new AdminServiceClass();
                     // Calling method getTemplates in Admin Adapter which returns whether to get Mandatory Template or
                     // get all Templates bases on 3rd parameter xmlstr(which is "" ), 4th parameter module which is always 1 
                     // ,
                     // to get Templates ...
                     sResponse = admTemp.getTemplates(sessionID, projAdminId, "", 1);
                     // A server error from getTemplates stops here before anything is created. The
-                    // finally block still releases the helper, the collections and the session.
+                    // finally block still releases the helper, the collections, the template
+                    // service and the session.
                     if (ServerError(sResponse))
                     {
                         return;
@@ -318,11 +320,9 @@ namespace SelriLio
                     //call the create folder method in DMSAdapter
                     IFolderServices objDMSAdmin = new DMSADAPTORLib.DMSServiceClass();
                     // The adapter is released right after the call. The template service, held
-                    // since the template lookup, is released here as well. Both releases run only
-                    // on this path, not on the early return above.
+                    // since the template lookup, is released in finally.
                     string sResponse2 = objDMSAdmin.createFolders(sessionID, objNode.getXMLText(), null, 1);
                     Marshal.ReleaseComObject(objDMSAdmin);
-                    Marshal.ReleaseComObject(admTemp);
                     //check for the resoponse from the DMSAdapter
 
                     ServerError(sResponse2);
@@ -355,6 +355,9 @@ namespace SelriLio
                     //Do this just for additional security
                     DllHelper.SHChangeNotify(ShellChangeEvents.SHCNE_ASSOCCHANGED, ShellChangeFlags.SHCNF_FLUSHNOWAIT | ShellChangeFlags.SHCNF_IDLIST, IntPtr.Zero, IntPtr.Zero);
 
+                    // The shell allocated the id list; the caller frees it.
+                    Marshal.FreeCoTaskMem(pidl);
+
                     #endregion
                 }
             }
@@ -378,6 +381,8 @@ namespace SelriLio
                 oCls = null;
                 Marshal.ReleaseComObject(objSession);
                 objSession = null;
+                if (admTemp != null)
+                    Marshal.ReleaseComObject(admTemp);
             }
         }
 
@@ -552,9 +557,15 @@ namespace SelriLio
             objRefParent = objXWriter.createNode("CompoundDocument");
             objXWriter.appendChildElement(objRefParent, "objectId", objId);
             // The references are fetched outside the try below. A failure here propagates to the
-            // caller and is not logged.
-            objRefXML = ((ICompDocServices)objDms).getReferences(sessionID, objRefParent.getXMLText(), Missing, 0);
-            Marshal.ReleaseComObject(objDms);
+            // caller and is not logged; the service is released either way.
+            try
+            {
+                objRefXML = ((ICompDocServices)objDms).getReferences(sessionID, objRefParent.getXMLText(), Missing, 0);
+            }
+            finally
+            {
+                Marshal.ReleaseComObject(objDms);
+            }
             #endregion
 
             #region do Show Reference Files
@@ -793,24 +804,28 @@ namespace SelriLio
                 //the generateCreateEmptyDocRequestXML which generates the XML request
                 //create an empty document in the DMSAdapter
                 DMSADAPTORLib.DMSService objDMSAdmin = new DMSADAPTORLib.DMSServiceClass();
-                // The name is trimmed so the title matches the text the validator checked. The
-                // selected object id becomes the parent folder.
-                string strRequest = generateCreateEmptyDocRequestXML(objOption.Text.Trim() , objId, strChkCA, blnTemplateNodePresent);
-                string sResponse2 = ((IDocumentServices)objDMSAdmin).createEmptyDocuments(sessionID, strRequest, null, 1);
-                // getF5Key is set before the response check and the refresh, as in folder
-                // creation. The view refreshes even if the server reported an error.
-                singleInstance = Singleton.getInstance;
-                singleInstance.getF5Key = true;
+                try
+                {
+                    // The name is trimmed so the title matches the text the validator checked. The
+                    // selected object id becomes the parent folder.
+                    string strRequest = generateCreateEmptyDocRequestXML(objOption.Text.Trim() , objId, strChkCA, blnTemplateNodePresent);
+                    string sResponse2 = ((IDocumentServices)objDMSAdmin).createEmptyDocuments(sessionID, strRequest, null, 1);
+                    // getF5Key is set before the response check and the refresh, as in folder
+                    // creation. The view refreshes even if the server reported an error.
+                    singleInstance = Singleton.getInstance;
+                    singleInstance.getF5Key = true;
 
-                //check for the reponse from the DMS Service
-                ServerError(sResponse2);
+                    //check for the reponse from the DMS Service
+                    ServerError(sResponse2);
 
-                // parentWindow from index 9 must not be null here. Unlike OpenBinder, there is no
-                // foreground-window fallback.
-                DllHelper.SendMessage(parentWindow.Handle, WM_COMMAND, FCIDM_BROWSER_REFRESH, 0);
-
-
-                Marshal.ReleaseComObject(objDMSAdmin);
+                    // parentWindow from index 9 must not be null here. Unlike OpenBinder, there is no
+                    // foreground-window fallback.
+                    DllHelper.SendMessage(parentWindow.Handle, WM_COMMAND, FCIDM_BROWSER_REFRESH, 0);
+                }
+                finally
+                {
+                    Marshal.ReleaseComObject(objDMSAdmin);
+                }
             }
         }
 
@@ -1253,10 +1268,11 @@ namespace SelriLio
                     DllHelper.SendMessage(parentWindow.Handle, WM_COMMAND, FCIDM_BROWSER_REFRESH, 0);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // Failures return silently with nothing logged. The finally block still releases
-                // the COM objects.
+                // Failures are logged and return. The finally block still releases the COM
+                // objects.
+                Logger.write(ex);
                 return;
             }
             finally

@@ -72,7 +72,7 @@ public class DllHelper
     /// <summary>The id list of a special folder; every one is an empty list (the shell's top) here.</summary>
     public static int SHGetFolderLocation(IntPtr hwndOwner, int nFolder, IntPtr hToken, int dwReserved, out IntPtr ppidl)
     {
-        ppidl = Marshal.AllocHGlobal(2);
+        ppidl = Marshal.AllocCoTaskMem(2);
         Marshal.WriteInt16(ppidl, 0);
         return 0;
     }

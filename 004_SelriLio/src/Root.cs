@@ -87,9 +87,11 @@ namespace SelriLio
 				// authentication.
 				this.Initialize();
 				implementedClass.AuthenticateUser();
-				// Files are watched only when the login made a session.
+				// Files are watched only when the login made a session, by one monitor.
 				if( singleInstance.sessionID != null )
 				{
+					if( mf != null )
+						mf.stop();
 					mf = new MonitorFiles();
 					mf.start();
 				}

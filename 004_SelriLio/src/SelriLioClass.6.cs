@@ -256,6 +256,8 @@ namespace SelriLio
 			object myVObjectId4 = "ProjectId";
 			object myVObjectVal4 = projectId;
 
+			// folderItem.MoveToMultiSelect puts the project name at index 4, which is read into
+			// parentPrivilege above (index 5 holds the project type).
 			object myVObjectId5 = "ProjectName";
 			object myVObjectVal5 = parentPrivilege;
 

@@ -1,4 +1,4 @@
-// Plays the desktop client around the auto check-in (003): logs in through the client components'
+// Plays the desktop client around the auto check-in (Mitezo.Velocity.AutoCheckIn): logs in through the client components'
 // stand-in (document server over the store named by MITEZO_STORE), writes the install folder into
 // the registry value AppInstallDir, opens the documents given by id for editing (listed in
 // CheckoutLocations.xml there), starts MonitorFiles with the session and stops it on Enter.

@@ -1,4 +1,4 @@
-// Example for 005_errorHelper: turns a service response into error collections and shows them.
+// Example for errorHelper: turns a service response into error collections and shows them.
 // xvfb-run -a examples/run errorhelper examples/data/response.xml   (the box closes after 3 s)
 using System;
 using System.Collections;

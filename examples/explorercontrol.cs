@@ -1,4 +1,4 @@
-// Creates the explorer control of 006 (its stand-in server registered first), attaches a NodeClick
+// Creates the explorer control of PVExplorerLib (its stand-in server registered first), attaches a NodeClick
 // handler through the control's event provider, has the stand-in raise NodeClick, detaches the
 // handler and raises it again: examples/run explorercontrol
 using System;

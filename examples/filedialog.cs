@@ -1,4 +1,4 @@
-// Creates the file dialog of 002 (its stand-in server registered first), attaches a DialogInit
+// Creates the file dialog of alriVel (its stand-in server registered first), attaches a DialogInit
 // handler through the dialog's event provider, shows the dialog (the stand-in raises DialogInit),
 // detaches the handler and shows it again: examples/run filedialog
 using System;

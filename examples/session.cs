@@ -1,4 +1,4 @@
-// Creates the session object of 001 (its stand-in server registered first), sets its values,
+// Creates the session object of ZalleLia (its stand-in server registered first), sets its values,
 // reads them back through the session and releases it: examples/run session
 using System;
 using System.Runtime.InteropServices;

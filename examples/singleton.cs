@@ -1,4 +1,4 @@
-// Example for 007_SingletonClass: two parts of a program share one Singleton instance.
+// Example for SingletonClass: two parts of a program share one Singleton instance.
 // examples/run singleton
 using System;
 using SingletonClass;

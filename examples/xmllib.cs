@@ -1,4 +1,4 @@
-// Example for 008_XMLLib: reads an XML file, queries it, edits it, removes nodes and writes it.
+// Example for XMLLib: reads an XML file, queries it, edits it, removes nodes and writes it.
 // examples/run xmllib examples/data/models.xml out/models-edited.xml
 using System;
 using XMLLib;

@@ -1,4 +1,4 @@
-// Stand-in for the explorer control: 006 declares its coclass PVExplorerClass as a [ComImport]
+// Stand-in for the explorer control: PVExplorerLib declares its coclass PVExplorerClass as a [ComImport]
 // class, and there is no COM server here. Register() makes `new PVExplorerClass()` reach an
 // ExplorerServer through Mono's COM marshalling (see stubs/ComStub). The server is the source of the
 // _DPVExplorerEvents events: Events() gives a caller the control's event provider, whose sinks

@@ -1,4 +1,4 @@
-// Stand-in for the file-dialog component: 002 declares its coclass branorenFileDialogDLLClass as a
+// Stand-in for the file-dialog component: alriVel declares its coclass branorenFileDialogDLLClass as a
 // [ComImport] class, and there is no COM server here. Register() makes `new branorenFileDialogDLLClass()`
 // reach a FileDialogServer through Mono's COM marshalling (see stubs/ComStub). The server is the
 // source of the __branorenFileDialogDLL events: ShowOpen shows no dialog, it raises DialogInit to

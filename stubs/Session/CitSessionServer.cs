@@ -1,4 +1,4 @@
-// Stand-in for the session component: 001 declares its session class clsCitSessionClass as a
+// Stand-in for the session component: ZalleLia declares its session class clsCitSessionClass as a
 // [ComImport] class, and there is no COM server here. Register() makes `new clsCitSessionClass()`
 // reach a CitSessionServer through Mono's COM marshalling (see stubs/ComStub); the server holds
 // the values set on the session.

@@ -1,4 +1,4 @@
-// Stand-in for the outside citXmlLib type library: only the XML node type that 001's
+// Stand-in for the outside citXmlLib type library: only the XML node type that ZalleLia's
 // clsSite.SetValuesToNode takes. Nothing in the project calls a member of it.
 using System.Runtime.InteropServices;
 

@@ -33,12 +33,12 @@ namespace errorHelper {
 		{
 			// A new object is built on every call; the ref arguments are only read, so callers may
 			// reuse their variables.
-			CErrorObject newMem = new CErrorObject();
-            newMem.severityCode = severityCode;
-            newMem.MessageId = MessageId;
-			newMem.MessageText = MessageText;
-			mCol.Add(newMem);
-            return newMem;
+			CErrorObject errorObject = new CErrorObject();
+            errorObject.severityCode = severityCode;
+            errorObject.MessageId = MessageId;
+			errorObject.MessageText = MessageText;
+			mCol.Add(errorObject);
+            return errorObject;
 		}
 
 
@@ -46,10 +46,10 @@ namespace errorHelper {
 		/// <summary>
         /// 返回指定值的错误对象
         /// </summary>
-		/// <param name="vntIndexKey">错误对象集合索引</param>
-        public CErrorObject Item( int vntIndexKey ) {
+		/// <param name="index">错误对象集合索引</param>
+        public CErrorObject Item( int index ) {
             // Index is zero-based; an index outside 0..Count-1 throws ArgumentOutOfRangeException.
-            return (CErrorObject)this.mCol[vntIndexKey];
+            return (CErrorObject)this.mCol[index];
         }
 
         /// <summary>
@@ -64,11 +64,11 @@ namespace errorHelper {
         /// <summary>
         /// 移除指定的错误对象
         /// </summary>
-        /// <param name="vntIndexKey">集合索引</param>
-        public void Remove( int vntIndexKey ) {
+        /// <param name="index">集合索引</param>
+        public void Remove( int index ) {
             // Later entries shift down by one after removal, so held indexes past this one become
             // stale.
-            mCol.RemoveAt(vntIndexKey);
+            mCol.RemoveAt(index);
         }
     }
 }

@@ -47,7 +47,7 @@ namespace errorHelper {
                 tmpColl = new System.Collections.ArrayList();
             }
 
-            int tmp_flag;
+            int resultFlag;
             CXmlReader xmlReader = new CXmlReader();
             xmlReader.initWithXMLString(xmlStr);
 
@@ -60,23 +60,23 @@ namespace errorHelper {
 
 
             //获取执行状态，判断具体处理逻辑
-            if (statuscode == 0) {
-                tmp_flag = MITEZO_ERR_CODE_SUCCESS;
+            if (statuscode == FLAG_SUCCESS) {
+                resultFlag = MITEZO_ERR_CODE_SUCCESS;
             } 
             else if (severityCode  >= MIN_ALLOWED_SEVERITY & severityCode  <= MAX_ALLOWED_SEVERITY) { //from 0 to 2.
-                tmp_flag = MITEZO_ERR_CODE_WARNING;
+                resultFlag = MITEZO_ERR_CODE_WARNING;
             } 
             else {//错误级别超出范围，则为失败
-                tmp_flag = MITEZO_ERR_CODE_FAILED;
+                resultFlag = MITEZO_ERR_CODE_FAILED;
             }
 
             //Get List of Errors
             CXMLNodeList ErrorNodeList  = xmlReader.getNodeList(MITEZO_SERVICE_MESSAGE_LIST_STRING);
 
             CXMLNode TmpErrNode;
-            CErrorObjectColl arrTmp;
-            XMLLib.CXmlReader newXml = new XMLLib.CXmlReader();
-            int severityCode_temp;
+            CErrorObjectColl messageGroup;
+            XMLLib.CXmlReader listReader = new XMLLib.CXmlReader();
+            int listSeverity;
             string MessageId="" ;
             string messageTextStr;
             CXMLNodeList SubErrorNodeList;
@@ -85,15 +85,15 @@ namespace errorHelper {
             // group per list, not one entry per message.
             for (int idx = 0; idx < ErrorNodeList.getLength(); idx++) {
                 TmpErrNode = ErrorNodeList.getItem(idx);
-                arrTmp = new CErrorObjectColl();
+                messageGroup = new CErrorObjectColl();
                 // The node is reloaded as its own document so the relative path below finds only
                 // this list's messages.
-                newXml.initWithXMLString(TmpErrNode.getXMLText());
+                listReader.initWithXMLString(TmpErrNode.getXMLText());
                 //Get the root list
-                SubErrorNodeList = newXml.getNodeList("ServiceMessageList/ServiceMessage/Message");
+                SubErrorNodeList = listReader.getNodeList("ServiceMessageList/ServiceMessage/Message");
                 // Every message in a group takes the severity attribute of its list node, not its
                 // own.
-                severityCode_temp = (Convert.ToInt32(TmpErrNode.getValueForAttribute(Severity)));
+                listSeverity = (Convert.ToInt32(TmpErrNode.getValueForAttribute(Severity)));
                 for (int jdx = 0; jdx < SubErrorNodeList.getLength(); jdx++) {
                     TmpErrNode = SubErrorNodeList.getItem(jdx);
                     messageTextStr = TmpErrNode.getNodeText(); 
@@ -105,16 +105,16 @@ namespace errorHelper {
                     string TmpStr = strArray[1];
                     strArray = TmpStr.Split(']');
                     messageTextStr = strArray[1];
-                    arrTmp.Add(ref severityCode_temp, ref MessageId, ref messageTextStr);
+                    messageGroup.Add(ref listSeverity, ref MessageId, ref messageTextStr);
                 }
                 // A group is added even when it has no messages; DisplayMessages then adds nothing
                 // for it.
-                tmpColl.Add(arrTmp);
+                tmpColl.Add(messageGroup);
             }
 
             // The return flag reflects only the root attributes, never the parsed messages.
             xmlReader = null;
-            return tmp_flag;
+            return resultFlag;
         }
 
 
@@ -129,11 +129,11 @@ namespace errorHelper {
             // warning icon, the product title, no help file, context 0.
             string text = "";
             bool applyToAllAtOnce = true;
-            MessageBoxIcon buttonStyle = MessageBoxIcon.Warning;
+            MessageBoxIcon icon = MessageBoxIcon.Warning;
             string title = MITEZO_ERR_TITLE;
             string helpFile = "";
             short context = 0;
-            return DisplayMessages(ref tmpColl, ref text, ref applyToAllAtOnce, ref buttonStyle, ref title, ref helpFile, ref context);
+            return DisplayMessages(ref tmpColl, ref text, ref applyToAllAtOnce, ref icon, ref title, ref helpFile, ref context);
         }
 
         /// <summary>
@@ -144,11 +144,11 @@ namespace errorHelper {
         /// <returns>对话框结果</returns>
         public DialogResult DisplayMessages(ref IList tmpColl, ref string text) {//Version is 1
             bool applyToAllAtOnce = true;
-            MessageBoxIcon buttonStyle = MessageBoxIcon.Warning;
+            MessageBoxIcon icon = MessageBoxIcon.Warning;
             string title = MITEZO_ERR_TITLE;
             string helpFile = "";
             short context = 0;
-            return DisplayMessages(ref tmpColl, ref text, ref applyToAllAtOnce, ref buttonStyle, ref title, ref helpFile, ref context);
+            return DisplayMessages(ref tmpColl, ref text, ref applyToAllAtOnce, ref icon, ref title, ref helpFile, ref context);
         }
 
         /// <summary>
@@ -160,11 +160,11 @@ namespace errorHelper {
         /// <returns>对话框结果</returns>
         public  DialogResult DisplayMessages(ref IList tmpColl, ref string text, ref bool applyToAllAtOnce) //Version is 2
     {
-            MessageBoxIcon buttonStyle = MessageBoxIcon.Warning;
+            MessageBoxIcon icon = MessageBoxIcon.Warning;
             string title = MITEZO_ERR_TITLE;
             string helpFile = "";
             short context = 0;
-            return DisplayMessages(ref tmpColl, ref text, ref applyToAllAtOnce, ref buttonStyle, ref title, ref helpFile, ref context);
+            return DisplayMessages(ref tmpColl, ref text, ref applyToAllAtOnce, ref icon, ref title, ref helpFile, ref context);
         }
 
         /// <summary>
@@ -173,13 +173,13 @@ namespace errorHelper {
         /// <param name="tmpColl">错误集合</param>
         /// <param name="text">错误信息</param>
 		/// <param name="applyToAllAtOnce">是否显示所有信息</param>
-		/// <param name="buttonStyle">按钮样式</param>
+		/// <param name="icon">按钮样式</param>
         /// <returns>对话框结果</returns>
-        public DialogResult DisplayMessages(ref IList tmpColl, ref string text, ref bool applyToAllAtOnce, ref MessageBoxIcon buttonStyle) {
+        public DialogResult DisplayMessages(ref IList tmpColl, ref string text, ref bool applyToAllAtOnce, ref MessageBoxIcon icon) {
             string title = MITEZO_ERR_TITLE;
             string helpFile = "";
             short context = 0;
-            return DisplayMessages(ref tmpColl, ref text, ref applyToAllAtOnce, ref buttonStyle, ref title, ref helpFile, ref context);
+            return DisplayMessages(ref tmpColl, ref text, ref applyToAllAtOnce, ref icon, ref title, ref helpFile, ref context);
         }
 
         /// <summary>
@@ -188,13 +188,13 @@ namespace errorHelper {
         /// <param name="tmpColl">错误集合</param>
         /// <param name="text">错误信息</param>
 		/// <param name="applyToAllAtOnce">是否显示所有信息</param>
-		/// <param name="buttonStyle">按钮样式</param>
+		/// <param name="icon">按钮样式</param>
 		/// <param name="title">标题</param>
         /// <returns>对话框结果</returns>
-        public DialogResult DisplayMessages(ref IList tmpColl, ref string text, ref bool applyToAllAtOnce, ref MessageBoxIcon buttonStyle, ref string title) { // Version is 4
+        public DialogResult DisplayMessages(ref IList tmpColl, ref string text, ref bool applyToAllAtOnce, ref MessageBoxIcon icon, ref string title) { // Version is 4
             string helpFile = "";
             short context = 0;
-            return DisplayMessages(ref tmpColl, ref text, ref applyToAllAtOnce, ref buttonStyle,ref title, ref helpFile,ref context);
+            return DisplayMessages(ref tmpColl, ref text, ref applyToAllAtOnce, ref icon,ref title, ref helpFile,ref context);
         }
 
         /// <summary>
@@ -203,13 +203,13 @@ namespace errorHelper {
         /// <param name="tmpColl">错误集合</param>
         /// <param name="text">错误信息</param>
 		/// <param name="applyToAllAtOnce">是否显示所有信息</param>
-		/// <param name="buttonStyle">按钮样式</param>
+		/// <param name="icon">按钮样式</param>
 		/// <param name="title">标题</param>
 		/// <param name="helpFile">帮助文档</param>
         /// <returns>对话框结果</returns>
-        public DialogResult DisplayMessages(ref IList tmpColl, ref string text, ref bool applyToAllAtOnce, ref MessageBoxIcon buttonStyle, ref string title, ref string helpFile){
+        public DialogResult DisplayMessages(ref IList tmpColl, ref string text, ref bool applyToAllAtOnce, ref MessageBoxIcon icon, ref string title, ref string helpFile){
             short context = 0;
-            return DisplayMessages(ref tmpColl, ref text, ref applyToAllAtOnce, ref buttonStyle,ref title,ref helpFile,ref context);
+            return DisplayMessages(ref tmpColl, ref text, ref applyToAllAtOnce, ref icon,ref title,ref helpFile,ref context);
         }
 
         /// <summary>
@@ -218,12 +218,12 @@ namespace errorHelper {
         /// <param name="tmpColl">错误集合</param>
         /// <param name="text">错误信息</param>
 		/// <param name="applyToAllAtOnce">是否显示所有信息</param>
-		/// <param name="buttonStyle">按钮样式</param>
+		/// <param name="icon">按钮样式</param>
 		/// <param name="title">标题</param>
 		/// <param name="helpFile">帮助文档</param>
 		/// <param name="context">上下文信息</param>
         /// <returns>对话框结果</returns>
-        public DialogResult DisplayMessages(ref IList tmpColl, ref string text, ref bool applyToAllAtOnce, ref MessageBoxIcon buttonStyle, ref string title, ref string helpFile, ref short context) // Version is 6
+        public DialogResult DisplayMessages(ref IList tmpColl, ref string text, ref bool applyToAllAtOnce, ref MessageBoxIcon icon, ref string title, ref string helpFile, ref short context) // Version is 6
     {
         /* 
          * This function collects the errors in the collection into one message and shows it with MessageBox.
@@ -234,13 +234,13 @@ namespace errorHelper {
          * ARGUMENTS:
          * All arguments are optional, which means there are different versions of calls into this method.
          * tmpColl [input][array] - Error Collection to parse
-         * buttonStyle [input][MessageBoxIcon]-  icon of the message box
+         * icon [input][MessageBoxIcon]-  icon of the message box
          * title [input][string]-  title of the message box
          */
 
             string message = "";
 
-            CErrorObjectColl tmpErrorObj;  //Error object collection
+            CErrorObjectColl errorGroup;  //Error object collection
 
             /* If no error collection has been passed then we don't need to iterate through it, 
              * otherwise we need to iterate through it and grab errors
@@ -248,11 +248,11 @@ namespace errorHelper {
             if (!(tmpColl==null)) {
                 // Only the count is read through ICollection; every element must be a
                 // CErrorObjectColl or the cast below throws.
-                int tmpCollSize = ((ICollection)tmpColl).Count;//Get Collection Size
+                int tmpCollSize = tmpColl.Count;//Get Collection Size
                 int errCnt;
                 for (int outLoop = 0; outLoop < tmpCollSize; outLoop++) {
-                    tmpErrorObj = (CErrorObjectColl)tmpColl[outLoop];  //Extract Current Collection
-                    errCnt = tmpErrorObj.Count; //Get Error Count
+                    errorGroup = (CErrorObjectColl)tmpColl[outLoop];  //Extract Current Collection
+                    errCnt = errorGroup.Count; //Get Error Count
 
                     /* If we are processing more than one set of errors from our collection and the count is greater than one
                      *  print out different message
@@ -273,13 +273,13 @@ namespace errorHelper {
                             message = message + "Error " + Convert.ToString(inLoop) + ": ";
                         }
                         //Print out the message and its id
-                        message = message + tmpErrorObj.Item(inLoop).MessageText.Trim() + "\n" + tmpErrorObj.Item(inLoop).MessageId + "\n";
+                        message = message + errorGroup.Item(inLoop).MessageText.Trim() + "\n" + errorGroup.Item(inLoop).MessageId + "\n";
                     }
                 }
             }
             // The text, applyToAllAtOnce, helpFile and context arguments never reach the dialog;
             // an empty or null collection shows an empty message box.
-            return MessageBox.Show(message, title, MessageBoxButtons.OK, buttonStyle);
+            return MessageBox.Show(message, title, MessageBoxButtons.OK, icon);
         }
     }
 }

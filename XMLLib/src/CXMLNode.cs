@@ -59,14 +59,12 @@ namespace XMLLib
                 }
             }
         }
-        private XmlNode importNode(XmlNode tmpSrcParentNode, XmlNode tmpSrcNode)
+        private XmlNode importNode(XmlNode destParentNode, XmlNode srcNode)
         {
-            XmlNode resNode;
             // Deep clone; a clone from another XmlDocument may not be appendable here, since
             // AppendChild requires the same owner document.
-            XmlNode tmpNode = tmpSrcNode.CloneNode(true);
-            resNode = tmpSrcParentNode.AppendChild(tmpNode);
-            return resNode;
+            XmlNode copy = srcNode.CloneNode(true);
+            return destParentNode.AppendChild(copy);
         }
 		public XmlNode node
 		{
@@ -90,9 +88,9 @@ namespace XMLLib
 		/// </summary>
 		public bool isComplexNode()
 		{
-			string displayText = "objectType";
+			string displayTag = "objectType";
 			string oidTag = "objectId";
-			return isComplexNode(ref displayText,ref oidTag);
+			return isComplexNode(ref displayTag,ref oidTag);
 		}
 		public bool isComplexNode(ref string displayTag)
 		{
@@ -172,8 +170,8 @@ namespace XMLLib
 		public string getValueForAttribute(string attName)
 		{
 			// Cast throws InvalidCastException when the node is not an element.
-			XmlElement eleVal =  (XmlElement)m_node;
-			return eleVal.GetAttribute(attName);
+			XmlElement element =  (XmlElement)m_node;
+			return element.GetAttribute(attName);
 		}
 		public bool AttributeExists(string attName)
 		{
@@ -182,8 +180,8 @@ namespace XMLLib
 			// absent".
 			try
 			{
-				XmlElement eleVal = (XmlElement)m_node;
-				XmlNamedNodeMap nodeMap = eleVal.Attributes;
+				XmlElement element = (XmlElement)m_node;
+				XmlNamedNodeMap nodeMap = element.Attributes;
 				for (int nodeCounter=0;nodeCounter<nodeMap.Count;nodeCounter++)
 				{
 					if (nodeMap.Item(nodeCounter).Name == attName)
@@ -203,10 +201,9 @@ namespace XMLLib
 		public string getValueForChild(string nodeName)
 		{
 			string returnVal = "";
-			XmlNode funcNode = m_node;
 			// nodeName is an XPath relative to this node; no match yields an empty string, not
 			// null.
-			XmlNode cNode = funcNode.SelectSingleNode(nodeName);
+			XmlNode cNode = m_node.SelectSingleNode(nodeName);
 			if (cNode != null)
 			{
 				returnVal = cNode.InnerText;
@@ -303,8 +300,8 @@ namespace XMLLib
         {
             // Only updates an existing attribute; an absent name is silently ignored, and a
             // non-element throws on the cast.
-            XmlElement eleVal = (XmlElement)m_node;
-            XmlNamedNodeMap nodeMap = eleVal.Attributes;
+            XmlElement element = (XmlElement)m_node;
+            XmlNamedNodeMap nodeMap = element.Attributes;
             for (int nodeCounter = 0; nodeCounter < nodeMap.Count; nodeCounter++)
             {
                 //get node with that name

@@ -37,15 +37,14 @@ namespace XMLLib
 
 		public object getIthNamedNodeText(int pIndex, string pNodeName)
 		{
-			bool lMandatory = true;
-            return getIthNamedNodeText(pIndex, pNodeName, lMandatory);
+            return getIthNamedNodeText(pIndex, pNodeName, true);
         }
 
         /// <summary>
         /// The mandatory flag is never read; a missing child always yields null, and an
         /// out-of-range index throws.
         /// </summary>
-        public object getIthNamedNodeText(int pIndex, string pNodeName, bool isManadatory)
+        public object getIthNamedNodeText(int pIndex, string pNodeName, bool isMandatory)
         {
             XmlNode childNode = m_nodeList.Item(pIndex).SelectSingleNode(pNodeName);
             if (childNode == null)

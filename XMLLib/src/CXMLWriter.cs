@@ -85,20 +85,20 @@ namespace XMLLib
 		 * @param parent Node (parent Node can be null, incase this is the first node in the document)
 		 * @return the new node
 		 */ 
-		public CXMLNode createSpecialNode( string nodeType , CXMLNode parent , string nodeName, string namespace_Renamed)
+		public CXMLNode createSpecialNode( string nodeType , CXMLNode parent , string nodeName, string namespaceUri)
 		{
 			CXMLNode returnNode = new CXMLNode();
 			if ( parent == null )
 			{
 				// nodeType is a type name string accepted by XmlDocument.CreateNode; empty name
 				// and namespace suit types that take neither.
-				returnNode.node= dom.CreateNode(nodeType, nodeName, namespace_Renamed);
+				returnNode.node= dom.CreateNode(nodeType, nodeName, namespaceUri);
 				dom.AppendChild(returnNode.node);
 			}
 			else
 			{
 				dom =  parent.node.OwnerDocument;
-				returnNode.node = this.dom.CreateNode( nodeType, nodeName, namespace_Renamed);
+				returnNode.node = this.dom.CreateNode( nodeType, nodeName, namespaceUri);
 				parent.node.AppendChild( returnNode.node );
 			}
 			return returnNode;
@@ -148,8 +148,7 @@ namespace XMLLib
 			// Imported into the destination's document, so a node from another document can be appended.
 			returnXmlNode = (destParentNode.node.OwnerDocument ?? (XmlDocument)destParentNode.node).ImportNode(srcXmlNode, true);
             returnNode = new CXMLNode();
-			XmlNode pNode = destParentNode.node;
-			returnNode.node = pNode.AppendChild(returnXmlNode);
+			returnNode.node = destParentNode.node.AppendChild(returnXmlNode);
 			return returnNode;
 		}
 		
@@ -163,11 +162,11 @@ namespace XMLLib
 		}
 		public CXMLNode getNode(string pQueryString)
 		{
-			CXMLNode doc = new CXMLNode();
-			doc.node = dom.SelectSingleNode( pQueryString );
-			if (doc.node == null)
+			CXMLNode foundNode = new CXMLNode();
+			foundNode.node = dom.SelectSingleNode( pQueryString );
+			if (foundNode.node == null)
 				return null;
-			return doc;
+			return foundNode;
 		}
 		/// <summary>
 		/// CreateCdataNode method
@@ -243,9 +242,9 @@ namespace XMLLib
 		/// <returns></returns>
 		public CXMLNodeList getElementsByTagName (string ElementName)
 		{
-			CXMLNodeList  getNodeList = new CXMLNodeList();
-			getNodeList.nodeList  = dom.GetElementsByTagName(ElementName);
-			return getNodeList;
+			CXMLNodeList  elementList = new CXMLNodeList();
+			elementList.nodeList  = dom.GetElementsByTagName(ElementName);
+			return elementList;
 		}
 		/// <summary>
 		/// getNodeList
@@ -254,9 +253,9 @@ namespace XMLLib
 		/// <returns></returns>
 		public CXMLNodeList getNodeList( string pQueryString)
 		{
-			CXMLNodeList doc = new CXMLNodeList();
-			doc.nodeList = dom.SelectNodes(pQueryString);
-			return doc;
+			CXMLNodeList matches = new CXMLNodeList();
+			matches.nodeList = dom.SelectNodes(pQueryString);
+			return matches;
 		}
 		/// <summary>
 		/// getRootNode

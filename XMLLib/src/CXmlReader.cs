@@ -46,7 +46,7 @@ namespace XMLLib
 		public string removeSingleNode(string pQueryString )
 		{			
 			XmlNode delNode = null;
-			XmlNode removeNode = null;
+			XmlNode removedNode = null;
 			XmlNode n_ParentNode = null;
 			string  returnValue = "";
 			delNode =  objDOM.SelectSingleNode(pQueryString );
@@ -58,8 +58,8 @@ namespace XMLLib
 				{
 					// The document element's parent is the document, so the root can be removed
 					// too; only a node without a parent is left.
-					removeNode = n_ParentNode.RemoveChild(delNode);
-					returnValue = removeNode.InnerText;
+					removedNode = n_ParentNode.RemoveChild(delNode);
+					returnValue = removedNode.InnerText;
 				}
 			}
 			return returnValue;
@@ -76,20 +76,20 @@ namespace XMLLib
 		public string getNodeText(string pQueryString )
 		{
 		
-			XmlNode getelement =  objDOM.SelectSingleNode(pQueryString );
+			XmlNode foundNode =  objDOM.SelectSingleNode(pQueryString );
 			
-			if (getelement != null)
+			if (foundNode != null)
 			{
-				return getelement.InnerText;
+				return foundNode.InnerText;
 			}
 			return null;
 			
 		}
 		public CXMLNodeList getNodeList( string pQueryString)
 		{
-			CXMLNodeList doc = new CXMLNodeList();
-			doc.nodeList = objDOM.SelectNodes(pQueryString);
-			return doc;
+			CXMLNodeList matches = new CXMLNodeList();
+			matches.nodeList = objDOM.SelectNodes(pQueryString);
+			return matches;
 		}
 
 		public void init(string pXmlFile)
@@ -103,22 +103,22 @@ namespace XMLLib
 
 		public CXMLNode getNode(string pQueryString)
 		{
-			CXMLNode doc = new CXMLNode();
-			doc.node = objDOM.SelectSingleNode( pQueryString );
-			if (doc.node == null)
+			CXMLNode foundNode = new CXMLNode();
+			foundNode.node = objDOM.SelectSingleNode( pQueryString );
+			if (foundNode.node == null)
 				return null;
-			return doc;
+			return foundNode;
 		}
 		
 	    public bool Succeeded()
 		{
             // Go through the dom looking for the xml that has the model element
-			XmlNode funcNode = objDOM.SelectSingleNode( MITEZO_MODEL_STRING );
-            if (funcNode == null)
+			XmlNode modelNode = objDOM.SelectSingleNode( MITEZO_MODEL_STRING );
+            if (modelNode == null)
 			{
 				return false;
 			}
-			XmlNamedNodeMap eleModelAttributes = funcNode.Attributes;
+			XmlNamedNodeMap eleModelAttributes = modelNode.Attributes;
 			// Both attributes must exist and fit Int16; a missing one throws
 			// NullReferenceException, bad text FormatException or OverflowException.
 			int nStatusCode = Convert.ToInt16(eleModelAttributes.GetNamedItem(STATUS).InnerText);
@@ -257,15 +257,14 @@ namespace XMLLib
 			// Deep copy imported into destParentNode's document and appended to it.
 			returnXmlNode = (destParentNode.node.OwnerDocument ?? (XmlDocument)destParentNode.node).ImportNode(srcXmlNode, true);
             returnNode = new CXMLNode();
-			XmlNode pNode = destParentNode.node;
-			returnNode.node = pNode.AppendChild(returnXmlNode);
+			returnNode.node = destParentNode.node.AppendChild(returnXmlNode);
 			return returnNode;
 		}
 		public CXMLNodeList getElementsByTagName (string ElementName)
 		{
-			CXMLNodeList  getNodeList = new CXMLNodeList();
-			getNodeList.nodeList  = objDOM.GetElementsByTagName(ElementName);
-			return getNodeList;
+			CXMLNodeList  elementList = new CXMLNodeList();
+			elementList.nodeList  = objDOM.GetElementsByTagName(ElementName);
+			return elementList;
 		}
 		public bool IsNodePresent( string pQueryString)
 		{

@@ -38,13 +38,13 @@ namespace alriVel
         /// The COM source calls this with the command ID. It may run on whatever thread the source
         /// raises events from.
         /// </summary>
-        public void Command(int a)
+        public void Command(int lCommandID)
         {
             // The null check lets a sink ignore event kinds it was not created for, because every
             // advised sink gets every event.
             if (m_CommandDelegate != null)
             {
-                m_CommandDelegate.Invoke(a);
+                m_CommandDelegate.Invoke(lCommandID);
             }
         }
 
@@ -64,11 +64,11 @@ namespace alriVel
             }
         }
 
-        public void TypeChanged(string a)
+        public void TypeChanged(string sFilterSelected)
         {
             if (m_TypeChangedDelegate != null)
             {
-                m_TypeChangedDelegate.Invoke(a);
+                m_TypeChangedDelegate.Invoke(sFilterSelected);
             }
         }
 
@@ -88,27 +88,27 @@ namespace alriVel
             }
         }
 
-        public void PathChanged(string a)
+        public void PathChanged(string sNewPath)
         {
             if (m_PathChangedDelegate != null)
             {
-                m_PathChangedDelegate.Invoke(a);
+                m_PathChangedDelegate.Invoke(sNewPath);
             }
         }
 
-        public void FileSelected(string a)
+        public void FileSelected(string sFilename)
         {
             if (m_FileSelectedDelegate != null)
             {
-                m_FileSelectedDelegate.Invoke(a);
+                m_FileSelectedDelegate.Invoke(sFilename);
             }
         }
 
-        public void FileBrowse(string a)
+        public void FileBrowse(string sFilename)
         {
             if (m_FileBrowseDelegate != null)
             {
-                m_FileBrowseDelegate.Invoke(a);
+                m_FileBrowseDelegate.Invoke(sFilename);
             }
         }
 

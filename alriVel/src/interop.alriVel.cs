@@ -140,15 +140,13 @@ namespace alriVel
         // Methods
         private void Init()
         {
-            UCOMIConnectionPoint ppCP = null;
             // This is the IID of the __branorenFileDialogDLL event interface, written as bytes. The
             // first three fields are little-endian, so the bytes give the GUID
             // A93F8180-6C49-11D3-A42C-0000F80065D0 declared on that interface below.
             Guid riid = new Guid(new byte[] { 0x80, 0x81, 0x3f, 0xa9, 0x49, 0x6c, 0xd3, 0x11, 0xa4, 0x2c, 0, 0, 0xf8, 0, 0x65, 0xd0 });
-            // If the container has no connection point for this IID, ppCP is not set and the next
-            // Advise fails with a null reference.
-            m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-            m_ConnectionPoint = (UCOMIConnectionPoint)ppCP;
+            // If the container has no connection point for this IID, m_ConnectionPoint is not set and
+            // the next Advise fails with a null reference.
+            m_ConnectionPointContainer.FindConnectionPoint(ref riid, out m_ConnectionPoint);
             m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -166,14 +164,12 @@ namespace alriVel
                     Init();
                 }
                 __branorenFileDialogDLL_SinkHelper helper = new __branorenFileDialogDLL_SinkHelper();
-                int pdwCookie = 0;
                 // Every subscription advises its own sink object. A helper carries only one
                 // delegate, so two handlers on the same event mean two advises, and the COM object
                 // calls each sink once per event.
-                m_ConnectionPoint.Advise(helper, out pdwCookie);
                 // The cookie from Advise is the only key Unadvise accepts, so it is kept on the
                 // helper that owns the subscription.
-                helper.m_dwCookie = pdwCookie;
+                m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_CommandDelegate = value;
                 m_aEventSinkHelpers.Add(helper);
             }
@@ -232,9 +228,7 @@ namespace alriVel
                     Init();
                 }
                 __branorenFileDialogDLL_SinkHelper helper = new __branorenFileDialogDLL_SinkHelper();
-                int pdwCookie = 0;
-                m_ConnectionPoint.Advise(helper, out pdwCookie);
-                helper.m_dwCookie = pdwCookie;
+                m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_ShareViolationDelegate = value;
                 m_aEventSinkHelpers.Add(helper);
             }
@@ -278,9 +272,7 @@ namespace alriVel
                     Init();
                 }
                 __branorenFileDialogDLL_SinkHelper helper = new __branorenFileDialogDLL_SinkHelper();
-                int pdwCookie = 0;
-                m_ConnectionPoint.Advise(helper, out pdwCookie);
-                helper.m_dwCookie = pdwCookie;
+                m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_DialogInitDelegate = value;
                 m_aEventSinkHelpers.Add(helper);
             }
@@ -324,9 +316,7 @@ namespace alriVel
                     Init();
                 }
                 __branorenFileDialogDLL_SinkHelper helper = new __branorenFileDialogDLL_SinkHelper();
-                int pdwCookie = 0;
-                m_ConnectionPoint.Advise(helper, out pdwCookie);
-                helper.m_dwCookie = pdwCookie;
+                m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_TypeChangedDelegate = value;
                 m_aEventSinkHelpers.Add(helper);
             }
@@ -370,9 +360,7 @@ namespace alriVel
                     Init();
                 }
                 __branorenFileDialogDLL_SinkHelper helper = new __branorenFileDialogDLL_SinkHelper();
-                int pdwCookie = 0;
-                m_ConnectionPoint.Advise(helper, out pdwCookie);
-                helper.m_dwCookie = pdwCookie;
+                m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_DialogDestroyDelegate = value;
                 m_aEventSinkHelpers.Add(helper);
             }
@@ -416,9 +404,7 @@ namespace alriVel
                     Init();
                 }
                 __branorenFileDialogDLL_SinkHelper helper = new __branorenFileDialogDLL_SinkHelper();
-                int pdwCookie = 0;
-                m_ConnectionPoint.Advise(helper, out pdwCookie);
-                helper.m_dwCookie = pdwCookie;
+                m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_CancelDialogDelegate = value;
                 m_aEventSinkHelpers.Add(helper);
             }
@@ -462,9 +448,7 @@ namespace alriVel
                     Init();
                 }
                 __branorenFileDialogDLL_SinkHelper helper = new __branorenFileDialogDLL_SinkHelper();
-                int pdwCookie = 0;
-                m_ConnectionPoint.Advise(helper, out pdwCookie);
-                helper.m_dwCookie = pdwCookie;
+                m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_PathChangedDelegate = value;
                 m_aEventSinkHelpers.Add(helper);
             }
@@ -508,9 +492,7 @@ namespace alriVel
                     Init();
                 }
                 __branorenFileDialogDLL_SinkHelper helper = new __branorenFileDialogDLL_SinkHelper();
-                int pdwCookie = 0;
-                m_ConnectionPoint.Advise(helper, out pdwCookie);
-                helper.m_dwCookie = pdwCookie;
+                m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_FileSelectedDelegate = value;
                 m_aEventSinkHelpers.Add(helper);
             }
@@ -554,9 +536,7 @@ namespace alriVel
                     Init();
                 }
                 __branorenFileDialogDLL_SinkHelper helper = new __branorenFileDialogDLL_SinkHelper();
-                int pdwCookie = 0;
-                m_ConnectionPoint.Advise(helper, out pdwCookie);
-                helper.m_dwCookie = pdwCookie;
+                m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_FileBrowseDelegate = value;
                 m_aEventSinkHelpers.Add(helper);
             }

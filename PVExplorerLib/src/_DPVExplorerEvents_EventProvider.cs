@@ -33,19 +33,19 @@ namespace PVExplorerLib
         /// </summary>
         private void Init()
         {
-			UCOMIConnectionPoint tempConnectionPoint = null;
+			UCOMIConnectionPoint connectionPoint = null;
             // Interface identifier of the event source interface, given as raw bytes in the order
             // the Guid(byte[]) constructor expects. It has to name the same interface the sink
             // helper answers to.
-            Guid tempGUID = new Guid(
+            Guid eventsInterfaceId = new Guid(
                 new byte[] {
                     0xC7,0xD7,0x16,0x14,0x28,0x8A,0xCF,0x11,0x92,0x36,0x44,0x45,0x53,0x54,0x00,0x00
                 }	
             );
             // FindConnectionPoint is not marked PreserveSig, so a failing HRESULT surfaces as an
             // exception. In that case both fields stay null and the next add retries the lookup.
-            m_ConnectionPointContainer.FindConnectionPoint(ref tempGUID, out tempConnectionPoint);
-			m_ConnectionPoint = (UCOMIConnectionPoint)tempConnectionPoint;
+            m_ConnectionPointContainer.FindConnectionPoint(ref eventsInterfaceId, out connectionPoint);
+			m_ConnectionPoint = connectionPoint;
 			// The list is created only after the lookup succeeded, which keeps the two fields null
 			// or non-null together.
 			m_aEventSinkHelpers = new ArrayList();
@@ -3960,9 +3960,9 @@ namespace PVExplorerLib
         /// added. The argument must implement UCOMIConnectionPointContainer, or the cast throws
         /// InvalidCastException.
         /// </summary>
-        public _DPVExplorerEvents_EventProvider(Object con)
+        public _DPVExplorerEvents_EventProvider(Object connectionPointContainer)
         {
-            m_ConnectionPointContainer = (UCOMIConnectionPointContainer)con;
+            m_ConnectionPointContainer = (UCOMIConnectionPointContainer)connectionPointContainer;
         }
         /// <summary>
         /// Runs the instance's Finalize logic on demand. It is reached through reflection because

@@ -26,7 +26,7 @@ namespace SelriLio
         public override void MultiSelectDownload(WindowsShell.Nspace.IFolderObject[] fos, IList inparams)
         {
             string sessionID = this.singleInstance.sessionID;
-            string valueForProperty = "";
+            string objectId = "";
             string objectType = "";
             string title = "";
             string permissions = "";
@@ -42,55 +42,55 @@ namespace SelriLio
             VBA.Collection collection2 = explorerHelper.CreateVBACollection();
             object sessionObject = sessionID;
             object userObject = null;
-            object sessionID2 = "SessionId";
-            object userID = "UserId";
+            object sessionIdKey = "SessionId";
+            object userIdKey = "UserId";
             object missing = System.Reflection.Missing.Value;
             object serviceObject = null;
             // The session and user entries go in before any object, under the keys "SessionId" and
             // "UserId", so they come first in the request whatever is selected.
-            collection2.Add(ref sessionObject, ref sessionID2, ref missing, ref missing);
-            collection2.Add(ref userObject, ref userID, ref missing, ref missing);
+            collection2.Add(ref sessionObject, ref sessionIdKey, ref missing, ref missing);
+            collection2.Add(ref userObject, ref userIdKey, ref missing, ref missing);
             try
             {
-                object serviceType;
-                object propertyDetails;
-                uint num = 0;
+                object permissionKey;
+                object objectKey;
+                uint i = 0;
                 // The loop decides what to build from the runtime type name of each selected item,
                 // so renaming or moving the folderItem, Item or BinderItem classes changes which
                 // branch runs.
-                while (num < fos.Length)
+                while (i < fos.Length)
                 {
-                    string typeName = fos[num].GetType().ToString();
+                    string typeName = fos[i].GetType().ToString();
                     if (typeName == "SelriLio.folderItem")
                     {
                         Folder folderDetails = new FolderClass();
-                        folderItem item = (folderItem) fos[num];
-                        objectType = item.GetValueForProperty("ObjectType");
-                        valueForProperty = item.GetValueForProperty("ObjectId");
-                        title = item.GetValueForProperty("Title");
-                        permissions = item.GetValueForProperty("permissions");
+                        folderItem folderItem = (folderItem) fos[i];
+                        objectType = folderItem.GetValueForProperty("ObjectType");
+                        objectId = folderItem.GetValueForProperty("ObjectId");
+                        title = folderItem.GetValueForProperty("Title");
+                        permissions = folderItem.GetValueForProperty("permissions");
                         // Permission keys are numbered by selection index, for example "Perm0" and
                         // "Perm1", because a VBA Collection raises an error when a key is added
                         // twice.
-                        serviceType = "Perm" + num.ToString();
+                        permissionKey = "Perm" + i.ToString();
                         folderDetails.objectType = objectType;
-                        folderDetails.objectId = valueForProperty;
+                        folderDetails.objectId = objectId;
                         folderDetails.title = title;
                         folderDetails.fileType = "FO";
                         serviceObject = permissions;
                         // All items share one permission collection, so after two items it holds
                         // both "Perm0" and "Perm1", and each object gets the collection as it
                         // stands at that point.
-                        coll.Add(ref serviceObject, ref serviceType, ref missing, ref missing);
+                        coll.Add(ref serviceObject, ref permissionKey, ref missing, ref missing);
                         folderDetails.permissionColl = coll;
                         folderDetails.parentSpace.objectId = spaceId;
                         folderDetails.parentSpace.objectName = spaceName;
                         folderDetails.parentSpace.objectType = spaceType;
                         // Object keys are numbered the same way, for example "Object2" for the
                         // third selection, so that each one is unique within the request.
-                        propertyDetails = "Object" + num.ToString();
+                        objectKey = "Object" + i.ToString();
                         serviceObject = folderDetails;
-                        collection2.Add(ref serviceObject, ref propertyDetails, ref missing, ref missing);
+                        collection2.Add(ref serviceObject, ref objectKey, ref missing, ref missing);
                         serviceObject = null;
                         // The local wrapper is released once the folder has been added to the
                         // request.
@@ -99,25 +99,25 @@ namespace SelriLio
                     }
                     else if (typeName == "SelriLio.Item")
                     {
-                        Item item2 = (Item) fos[num];
-                        objectType = item2.GetValueForProperty("ObjectType");
-                        valueForProperty = item2.GetValueForProperty("ObjectId");
-                        title = item2.GetValueForProperty("Title");
+                        Item item = (Item) fos[i];
+                        objectType = item.GetValueForProperty("ObjectType");
+                        objectId = item.GetValueForProperty("ObjectId");
+                        title = item.GetValueForProperty("Title");
                         // Only documents and compound documents are handled under Item. Any other
                         // object type shows a message and is left out of the batch, and the loop
                         // goes on with the next selection.
                         if (objectType == "mitezo.bizcomponent.dms.model.Document")
                         {
-                            latestVersionId = item2.GetValueForProperty("LatestVersionId");
-                            fileName = item2.GetValueForProperty("filename");
-                            permissions = item2.GetValueForProperty("permissions");
-                            serviceType = "Perm" + num.ToString();
+                            latestVersionId = item.GetValueForProperty("LatestVersionId");
+                            fileName = item.GetValueForProperty("filename");
+                            permissions = item.GetValueForProperty("permissions");
+                            permissionKey = "Perm" + i.ToString();
                             Document document = new DocumentClass();
                             document.objectType = objectType;
-                            document.objectId = valueForProperty;
+                            document.objectId = objectId;
                             document.title = title;
                             serviceObject = permissions;
-                            coll.Add(ref serviceObject, ref serviceType, ref missing, ref missing);
+                            coll.Add(ref serviceObject, ref permissionKey, ref missing, ref missing);
                             document.permissionColl = coll;
                             document.parentFolder.parentSpace.objectId = spaceId;
                             document.parentFolder.parentSpace.objectName = spaceName;
@@ -128,9 +128,9 @@ namespace SelriLio
                             // a document, "MF" for a compound document, "FO" for a folder and "BI"
                             // for a binder.
                             document.fileType = "FI";
-                            propertyDetails = "Object" + num.ToString();
+                            objectKey = "Object" + i.ToString();
                             serviceObject = document;
-                            collection2.Add(ref serviceObject, ref propertyDetails, ref missing, ref missing);
+                            collection2.Add(ref serviceObject, ref objectKey, ref missing, ref missing);
                             serviceObject = null;
                             Marshal.ReleaseComObject(document);
                             document = null;
@@ -138,15 +138,15 @@ namespace SelriLio
                         else if (objectType == "mitezo.bizcomponent.dms.model.CompoundDocument")
                         {
                             CompoundDocument document2 = new CompoundDocumentClass();
-                            latestVersionId = item2.GetValueForProperty("LatestVersionId");
-                            fileName = item2.GetValueForProperty("filename");
-                            permissions = item2.GetValueForProperty("permissions");
-                            serviceType = "Perm" + num.ToString();
+                            latestVersionId = item.GetValueForProperty("LatestVersionId");
+                            fileName = item.GetValueForProperty("filename");
+                            permissions = item.GetValueForProperty("permissions");
+                            permissionKey = "Perm" + i.ToString();
                             document2.objectType = objectType;
-                            document2.objectId = valueForProperty;
+                            document2.objectId = objectId;
                             document2.title = title;
                             serviceObject = permissions;
-                            coll.Add(ref serviceObject, ref serviceType, ref missing, ref missing);
+                            coll.Add(ref serviceObject, ref permissionKey, ref missing, ref missing);
                             document2.permissionColl = coll;
                             document2.parentFolder.parentSpace.objectId = spaceId;
                             document2.parentFolder.parentSpace.objectName = spaceName;
@@ -154,9 +154,9 @@ namespace SelriLio
                             document2.latestVersion.objectId = latestVersionId;
                             document2.latestVersion.userFileName = fileName;
                             document2.fileType = "MF";
-                            propertyDetails = "Object" + num.ToString();
+                            objectKey = "Object" + i.ToString();
                             serviceObject = document2;
-                            collection2.Add(ref serviceObject, ref propertyDetails, ref missing, ref missing);
+                            collection2.Add(ref serviceObject, ref objectKey, ref missing, ref missing);
                             serviceObject = null;
                             Marshal.ReleaseComObject(document2);
                             document2 = null;
@@ -171,34 +171,34 @@ namespace SelriLio
                     else if (typeName == "SelriLio.BinderItem")
                     {
                         Binder binder = new BinderClass();
-                        BinderItem item3 = (BinderItem) fos[num];
-                        objectType = item3.GetValueForProperty("ObjectType");
-                        valueForProperty = item3.GetValueForProperty("ObjectId");
-                        title = item3.GetValueForProperty("Title");
-                        permissions = item3.GetValueForProperty("permissions");
-                        serviceType = "Perm" + num.ToString();
+                        BinderItem binderItem = (BinderItem) fos[i];
+                        objectType = binderItem.GetValueForProperty("ObjectType");
+                        objectId = binderItem.GetValueForProperty("ObjectId");
+                        title = binderItem.GetValueForProperty("Title");
+                        permissions = binderItem.GetValueForProperty("permissions");
+                        permissionKey = "Perm" + i.ToString();
                         binder.objectType = objectType;
-                        binder.objectId = valueForProperty;
+                        binder.objectId = objectId;
                         binder.title = title;
                         // A binder has no stored file name, so its title is used as the file name.
                         binder.latestVersion.userFileName = title;
                         binder.fileType = "BI";
                         serviceObject = permissions;
-                        coll.Add(ref serviceObject, ref serviceType, ref missing, ref missing);
+                        coll.Add(ref serviceObject, ref permissionKey, ref missing, ref missing);
                         binder.permissionColl = coll;
                         // A binder holds its space directly rather than through a parent folder,
                         // unlike the document branches.
                         binder.SpaceId = spaceId;
                         binder.SpaceName = spaceName;
                         binder.SpaceType = spaceType;
-                        propertyDetails = "Object" + num.ToString();
+                        objectKey = "Object" + i.ToString();
                         serviceObject = binder;
-                        collection2.Add(ref serviceObject, ref propertyDetails, ref missing, ref missing);
+                        collection2.Add(ref serviceObject, ref objectKey, ref missing, ref missing);
                         serviceObject = null;
                         Marshal.ReleaseComObject(binder);
                         binder = null;
                     }
-                    num += 1;
+                    i += 1;
                 }
                 // Nothing is downloaded until every selection has been added. Any exception in the
                 // loop skips the download for the whole batch.
@@ -216,8 +216,8 @@ namespace SelriLio
             Marshal.ReleaseComObject(collection2);
             collection2 = null;
             missing = null;
-            sessionID2 = null;
-            userID = null;
+            sessionIdKey = null;
+            userIdKey = null;
             sessionObject = null;
             userObject = null;
             serviceObject = null;
@@ -247,8 +247,8 @@ namespace SelriLio
             VBA.Collection coll = explorerHelper.CreateVBACollection();
             VBA.Collection collection2 = explorerHelper.CreateVBACollection();
             object missing = System.Reflection.Missing.Value;
-            object sessionID2 = "SessionId";
-            object userID = "UserId";
+            object sessionIdKey = "SessionId";
+            object userIdKey = "UserId";
             object sessionObject = sessionID;
             object userObject = null;
             object serviceObject;
@@ -277,8 +277,8 @@ namespace SelriLio
                     folderDetails.parentSpace.objectType = spaceType;
                     // In every branch the session and user entries are added after the object is
                     // built but before the object itself, so the object is always the third entry.
-                    collection2.Add(ref sessionObject, ref sessionID2, ref missing, ref missing);
-                    collection2.Add(ref userObject, ref userID, ref missing, ref missing);
+                    collection2.Add(ref sessionObject, ref sessionIdKey, ref missing, ref missing);
+                    collection2.Add(ref userObject, ref userIdKey, ref missing, ref missing);
                     serviceObject = folderDetails;
                     collection2.Add(ref serviceObject, ref missing, ref missing, ref missing);
                     serviceObject = null;
@@ -304,8 +304,8 @@ namespace SelriLio
                     document.latestVersion.objectId = latestVersionId;
                     document.latestVersion.userFileName = fileName;
                     document.fileType = "FI";
-                    collection2.Add(ref sessionObject, ref sessionID2, ref missing, ref missing);
-                    collection2.Add(ref userObject, ref userID, ref missing, ref missing);
+                    collection2.Add(ref sessionObject, ref sessionIdKey, ref missing, ref missing);
+                    collection2.Add(ref userObject, ref userIdKey, ref missing, ref missing);
                     serviceObject = document;
                     collection2.Add(ref serviceObject, ref missing, ref missing, ref missing);
                     serviceObject = null;
@@ -315,7 +315,7 @@ namespace SelriLio
                 else if (objectType == "mitezo.bizcomponent.dms.model.CompoundDocument")
                 {
                     string versionId = inparams[8].ToString();
-                    string str5 = inparams[9].ToString();
+                    string fileName = inparams[9].ToString();
                     document2 = new CompoundDocumentClass();
                     document2.objectType = objectType;
                     document2.objectId = objectId;
@@ -327,10 +327,10 @@ namespace SelriLio
                     document2.parentFolder.parentSpace.objectName = spaceName;
                     document2.parentFolder.parentSpace.objectType = spaceType;
                     document2.latestVersion.objectId = versionId;
-                    document2.latestVersion.userFileName = str5;
+                    document2.latestVersion.userFileName = fileName;
                     document2.fileType = "MF";
-                    collection2.Add(ref sessionObject, ref sessionID2, ref missing, ref missing);
-                    collection2.Add(ref userObject, ref userID, ref missing, ref missing);
+                    collection2.Add(ref sessionObject, ref sessionIdKey, ref missing, ref missing);
+                    collection2.Add(ref userObject, ref userIdKey, ref missing, ref missing);
                     serviceObject = document2;
                     collection2.Add(ref serviceObject, ref missing, ref missing, ref missing);
                     serviceObject = null;
@@ -351,8 +351,8 @@ namespace SelriLio
                     binder.SpaceId = spaceId;
                     binder.SpaceName = spaceName;
                     binder.SpaceType = spaceType;
-                    collection2.Add(ref sessionObject, ref sessionID2, ref missing, ref missing);
-                    collection2.Add(ref userObject, ref userID, ref missing, ref missing);
+                    collection2.Add(ref sessionObject, ref sessionIdKey, ref missing, ref missing);
+                    collection2.Add(ref userObject, ref userIdKey, ref missing, ref missing);
                     serviceObject = binder;
                     collection2.Add(ref serviceObject, ref missing, ref missing, ref missing);
                     serviceObject = null;
@@ -371,8 +371,8 @@ namespace SelriLio
             Marshal.ReleaseComObject(collection2);
             collection2 = null;
             missing = null;
-            sessionID2 = null;
-            userID = null;
+            sessionIdKey = null;
+            userIdKey = null;
             sessionObject = null;
             userObject = null;
             serviceObject = null;
@@ -410,13 +410,13 @@ namespace SelriLio
             object missing = System.Reflection.Missing.Value;
             object serviceObject;
             object folderObject = null;
-            object sessionID2 = "SessionId";
+            object sessionIdKey = "SessionId";
             object userObject = null;
             object objectValue = null;
-            object userID = "UserId";
-            object itemDetails = "FileDetails";
+            object userIdKey = "UserId";
+            object fileDetailsKey = "FileDetails";
             object loginObject = loginResponse;
-            object exitArguments = "LoginResponse";
+            object loginResponseKey = "LoginResponse";
             object sessionObject = sessionID;
             try
             {
@@ -433,13 +433,13 @@ namespace SelriLio
                 // The upload request holds these entries in order: session id, user id, the target
                 // folder without a key, the file details under "FileDetails", and the login
                 // response under "LoginResponse".
-                initParams.Add(ref sessionObject, ref sessionID2, ref missing, ref missing);
-                initParams.Add(ref userObject, ref userID, ref missing, ref missing);
+                initParams.Add(ref sessionObject, ref sessionIdKey, ref missing, ref missing);
+                initParams.Add(ref userObject, ref userIdKey, ref missing, ref missing);
                 folderObject = folder;
                 initParams.Add(ref folderObject, ref missing, ref missing, ref missing);
                 objectValue = fileDetails;
-                initParams.Add(ref objectValue, ref itemDetails, ref missing, ref missing);
-                initParams.Add(ref loginObject, ref exitArguments, ref missing, ref missing);
+                initParams.Add(ref objectValue, ref fileDetailsKey, ref missing, ref missing);
+                initParams.Add(ref loginObject, ref loginResponseKey, ref missing, ref missing);
                 explorerHelper.Upload(ref initParams);
                 services = new DMSServiceClass();
                 // The folder contents are fetched again after the upload, so the refresh below
@@ -477,13 +477,13 @@ namespace SelriLio
             Marshal.ReleaseComObject(initParams);
             initParams = null;
             missing = null;
-            sessionID2 = null;
-            userID = null;
+            sessionIdKey = null;
+            userIdKey = null;
             objectValue = null;
             userObject = null;
-            itemDetails = null;
+            fileDetailsKey = null;
             loginObject = null;
-            exitArguments = null;
+            loginResponseKey = null;
             sessionObject = null;
             folderObject = null;
             // The caller's file-details collection is released here, so the caller must not use it
@@ -507,156 +507,156 @@ namespace SelriLio
             string sessionID = this.singleInstance.sessionID;
             string objectId = inparams[1].ToString();
             string objectType = inparams[2].ToString();
-            string title = inparams[3].ToString();
-            string permissions = inparams[4].ToString();
-            string spaceId = inparams[5].ToString();
-            string spaceType = inparams[6].ToString();
-            IList list = new ArrayList();
+            string contentType = inparams[3].ToString();
+            string projectId = inparams[4].ToString();
+            string projectType = inparams[5].ToString();
+            string projectName = inparams[6].ToString();
+            IList processLogList = new ArrayList();
             Root.writetoLog("Process", "GetInstancesforProcess", 1);
             CXMLWriter writer = new CXMLWriter();
-            CXMLNode node = new CXMLNode();
-            CXMLNode node2 = new CXMLNode();
+            CXMLNode rootNode = new CXMLNode();
+            CXMLNode parentNode = new CXMLNode();
             CXmlReader reader = new CXmlReader();
-            CXMLNodeList list2 = new CXMLNodeList();
-            CXMLNode node3 = new CXMLNode();
+            CXMLNodeList instanceNodes = new CXMLNodeList();
+            CXMLNode instanceNode = new CXMLNode();
             try
             {
                 string response;
-                string str4;
-                string str9;
-                string str10;
-                int num;
-                int num2;
-                string str12;
-                string str13;
-                string str14;
-                string str15;
-                string str16;
-                string str17;
-                string str18;
-                string str19;
-                string str20;
-                string str21;
-                string str22;
-                string str23;
+                string rootNodeName;
+                string state;
+                string status;
+                int count;
+                int i;
+                string importance;
+                string instanceNumber;
+                string revisionNumber;
+                string instanceTitle;
+                string dueTime;
+                string creator;
+                string creatorOrg;
+                string owner;
+                string startTime;
+                string instanceObjectType;
+                string instanceObjectId;
+                string xPath;
                 writer.init();
-                node2 = null;
+                parentNode = null;
                 // Only the BPTemplate type is named "BPTemplate". Every other type is treated as a
                 // workflow shortcut.
                 if (objectType == "mitezo.bizcomponent.wms.model.BPTemplate")
                 {
-                    str4 = "BPTemplate";
+                    rootNodeName = "BPTemplate";
                 }
                 else
                 {
-                    str4 = "WorkflowShortcut";
+                    rootNodeName = "WorkflowShortcut";
                 }
-                node = writer.createNode(str4, node2);
-                writer.appendChildElement(node, "objectId", objectId);
-                response = ((IWorkflowServices)new AdminServiceClass()).getProcessInstances(sessionID, node.getXMLText(), null, 0);
+                rootNode = writer.createNode(rootNodeName, parentNode);
+                writer.appendChildElement(rootNode, "objectId", objectId);
+                response = ((IWorkflowServices)new AdminServiceClass()).getProcessInstances(sessionID, rootNode.getXMLText(), null, 0);
                 if (this.ServerError(response))
                 {
                     return null;
                 }
-                str9 = "";
-                str10 = "";
-                str12 = "";
-                str13 = "";
-                str14 = "";
-                str15 = "";
-                str16 = "";
-                str17 = "";
-                str18 = "";
-                str19 = "";
-                str20 = "";
-                str21 = "";
-                str22 = "";
+                state = "";
+                status = "";
+                importance = "";
+                instanceNumber = "";
+                revisionNumber = "";
+                instanceTitle = "";
+                dueTime = "";
+                creator = "";
+                creatorOrg = "";
+                owner = "";
+                startTime = "";
+                instanceObjectType = "";
+                instanceObjectId = "";
                 // The path matches instances under either root element, so one reader handles both
                 // template and shortcut responses.
-                str23 = "MitezoData/Models/BPTemplate/workflowInstances|MitezoData/Models/WorkflowShortcut/workflowInstances";
+                xPath = "MitezoData/Models/BPTemplate/workflowInstances|MitezoData/Models/WorkflowShortcut/workflowInstances";
                 reader.initWithXMLString(response);
-                list2 = reader.getNodeList(str23);
-                string str26 = "status";
-                string str27 = "instanceCreatorPriority";
-                string str5 = "workflowInstanceNumber";
-                string str7 = "workflowInstanceRevNumber";
-                string str29 = "instanceTitle";
-                string str30 = "workflowInstTargetDueTime";
-                string str31 = "createUser";
-                string str32 = "firstName";
-                string str33 = "lastName";
-                string str34 = "ownerUser";
-                string str35 = "workflowInstStartTime";
-                string str36 = "objectId";
-                string str37 = "objectType";
+                instanceNodes = reader.getNodeList(xPath);
+                string statusTag = "status";
+                string priorityTag = "instanceCreatorPriority";
+                string numberTag = "workflowInstanceNumber";
+                string revisionTag = "workflowInstanceRevNumber";
+                string titleTag = "instanceTitle";
+                string dueTimeTag = "workflowInstTargetDueTime";
+                string createUserTag = "createUser";
+                string firstNameTag = "firstName";
+                string lastNameTag = "lastName";
+                string ownerUserTag = "ownerUser";
+                string startTimeTag = "workflowInstStartTime";
+                string objectIdTag = "objectId";
+                string objectTypeTag = "objectType";
                 ResourceManager resourceManager = ClassNeighborhoodClass.getResourceManager();
-                num = list2.getLength();
+                count = instanceNodes.getLength();
                 // Fields missing from a node are left empty for that instance.
-                for (num2 = 0; num2 < num; num2 += 1)
+                for (i = 0; i < count; i += 1)
                 {
-                    node3 = list2.getItem(num2);
-                    str10 = str12 = str13 = str14 = str15 = str16 = str17 = str19 = str20 = str21 = str22 = "";
-                    if (node3.IsNodePresent(str26))
+                    instanceNode = instanceNodes.getItem(i);
+                    status = importance = instanceNumber = revisionNumber = instanceTitle = dueTime = creator = owner = startTime = instanceObjectType = instanceObjectId = "";
+                    if (instanceNode.IsNodePresent(statusTag))
                     {
-                        str10 = node3.getValueForChild(str26);
+                        status = instanceNode.getValueForChild(statusTag);
                     }
-                    if (node3.IsNodePresent(str27))
+                    if (instanceNode.IsNodePresent(priorityTag))
                     {
-                        str12 = node3.getValueForChild(str27);
+                        importance = instanceNode.getValueForChild(priorityTag);
                         // The priority is shown as "Low" only when it is "1". Any other value,
                         // including an empty one, is shown as "High".
-                        if (str12 == "1")
+                        if (importance == "1")
                         {
-                            str12 = resourceManager.GetString("Low");
+                            importance = resourceManager.GetString("Low");
                         }
                         else
                         {
-                            str12 = resourceManager.GetString("High");
+                            importance = resourceManager.GetString("High");
                         }
                     }
-                    if (node3.IsNodePresent(str5))
+                    if (instanceNode.IsNodePresent(numberTag))
                     {
-                        str13 = node3.getValueForChild(str5);
+                        instanceNumber = instanceNode.getValueForChild(numberTag);
                     }
-                    if (node3.IsNodePresent(str7))
+                    if (instanceNode.IsNodePresent(revisionTag))
                     {
-                        str14 = node3.getValueForChild(str7);
+                        revisionNumber = instanceNode.getValueForChild(revisionTag);
                     }
-                    if (node3.IsNodePresent(str29))
+                    if (instanceNode.IsNodePresent(titleTag))
                     {
-                        str15 = node3.getValueForChild(str29);
+                        instanceTitle = instanceNode.getValueForChild(titleTag);
                     }
-                    if (node3.IsNodePresent(str30))
+                    if (instanceNode.IsNodePresent(dueTimeTag))
                     {
-                        str16 = node3.getValueForChild(str30);
+                        dueTime = instanceNode.getValueForChild(dueTimeTag);
                     }
-                    if (node3.IsNodePresent(str31))
+                    if (instanceNode.IsNodePresent(createUserTag))
                     {
                         // A user name is made from the first name, a space and the last name. For
                         // example "Ann" and "Lee" give "Ann Lee", and missing parts leave the
                         // space in place.
-                        str17 = node3.getChildNode(str31).getValueForChild(str32) + " " + node3.getChildNode(str31).getValueForChild(str33);
+                        creator = instanceNode.getChildNode(createUserTag).getValueForChild(firstNameTag) + " " + instanceNode.getChildNode(createUserTag).getValueForChild(lastNameTag);
                     }
-                    if (node3.IsNodePresent(str34))
+                    if (instanceNode.IsNodePresent(ownerUserTag))
                     {
-                        str19 = node3.getChildNode(str34).getValueForChild(str32) + " " + node3.getChildNode(str34).getValueForChild(str33);
+                        owner = instanceNode.getChildNode(ownerUserTag).getValueForChild(firstNameTag) + " " + instanceNode.getChildNode(ownerUserTag).getValueForChild(lastNameTag);
                     }
-                    if (node3.IsNodePresent(str35))
+                    if (instanceNode.IsNodePresent(startTimeTag))
                     {
-                        str20 = node3.getValueForChild(str35);
+                        startTime = instanceNode.getValueForChild(startTimeTag);
                     }
-                    if (node3.IsNodePresent(str36))
+                    if (instanceNode.IsNodePresent(objectIdTag))
                     {
-                        str22 = node3.getValueForChild(str36);
+                        instanceObjectId = instanceNode.getValueForChild(objectIdTag);
                     }
-                    if (node3.IsNodePresent(str37))
+                    if (instanceNode.IsNodePresent(objectTypeTag))
                     {
-                        str21 = node3.getValueForChild(str37);
+                        instanceObjectType = instanceNode.getValueForChild(objectTypeTag);
                     }
                     // The order of the constructor arguments is fixed, and the object id comes
                     // before the object type here, which is the reverse of how they are read
                     // above.
-                    list.Add(new processLogColl(str9, str10, str12, str13, str14, str15, str16, str17, str18, str19, str20, str22, str21, title, permissions, spaceId, spaceType, sessionID));
+                    processLogList.Add(new processLogColl(state, status, importance, instanceNumber, revisionNumber, instanceTitle, dueTime, creator, creatorOrg, owner, startTime, instanceObjectId, instanceObjectType, contentType, projectId, projectType, projectName, sessionID));
                 }
             }
             catch (Exception)
@@ -667,14 +667,14 @@ namespace SelriLio
                 // Logging steps 2 and 3 always run, even after an early return or an exception.
                 Root.writetoLog("Process", "GetInstancesforProcess", 2);
                 reader = null;
-                list2 = null;
-                node3 = null;
+                instanceNodes = null;
+                instanceNode = null;
                 writer = null;
-                node = null;
-                node2 = null;
+                rootNode = null;
+                parentNode = null;
                 Root.writetoLog("Process", "GetInstancesforProcess", 3);
             }
-            return list;
+            return processLogList;
         }
 
         /// <summary>
@@ -692,10 +692,10 @@ namespace SelriLio
             string parentSpaceType = inparams[6].ToString();
             string parentSpaceName = inparams[7].ToString();
             string fileVersionId = inparams[8].ToString();
-            string objectName = inparams[9].ToString();
-            string objectDesc = inparams[10].ToString();
-            string enumObjectType = inparams[11].ToString();
-            string strObjectTypeIcon = inparams[12].ToString();
+            string fileName = inparams[9].ToString();
+            string parentFolderId = inparams[10].ToString();
+            string parentFolderTitle = inparams[11].ToString();
+            string parentFolderType = inparams[12].ToString();
             Root.writetoLog("Item", "Open", 1);
             FTEServicesEH serviceshelper = new FTEServicesEHClass();
             ExplorerHelperClass explorerHelper = new ExplorerHelperClassClass();
@@ -703,12 +703,12 @@ namespace SelriLio
             VBA.Collection collection2 = explorerHelper.CreateVBACollection();
             object missing = System.Reflection.Missing.Value;
             object serviceObject;
-            object userObject;
-            object sessionID2 = "SessionId";
-            object userID = "UserId";
+            object entryObject;
+            object sessionIdKey = "SessionId";
+            object userIdKey = "UserId";
             object sessionObject = sessionID;
-            object sessionId = "SessionObject";
-            object userId = null;
+            object sessionObjectKey = "SessionObject";
+            object userObject = null;
             try
             {
                 Document document;
@@ -727,21 +727,21 @@ namespace SelriLio
                     document.parentFolder.parentSpace.objectName = parentSpaceName;
                     document.parentFolder.parentSpace.objectType = parentSpaceType;
                     document.latestVersion.objectId = fileVersionId;
-                    document.latestVersion.userFileName = objectName;
+                    document.latestVersion.userFileName = fileName;
                     document.fileType = "FI";
                     // Entries 10 to 12 are the parent folder's id, title and type.
-                    document.parentFolder.objectId = objectDesc;
-                    document.parentFolder.objectName = enumObjectType;
-                    document.parentFolder.objectType = strObjectTypeIcon;
+                    document.parentFolder.objectId = parentFolderId;
+                    document.parentFolder.objectName = parentFolderTitle;
+                    document.parentFolder.objectType = parentFolderType;
                     session = new clsSessionClass();
                     // The open request holds, in order, the session id, the user id, a new session
                     // object under "SessionObject", and the document without a key.
-                    collection2.Add(ref sessionObject, ref sessionID2, ref missing, ref missing);
-                    collection2.Add(ref userId, ref userID, ref missing, ref missing);
-                    userObject = session;
-                    collection2.Add(ref userObject, ref sessionId, ref missing, ref missing);
-                    userObject = document;
-                    collection2.Add(ref userObject, ref missing, ref missing, ref missing);
+                    collection2.Add(ref sessionObject, ref sessionIdKey, ref missing, ref missing);
+                    collection2.Add(ref userObject, ref userIdKey, ref missing, ref missing);
+                    entryObject = session;
+                    collection2.Add(ref entryObject, ref sessionObjectKey, ref missing, ref missing);
+                    entryObject = document;
+                    collection2.Add(ref entryObject, ref missing, ref missing, ref missing);
                     // The session and the document are released only after the open call has
                     // returned.
                     serviceshelper.ExplorerDocumentOpen(ref collection2);
@@ -765,19 +765,19 @@ namespace SelriLio
                     document2.parentFolder.parentSpace.objectName = parentSpaceName;
                     document2.parentFolder.parentSpace.objectType = parentSpaceType;
                     document2.latestVersion.objectId = fileVersionId;
-                    document2.latestVersion.userFileName = objectName;
+                    document2.latestVersion.userFileName = fileName;
                     document2.fileType = "MF";
                     // Entries 10 to 12 are the parent folder's id, title and type.
-                    document2.parentFolder.objectId = objectDesc;
-                    document2.parentFolder.objectName = enumObjectType;
-                    document2.parentFolder.objectType = strObjectTypeIcon;
+                    document2.parentFolder.objectId = parentFolderId;
+                    document2.parentFolder.objectName = parentFolderTitle;
+                    document2.parentFolder.objectType = parentFolderType;
                     session = new clsSessionClass();
-                    collection2.Add(ref sessionObject, ref sessionID2, ref missing, ref missing);
-                    collection2.Add(ref userId, ref userID, ref missing, ref missing);
-                    userObject = session;
-                    collection2.Add(ref userObject, ref sessionId, ref missing, ref missing);
-                    userObject = document2;
-                    collection2.Add(ref userObject, ref missing, ref missing, ref missing);
+                    collection2.Add(ref sessionObject, ref sessionIdKey, ref missing, ref missing);
+                    collection2.Add(ref userObject, ref userIdKey, ref missing, ref missing);
+                    entryObject = session;
+                    collection2.Add(ref entryObject, ref sessionObjectKey, ref missing, ref missing);
+                    entryObject = document2;
+                    collection2.Add(ref entryObject, ref missing, ref missing, ref missing);
                     serviceshelper.ExplorerDocumentOpen(ref collection2);
                     Marshal.ReleaseComObject(session);
                     session = null;
@@ -794,11 +794,11 @@ namespace SelriLio
             Root.writetoLog("Item", "Open", 2);
             serviceObject = null;
             missing = null;
-            sessionID2 = null;
-            userID = null;
+            sessionIdKey = null;
+            userIdKey = null;
             sessionObject = null;
-            userId = null;
             userObject = null;
+            entryObject = null;
             Marshal.ReleaseComObject(coll);
             coll = null;
             Marshal.ReleaseComObject(collection2);
@@ -824,7 +824,7 @@ namespace SelriLio
             string parentSpaceType = inparams[6].ToString();
             string parentSpaceName = inparams[7].ToString();
             string fileVersionId = inparams[8].ToString();
-            string objectName = inparams[9].ToString();
+            string fileName = inparams[9].ToString();
             Root.writetoLog("Item", "View", 1);
             ExplorerHelperClass explorerHelper = new ExplorerHelperClassClass();
             VBA.Collection coll = explorerHelper.CreateVBACollection();
@@ -832,32 +832,32 @@ namespace SelriLio
             try
             {
                 missing = System.Reflection.Missing.Value;
-                object objectValue = sessionID;
+                object sessionObject = sessionID;
                 object userObject = null;
-                object obj4 = parentSpaceId;
-                object obj5 = objectId;
-                object obj6 = fileVersionId;
-                object obj7 = objectName;
-                object obj8;
+                object parentSpaceIdObject = parentSpaceId;
+                object objectIdObject = objectId;
+                object versionIdObject = fileVersionId;
+                object fileNameObject = fileName;
+                object objectTypeObject;
                 // Any type other than CompoundDocument is sent as a plain Document type.
                 if (objectType == "mitezo.bizcomponent.dms.model.CompoundDocument")
                 {
-                    obj8 = "mitezo.bizcomponent.dms.model.CompoundDocument";
+                    objectTypeObject = "mitezo.bizcomponent.dms.model.CompoundDocument";
                 }
                 else
                 {
-                    obj8 = "mitezo.bizcomponent.dms.model.Document";
+                    objectTypeObject = "mitezo.bizcomponent.dms.model.Document";
                 }
                 // The order of the entries is fixed: session id, user id, parent space id, object
                 // id, version id, file name and object type. Changing the order changes what the
                 // viewer receives.
-                coll.Add(ref objectValue, ref missing, ref missing, ref missing);
+                coll.Add(ref sessionObject, ref missing, ref missing, ref missing);
                 coll.Add(ref userObject, ref missing, ref missing, ref missing);
-                coll.Add(ref obj4, ref missing, ref missing, ref missing);
-                coll.Add(ref obj5, ref missing, ref missing, ref missing);
-                coll.Add(ref obj6, ref missing, ref missing, ref missing);
-                coll.Add(ref obj7, ref missing, ref missing, ref missing);
-                coll.Add(ref obj8, ref missing, ref missing, ref missing);
+                coll.Add(ref parentSpaceIdObject, ref missing, ref missing, ref missing);
+                coll.Add(ref objectIdObject, ref missing, ref missing, ref missing);
+                coll.Add(ref versionIdObject, ref missing, ref missing, ref missing);
+                coll.Add(ref fileNameObject, ref missing, ref missing, ref missing);
+                coll.Add(ref objectTypeObject, ref missing, ref missing, ref missing);
                 explorerHelper.View(ref coll);
             }
             catch (Exception exception)

@@ -12,7 +12,6 @@ using HelperClasses;
 using DMSADAPTORLib;
 using XMLLib;
 using CitObjectModel;
-using Version = CitObjectModel.Version;
 using errorHelper;
 
 namespace SelriLio
@@ -473,7 +472,7 @@ namespace SelriLio
             string parentSpaceId   = inparams[5].ToString();
             string parentSpaceType = inparams[6].ToString();
             string parentSpaceName = inparams[7].ToString();
-            string awsDefaultLogin	= singleInstance.loginresponse;
+            string loginResponse	= singleInstance.loginresponse;
 			System.Windows.Forms.IWin32Window owner = (System.Windows.Forms.IWin32Window) inparams[9];
 
             CSecurityParamCollection	secParamColl = new CSecurityParamCollectionClass();
@@ -545,7 +544,7 @@ namespace SelriLio
                 Key = "security";
                 itemProps.Add (value1,Key,missing,missing); 
                 Key = "loginReponse";
-                value=awsDefaultLogin; 
+                value=loginResponse; 
                 itemProps.Add (value,Key,missing,missing); 
 
                 clsExplorerHelper.Security(ref itemProps); 
@@ -701,17 +700,17 @@ namespace SelriLio
 				permissionParamColl.Add(value2,missing,missing, missing);
 				docClass.permissionColl = permissionParamColl;
 	
-				((Space)(((Folder)docClass.parentFolder).parentSpace)).objectId = parentSpaceObjectId;
-				((Space)(((Folder)docClass.parentFolder).parentSpace)).objectName = parentSpaceTitle;
-				((Space)(((Folder)docClass.parentFolder).parentSpace)).objectType =	parentSpaceObjectType;
+				docClass.parentFolder.parentSpace.objectId = parentSpaceObjectId;
+				docClass.parentFolder.parentSpace.objectName = parentSpaceTitle;
+				docClass.parentFolder.parentSpace.objectType =	parentSpaceObjectType;
 			
-				((Version)docClass.latestVersion).objectId = lastVersionObjectId;
-				((Version)docClass.latestVersion).userFileName	= lastVersionFileName;
+				docClass.latestVersion.objectId = lastVersionObjectId;
+				docClass.latestVersion.userFileName	= lastVersionFileName;
 				// fileType is always "FI" here.
 				docClass.fileType ="FI";
-				((Folder)docClass.parentFolder).objectId = parentFolderObjectId;
-				((Folder)docClass.parentFolder).objectName = parentFolderTitle;
-				((Folder)docClass.parentFolder).objectType =	parentFolderObjectType;
+				docClass.parentFolder.objectId = parentFolderObjectId;
+				docClass.parentFolder.objectName = parentFolderTitle;
+				docClass.parentFolder.objectType =	parentFolderObjectType;
 				itemProps.Add (value,Key,missing,missing);
 				itemProps.Add (value1,Key1,missing,missing);	
 				object value3 = docClass;
@@ -793,16 +792,16 @@ namespace SelriLio
 				permissionParamColl.Add(value3,missing,missing, missing);
 				docClass.permissionColl = permissionParamColl;
 	
-				((Space)(((Folder)docClass.parentFolder).parentSpace)).objectId = parentSpaceObjectId;
-				((Space)(((Folder)docClass.parentFolder).parentSpace)).objectName = parentSpaceTitle;
-				((Space)(((Folder)docClass.parentFolder).parentSpace)).objectType =	parentSpaceObjectType;
+				docClass.parentFolder.parentSpace.objectId = parentSpaceObjectId;
+				docClass.parentFolder.parentSpace.objectName = parentSpaceTitle;
+				docClass.parentFolder.parentSpace.objectType =	parentSpaceObjectType;
 			
-				((Version)docClass.latestVersion).objectId = lastVersionObjectId;
-				((Version)docClass.latestVersion).userFileName	= lastVersionFileName;
+				docClass.latestVersion.objectId = lastVersionObjectId;
+				docClass.latestVersion.userFileName	= lastVersionFileName;
 				docClass.fileType ="FI";
-				((Folder)docClass.parentFolder).objectId = parentFolderObjectId;
-				((Folder)docClass.parentFolder).objectName = parentFolderTitle;
-				((Folder)docClass.parentFolder).objectType =	parentFolderObjectType;
+				docClass.parentFolder.objectId = parentFolderObjectId;
+				docClass.parentFolder.objectName = parentFolderTitle;
+				docClass.parentFolder.objectType =	parentFolderObjectType;
 
 				itemProps.Add (value,Key,missing,missing);
 				itemProps.Add (value1,Key1,missing,missing);	
@@ -884,7 +883,7 @@ namespace SelriLio
 
 						if (result2 == System.Windows.Forms.DialogResult.Yes )
 						{
-							result = docService.deleteDocuments(sessionId, (object) objectId, missing, 0);
+							result = docService.deleteDocuments(sessionId, objectId, missing, 0);
 							singleInstance.getF5Key = true;
 							// Explorer is refreshed only when the server reports no error.
 							if (!ServerError(result)) 
@@ -906,7 +905,7 @@ namespace SelriLio
 
 						if (result2 == System.Windows.Forms.DialogResult.Yes )
 						{
-							result = binderServices.deleteBinders(sessionId, (object) objectId, missing, 0);
+							result = binderServices.deleteBinders(sessionId, objectId, missing, 0);
 							singleInstance.getF5Key = true;
 							if (!ServerError(result)) 
 							{
@@ -927,7 +926,7 @@ namespace SelriLio
 
 						if (result2 == System.Windows.Forms.DialogResult.Yes )
 						{
-							result = compDocService.deleteCompoundDocuments(sessionId, (object) objectId, missing, 0);
+							result = compDocService.deleteCompoundDocuments(sessionId, objectId, missing, 0);
 							singleInstance.getF5Key = true;
 							if (!ServerError(result)) 
 							{
@@ -947,7 +946,7 @@ namespace SelriLio
 							System.Windows.Forms.MessageBoxDefaultButton.Button1);
 						if (result2 == System.Windows.Forms.DialogResult.Yes )
 						{
-							result = folderServices.deleteFolders(sessionId, (object) objectId, missing, 0);
+							result = folderServices.deleteFolders(sessionId, objectId, missing, 0);
 							singleInstance.getF5Key = true;
 							if (!ServerError(result)) 
 							{

@@ -53,7 +53,7 @@ namespace SelriLio
 					// Dispatch is on the full runtime type name, so renaming or moving Item or
 					// BinderItem out of this namespace sends them to no case, and they are
 					// silently ignored.
-					switch (((Object)fos[i]).GetType().ToString())
+					switch (fos[i].GetType().ToString())
 					{
 						case "SelriLio.Item":								
 							Item  itm=(Item) fos[i];	
@@ -154,11 +154,11 @@ namespace SelriLio
 			string sessionId=singleInstance.sessionID;
 			string strObjId=inparams[1].ToString();
 			string strTypeId=inparams[2].ToString();
-			string strChildCount=inparams[3].ToString();
-			string strChildPosition=inparams[4].ToString();
-			string strParentKey=inparams[5].ToString();
-			string strShellObjKey=inparams[6].ToString();
-			string strVersionNo=inparams[7].ToString();
+			string strTitle=inparams[3].ToString();
+			string strPermissions=inparams[4].ToString();
+			string strProjectId=inparams[5].ToString();
+			string strProjectType=inparams[6].ToString();
+			string strProjectName=inparams[7].ToString();
 			
 			IWin32Window wndw = (IWin32Window) inparams[10];
 			string attrResponse="";
@@ -281,7 +281,7 @@ namespace SelriLio
 				oXMLWriter.init();
 				for (uint i=0;i<fos.Length;i++)
 				{
-					switch (((Object)fos[i]).GetType().ToString())
+					switch (fos[i].GetType().ToString())
 					{
 						case "SelriLio.Item":								
 							Item  itm=(Item) fos[i];	
@@ -363,11 +363,11 @@ namespace SelriLio
 			string sessionId=singleInstance.sessionID;
 			string strObjId=inparams[1].ToString();
 			string strTypeId=inparams[2].ToString();
-			string strChildCount=inparams[3].ToString();
-			string strChildPosition=inparams[4].ToString();
-			string strParentKey=inparams[5].ToString();
-			string strShellObjKey=inparams[6].ToString();
-			string strVersionNo=inparams[7].ToString();
+			string strTitle=inparams[3].ToString();
+			string strPermissions=inparams[4].ToString();
+			string strProjectId=inparams[5].ToString();
+			string strProjectType=inparams[6].ToString();
+			string strProjectName=inparams[7].ToString();
 			
 			IWin32Window wndw = (IWin32Window) inparams[10];
 			string attrResponse="";			
@@ -455,13 +455,10 @@ namespace SelriLio
 			string strTitle=inparams[3].ToString();
 			string strProjectId=inparams[5].ToString();
 			string strProjectName=inparams[7].ToString();
-			string strVersionNo=inparams[7].ToString();
 			string strVersionId=inparams[8].ToString();
 			string strP4Key=inparams[4].ToString();
-			string loginResponse=singleInstance.sessionID;
 			string strDate=inparams[11].ToString();
 			string strOwner=inparams[12].ToString();
-			string strForm=inparams[12].ToString();
 			IWin32Window wndw = (IWin32Window) inparams[13];
 			string attrResponse="";
 			// A fixed description value is passed to the dialog in place of one read from
@@ -500,7 +497,7 @@ namespace SelriLio
 			Object FolderValue=FOLDER;
 
 			Object loginresponse="LoginResponse";
-			Object loginresponsevalue=loginResponse;
+			Object loginresponsevalue=sessionId;
 
 			Object ObjectType="ObjectType";
 			Object ObjectTypeValue= strTypeId;
@@ -518,7 +515,7 @@ namespace SelriLio
 			Object ownervalue=strOwner;
 
 			Object form="Form";
-			// Form is sent as Missing, not strForm, so the dialog receives no form value.
+			// Form is sent as Missing so the dialog receives no form value.
 			Object formvalue=objMissing;
 
 			Object description="Description";
@@ -614,16 +611,14 @@ namespace SelriLio
 			string sessionId=singleInstance.sessionID;
 			string strObjId=inparams[1].ToString();
 			string strTypeId=inparams[2].ToString();
-			string strDate=inparams[3].ToString();
 			string strTitle=inparams[3].ToString();
 			string strProjectId=inparams[5].ToString();
 			string strProjectName=inparams[7].ToString();
-			string strVersionNo=inparams[7].ToString();
 			string strVersionId=inparams[8].ToString();
 			string strP4Key=inparams[4].ToString();
 			string parentKey=inparams[10].ToString();
-			string strOwner=inparams[11].ToString();
-			string strForm=inparams[12].ToString();
+			string strFolderTitle=inparams[11].ToString();
+			string strFolderType=inparams[12].ToString();
 			string loginResponse=singleInstance.loginresponse;
 			IWin32Window wndw = (IWin32Window) inparams[14];
 			object objMissing=System.Reflection.Missing.Value;
@@ -714,16 +709,14 @@ namespace SelriLio
 			string sessionId=singleInstance.sessionID;
 			string strObjId=inparams[1].ToString();
 			string strTypeId=inparams[2].ToString();
-			string strDate=inparams[3].ToString();
 			string strTitle=inparams[3].ToString();
 			string strProjectId=inparams[5].ToString();
 			string strProjectName=inparams[7].ToString();
-			string strVersionNo=inparams[7].ToString();
 			string strVersionId=inparams[8].ToString();
 			string strP4Key=inparams[4].ToString();
 			string parentKey=inparams[10].ToString();
-			string strOwner=inparams[11].ToString();
-			string strForm=inparams[12].ToString();
+			string strFolderTitle=inparams[11].ToString();
+			string strFolderType=inparams[12].ToString();
 			string loginResponse=singleInstance.loginresponse;
 			IWin32Window wndw = (IWin32Window) inparams[14];
 			object objMissing=System.Reflection.Missing.Value;

@@ -34,7 +34,7 @@ namespace SelriLio
 			string sessionID = singleInstance.sessionID;
 			string projId = "";
 			string parentObjectId = "";
-			string folderName = "";
+			string projectName = "";
 			string objType = "";
 			string actualObjectId = "";
 			string strLoginResponse = singleInstance.loginresponse;
@@ -50,30 +50,30 @@ namespace SelriLio
 			// The list is PropertiesMultiSelect's: window, then the folder's own id and type.
 			parentObjectId = inparams[1].ToString();
 			string parentObjType = inparams[2].ToString();
-			folderName = inparams[3].ToString();
+			projectName = inparams[3].ToString();
 			projId = inparams[5].ToString();
-			string ToolName=inparams[6].ToString();
+			string selectedType=inparams[6].ToString();
 			VBA.Collection colParams = objExpHlpr.CreateVBACollection();
 			VBA.Collection colItem = objExpHlpr.CreateVBACollection();
 			VBA.Collection colPermissions = objExpHlpr.CreateVBACollection();
 			VBA.Collection colItemType = objExpHlpr.CreateVBACollection();
 			VBA.Collection colItemVersion = objExpHlpr.CreateVBACollection();
 			VBA.Collection ColLock = objExpHlpr.CreateVBACollection();
-			object tempObjectId = "SessionId";
-			object tempspId = sessionID;
+			object tempSessionId = "SessionId";
+			object tempSessionId1 = sessionID;
 			object tempUserId = "UserId"; 
 			object tempUserId1 = null;
 			object tempProjId = "ProjectId";
 			object tempProjId1 = projId;
 			object tempProjName ="ProjectName";
-			object tempProjName1 = folderName;
+			object tempProjName1 = projectName;
 			object tempParentObjId = "ParentObjectId";
 			object tempParentObjId1 = parentObjectId;
 			object tempParentObjType = "ParentObjectType";
 			object tempParentObjType1 = parentObjType;
 
 			object tempSelectedType = "StrTypeSelected";
-			object tempSelectedType1 = ToolName;
+			object tempSelectedType1 = selectedType;
 
 			object tempStrLoginResponse = "LoginResponse";
 			object tempLoginResponse = strLoginResponse;
@@ -85,7 +85,7 @@ namespace SelriLio
 				// VBA.Collection.Add takes the item first and the key second. Every key in one
 				// collection must be distinct, which is why the per-item keys below carry the loop
 				// index.
-				colParams.Add(ref tempspId, ref tempObjectId, ref missing, ref missing); 
+				colParams.Add(ref tempSessionId1, ref tempSessionId, ref missing, ref missing); 
 				// UserId is always sent as null; the helper only gets the key.
 				colParams.Add(ref tempUserId1, ref tempUserId, ref missing, ref missing); 
 				colParams.Add(ref tempProjId1, ref tempProjId, ref missing, ref missing); 
@@ -98,7 +98,7 @@ namespace SelriLio
 				{
 					// The match is on the full runtime type name, so a subclass or a renamed type
 					// falls through the switch and is silently left out of every collection.
-					switch(((System.Object)fos[i]).GetType().ToString())
+					switch(fos[i].GetType().ToString())
 					{
 						case "SelriLio.folderItem":
 							folderItem objFolderItem=(folderItem)fos[i];
@@ -128,10 +128,10 @@ namespace SelriLio
 							{
 								status="1";
 							}
-							object tempPermLock = "LockStatus" + i.ToString();
-							object tempPermValueLock= status;
+							object tempLockStatus = "LockStatus" + i.ToString();
+							object tempLockStatusValue= status;
 
-							ColLock.Add(ref tempPermValueLock,ref tempPermLock,ref missing,ref missing);
+							ColLock.Add(ref tempLockStatusValue,ref tempLockStatus,ref missing,ref missing);
 							// add related infromation to dictionaries so that we can revert renameing if needed
 							refreshRequired = true;
 							// alFolders keeps the folders in selection order. The reply loop below
@@ -182,10 +182,10 @@ namespace SelriLio
 							{
 								status="1";
 							}
-							tempPermLock = "LockStatus" + i.ToString();
-							tempPermValueLock= status;
+							tempLockStatus = "LockStatus" + i.ToString();
+							tempLockStatusValue= status;
 
-							ColLock.Add(ref tempPermValueLock,ref tempPermLock,ref missing,ref missing);
+							ColLock.Add(ref tempLockStatusValue,ref tempLockStatus,ref missing,ref missing);
 							break;
                         // Binders add no entry to colItemType, so that collection can hold fewer
                         // entries than colItem. The helper must look types up by key, not by
@@ -216,10 +216,10 @@ namespace SelriLio
 						    {
 							    status="1";
 						    }
-						    tempPermLock = "LockStatus" + i.ToString();
-						    tempPermValueLock= status;
+						    tempLockStatus = "LockStatus" + i.ToString();
+						    tempLockStatusValue= status;
 
-						    ColLock.Add(ref tempPermValueLock,ref tempPermLock,ref missing,ref missing);
+						    ColLock.Add(ref tempLockStatusValue,ref tempLockStatus,ref missing,ref missing);
 						    break;
 					}
 				}
@@ -369,7 +369,7 @@ namespace SelriLio
 			colPermission = objExpHlpr.CreateVBACollection();
 			string tmpObjId = (string)inparams[1];
 			string tmpParentObjType = (string)inparams[2];
-			string tmpToopName = (string)inparams[3];
+			string tmpPermissions = (string)inparams[3];
 			// The list is CopyToMultiSelect's: the folder's id, type and permission, then the
 			// project's name, type and id, and the command id.
 			string tmpParentObjId = (string)inparams[1];
@@ -378,12 +378,12 @@ namespace SelriLio
 			string tmpToolName = (string)inparams[7];
 			string tmploginResponse = singleInstance.loginresponse;
 			System.Windows.Forms.IWin32Window targetwindow = (System.Windows.Forms.IWin32Window) inparams[0];
-			object tempPermissions = tmpToopName;
+			object tempPermissions = tmpPermissions;
 			// The privilege string is added without a key, so it can only be read by position, as
 			// the first entry of colPermission.
 			colPermission.Add(ref tempPermissions,ref missing, ref missing, ref missing);
-			object tempObjectId = "SessionId";
-			object tempspId = sessionID;
+			object tempSessionId = "SessionId";
+			object tempSessionId1 = sessionID;
 			object tempUserId = "UserId"; 
 			object tempUserId1 = null;
 			object tempProjId = "ProjectId";
@@ -408,7 +408,7 @@ namespace SelriLio
 
 			try
 			{
-				colParams.Add(ref tempspId, ref tempObjectId, ref missing, ref missing); 
+				colParams.Add(ref tempSessionId1, ref tempSessionId, ref missing, ref missing); 
 				colParams.Add(ref tempUserId1, ref tempUserId, ref missing, ref missing); 
 				colParams.Add(ref tempProjId1, ref tempProjId, ref missing, ref missing); 
 				colParams.Add(ref tempProjName1, ref tempProjName, ref missing, ref missing); 
@@ -420,7 +420,7 @@ namespace SelriLio
 
 				for(uint i=0; i < fos.Length; i++)
 				{
-					switch(((System.Object)fos[i]).GetType().ToString())
+					switch(fos[i].GetType().ToString())
 					{
 						case "SelriLio.folderItem":
 							folderItem objFolderItem=(folderItem)fos[i];
@@ -481,7 +481,7 @@ namespace SelriLio
 
 					}
 				}
-				string itCount = "";
+				string destFolder = "";
 
 				object tmpItemCount="itemCount";
 				// itemCount is the selection length, including any objects the switch skipped. It
@@ -489,13 +489,13 @@ namespace SelriLio
 				// helper still sees it because colParams holds the same collection object.
 				object tmpItemCountVal=fos.Length.ToString();
 				colPermission.Add(ref tmpItemCountVal,ref tmpItemCount,ref missing,ref missing);
-				itCount = objExpHlpr.MultiSelectProcessCopyTo(ref colParams, ref colItems);
-				if(itCount != null)
+				destFolder = objExpHlpr.MultiSelectProcessCopyTo(ref colParams, ref colItems);
+				if(destFolder != null)
 				{
 					// IndexOf must be greater than 0, so "Documents" only counts when it is not at
 					// the very start of the reply. A reply that is neither Documents nor Binders
 					// is used as a folder object id.
-					if(itCount.IndexOf("Documents")>0)
+					if(destFolder.IndexOf("Documents")>0)
 					{
 						DMSServiceClass m_objDMSServiceClass= new DMSServiceClass();
 						// The trailing 2 is passed through to the service exactly as given; its
@@ -504,7 +504,7 @@ namespace SelriLio
 						System.Runtime.InteropServices.Marshal.ReleaseComObject(m_objDMSServiceClass);
 						m_objDMSServiceClass = null;            
 					}
-					else if(itCount.IndexOf("Binders")>0)
+					else if(destFolder.IndexOf("Binders")>0)
 					{
 						DMSServiceClass m_objDMSServiceClass= new DMSServiceClass();
 						m_objDMSServiceClass.getSpaceBinderFolders(sessionID,tmpCurrProjId,"",null,2);
@@ -514,7 +514,7 @@ namespace SelriLio
 					else
 					{
 						DMSServiceClass m_objDMSServiceClass= new DMSServiceClass();
-						m_objDMSServiceClass.getFolderElements(sessionID,enumElementType.enumFolder,itCount,null,2);
+						m_objDMSServiceClass.getFolderElements(sessionID,enumElementType.enumFolder,destFolder,null,2);
 						System.Runtime.InteropServices.Marshal.ReleaseComObject(m_objDMSServiceClass);
 						m_objDMSServiceClass = null;  
 					}
@@ -558,7 +558,7 @@ namespace SelriLio
 			string privilege = inparams[4].ToString();
 			string filename="";
 			string filetype="";
-			string value1="";
+			string destFolder="";
 			string currProjId = inparams[5].ToString();
 			string parentObjType = inparams[2].ToString();
 			string strParentKey =inparams[15].ToString();
@@ -569,16 +569,16 @@ namespace SelriLio
 
 			object missing = System.Reflection.Missing.Value;
 			ExplorerHelper.ExplorerHelperClass objExpHlpr = new ExplorerHelper.ExplorerHelperClass();
-			VBA.Collection colParams= objExpHlpr.CreateVBACollection();
-			VBA.Collection colItems = objExpHlpr.CreateVBACollection();
+			VBA.Collection colPermission= objExpHlpr.CreateVBACollection();
+			VBA.Collection colParams = objExpHlpr.CreateVBACollection();
 
 			object tempPermissions = privilege;
 			// The privilege is added here unkeyed and positional. The same collection is then
-			// nested into colItems under "Permissions".
-			colParams.Add(ref tempPermissions, ref missing, ref missing, ref missing);
+			// nested into colParams under "Permissions".
+			colPermission.Add(ref tempPermissions, ref missing, ref missing, ref missing);
 
-			object tempObjectId = "SessionId";
-			object tempspId = sessionID;
+			object tempSessionId = "SessionId";
+			object tempSessionId1 = sessionID;
 
 			object tempUserId = "UserId"; 
 			object tempUserId1 = null;
@@ -617,37 +617,37 @@ namespace SelriLio
 			object tempToolName1 = toolName;
 
 			object tempPermissions1 = "Permissions";
-			object tempPermissions2 =colParams;
+			object tempPermissions2 =colPermission;
 			
 			
 			try
 			{
-				colItems.Add(ref tempspId, ref tempObjectId, ref missing, ref missing); 
-				colItems.Add(ref tempUserId1, ref tempUserId, ref missing, ref missing); 
-				colItems.Add(ref tempProjId1, ref tempProjId, ref missing, ref missing); 
-				colItems.Add(ref tempProjName1, ref tempProjName, ref missing, ref missing); 
-				colItems.Add(ref tempObjId1, ref tempObjId, ref missing, ref missing); 
-				colItems.Add(ref tempVersObjId1, ref tempVersObjId, ref missing, ref missing); 
-				colItems.Add(ref tempPrivilege1, ref tempPrivilege, ref missing, ref missing);
-				colItems.Add(ref tempNodeKey1, ref tempNodeKey, ref missing, ref missing);
-				colItems.Add(ref tempFolder1, ref tempFolder, ref missing, ref missing);
-				colItems.Add(ref tempLoginResponse, ref tempStrLoginResponse, ref missing, ref missing);
+				colParams.Add(ref tempSessionId1, ref tempSessionId, ref missing, ref missing); 
+				colParams.Add(ref tempUserId1, ref tempUserId, ref missing, ref missing); 
+				colParams.Add(ref tempProjId1, ref tempProjId, ref missing, ref missing); 
+				colParams.Add(ref tempProjName1, ref tempProjName, ref missing, ref missing); 
+				colParams.Add(ref tempObjId1, ref tempObjId, ref missing, ref missing); 
+				colParams.Add(ref tempVersObjId1, ref tempVersObjId, ref missing, ref missing); 
+				colParams.Add(ref tempPrivilege1, ref tempPrivilege, ref missing, ref missing);
+				colParams.Add(ref tempNodeKey1, ref tempNodeKey, ref missing, ref missing);
+				colParams.Add(ref tempFolder1, ref tempFolder, ref missing, ref missing);
+				colParams.Add(ref tempLoginResponse, ref tempStrLoginResponse, ref missing, ref missing);
 
-				colItems.Add(ref tempParentObjType1, ref tempParentObjType, ref missing, ref missing);
-				colItems.Add(ref tempToolName1, ref tempToolName, ref missing, ref missing);
-				colItems.Add(ref tempPermissions2,ref tempPermissions1, ref missing, ref missing);
+				colParams.Add(ref tempParentObjType1, ref tempParentObjType, ref missing, ref missing);
+				colParams.Add(ref tempToolName1, ref tempToolName, ref missing, ref missing);
+				colParams.Add(ref tempPermissions2,ref tempPermissions1, ref missing, ref missing);
 
-				value1= objExpHlpr.ProcessCopyTo(ref colItems);
-				if(value1 != null)
+				destFolder= objExpHlpr.ProcessCopyTo(ref colParams);
+				if(destFolder != null)
 				{
-                    if(value1.IndexOf("Documents")>0)
+                    if(destFolder.IndexOf("Documents")>0)
 					{
 						DMSServiceClass m_objDMSServiceClass= new DMSServiceClass();
 						m_objDMSServiceClass.getSpaceFolders(sessionID,currProjId,"",null,2);
 						System.Runtime.InteropServices.Marshal.ReleaseComObject(m_objDMSServiceClass);
 						m_objDMSServiceClass = null;                                   
 					}
-					else if(value1.IndexOf("Binders")>0)
+					else if(destFolder.IndexOf("Binders")>0)
 					{
 						DMSServiceClass m_objDMSServiceClass= new DMSServiceClass();
                         m_objDMSServiceClass.getSpaceBinderFolders(sessionID,currProjId,"",null,2);
@@ -657,7 +657,7 @@ namespace SelriLio
 					else
 					{
 						DMSServiceClass m_objDMSServiceClass= new DMSServiceClass();
-						m_objDMSServiceClass.getFolderElements(sessionID,enumElementType.enumFolder,value1,null,2);
+						m_objDMSServiceClass.getFolderElements(sessionID,enumElementType.enumFolder,destFolder,null,2);
 						System.Runtime.InteropServices.Marshal.ReleaseComObject(m_objDMSServiceClass);
 						m_objDMSServiceClass = null;  
 					}
@@ -679,10 +679,10 @@ namespace SelriLio
 			finally
 			{
 				missing = null;
+				System.Runtime.InteropServices.Marshal.ReleaseComObject(colPermission);
+				colPermission = null;
 				System.Runtime.InteropServices.Marshal.ReleaseComObject(colParams);
 				colParams = null;
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(colItems);
-				colItems = null;
 				System.Runtime.InteropServices.Marshal.ReleaseComObject(objExpHlpr);
 				objExpHlpr = null;
 			}
@@ -725,17 +725,17 @@ namespace SelriLio
 
 			object missing = System.Reflection.Missing.Value;
 			ExplorerHelper.ExplorerHelperClass objExpHlpr = new ExplorerHelper.ExplorerHelperClass();
-			VBA.Collection destParams= objExpHlpr.CreateVBACollection();
+			VBA.Collection colPermission= objExpHlpr.CreateVBACollection();
 			VBA.Collection ItemsParams = objExpHlpr.CreateVBACollection();
 			VBA.Collection colSourceParams= objExpHlpr.CreateVBACollection();
 			VBA.Collection colSources= objExpHlpr.CreateVBACollection();
 		
 			object tempPermissions = permissionValue;
 			// This is an unkeyed, positional permission entry, nested below under "Permissions".
-			destParams.Add(ref tempPermissions, ref missing, ref missing, ref missing);
+			colPermission.Add(ref tempPermissions, ref missing, ref missing, ref missing);
 
-			object tempObjectId = "SessionId";
-			object tempspId = sessionID;
+			object tempSessionId = "SessionId";
+			object tempSessionId1 = sessionID;
 
 			object tempUserId = "UserId"; 
 			object tempUserId1 = null;
@@ -771,11 +771,11 @@ namespace SelriLio
 			object tempToolName1 = toolName;
 
 			object tempPermissions1 = "Permissions";
-			object tempPermissions2 =destParams;
+			object tempPermissions2 =colPermission;
 
 			try
 			{
-				ItemsParams.Add(ref tempspId, ref tempObjectId, ref missing, ref missing); 
+				ItemsParams.Add(ref tempSessionId1, ref tempSessionId, ref missing, ref missing); 
 				ItemsParams.Add(ref tempUserId1, ref tempUserId, ref missing, ref missing); 
 				ItemsParams.Add(ref tempProjId1, ref tempProjId, ref missing, ref missing); 
 				ItemsParams.Add(ref tempProjName1, ref tempProjName, ref missing, ref missing); 
@@ -864,8 +864,8 @@ namespace SelriLio
 			finally
 			{
 				missing = null;
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(destParams);
-				destParams = null;
+				System.Runtime.InteropServices.Marshal.ReleaseComObject(colPermission);
+				colPermission = null;
 				System.Runtime.InteropServices.Marshal.ReleaseComObject(ItemsParams);
 				ItemsParams = null;
 				System.Runtime.InteropServices.Marshal.ReleaseComObject(colSources);

@@ -25,7 +25,7 @@ namespace SelriLio
 	//****************************************************************************
 	public override void ProcessDragDropMoveTo(IList sourceParams, IList DestParams)
 		{
-			// DestParams uses fixed positions. Indices 11 and 12 are never read, and ownerId comes
+			// DestParams uses fixed positions. Indices 11 and 12 are never read, and folderType comes
 			// from index 13. There must be at least 16 entries, or an ArgumentOutOfRangeException
 			// is thrown before the try block and nothing is logged.
 			string sessionId = DestParams[0].ToString();
@@ -34,11 +34,11 @@ namespace SelriLio
 			string parentTitle = DestParams[3].ToString();
 			string parentPrivilege = DestParams[4].ToString();
 			string projectId = DestParams[5].ToString();
-			string objectType = DestParams[6].ToString();
+			string projectType = DestParams[6].ToString();
 			string projectName = DestParams[7].ToString();
 			string verObjId = DestParams[8].ToString();
-			string ownerName = DestParams[9].ToString();
-			string ownerId = DestParams[13].ToString();
+			string fileName = DestParams[9].ToString();
+			string folderType = DestParams[13].ToString();
 			string loginResponse = DestParams[10].ToString();
 			string toolName = DestParams[14].ToString();
 			string parentLibraryId = DestParams[15].ToString();
@@ -92,7 +92,7 @@ namespace SelriLio
 			object myVObjectVal11 = loginResponse;
 
 			object myVObjectId12 = "ObjectType";
-			object myVObjectVal12 = objectType;
+			object myVObjectVal12 = projectType;
 
 			object myVObjectId13 = "ToolName";
 			object myVObjectVal13 = toolName;
@@ -154,20 +154,18 @@ namespace SelriLio
 				// reloaded.
 				if (parentObjectType == "Dummy")
 				{
-					DMSADAPTORLib.DMSServiceClass DMSADAPTORClass = new DMSADAPTORLib.DMSServiceClass();
-					DMSADAPTORLib.IFolderServices DMSService = DMSADAPTORClass;
+					DMSADAPTORLib.IFolderServices DMSService = new DMSADAPTORLib.DMSServiceClass();
 
-					DMSService.getSpaceFolders(sessionId, projectId, objectType, null, 2);
+					DMSService.getSpaceFolders(sessionId, projectId, projectType, null, 2);
 
 					System.Runtime.InteropServices.Marshal.ReleaseComObject(DMSService);
 					DMSService = null;
 				}
 				else
 				{
-					DMSADAPTORLib.DMSServiceClass DMSADAPTORClass = new DMSADAPTORLib.DMSServiceClass();
-					DMSADAPTORLib.IFolderServices DMSService = DMSADAPTORClass;
+					DMSADAPTORLib.IFolderServices DMSService = new DMSADAPTORLib.DMSServiceClass();
 					
-					DMSService.getFolderElements(sessionId, 0, parentObjectId, null, 2);
+					DMSService.getFolderElements(sessionId, enumElementType.othItem, parentObjectId, null, 2);
 
 					System.Runtime.InteropServices.Marshal.ReleaseComObject(DMSService);
 					DMSService = null;
@@ -220,8 +218,8 @@ namespace SelriLio
 			// the singleton must already hold a login.
 			string sessionId = singleInstance.sessionID;
 			string projectId = "";
+			string projectType = "";
 			string projectName = "";
-			string parentPrivilege = "";
 			string objectType = "";
 			string objectId = "";
 			string loginResponse = singleInstance.loginresponse;
@@ -237,14 +235,14 @@ namespace SelriLio
 			System.Windows.Forms.IWin32Window myHwnd = (System.Windows.Forms.IWin32Window)inparams[0];
 			string parentObjectId = inparams[1].ToString();
 			string parentObjectType = inparams[2].ToString();
-			string parentTitle = inparams[3].ToString();
-			parentPrivilege = inparams[4].ToString();
-			projectName = inparams[5].ToString();
+			string parentPrivilege = inparams[3].ToString();
+			projectName = inparams[4].ToString();
+			projectType = inparams[5].ToString();
 			projectId = inparams[6].ToString();
 			string toolName = inparams[7].ToString();
 
 			object sKey;
-			sKey = parentTitle;
+			sKey = parentPrivilege;
 			vals2.Add(sKey, Missing, Missing, Missing); //Task 4880 - Need to add this even though the value is never accessed by the ExplorerHelper
 
 			object myVObjectId = "SessionId";
@@ -257,9 +255,9 @@ namespace SelriLio
 			object myVObjectVal4 = projectId;
 
 			// folderItem.MoveToMultiSelect puts the project name at index 4, which is read into
-			// parentPrivilege above (index 5 holds the project type).
+			// projectName above (index 5 holds the project type).
 			object myVObjectId5 = "ProjectName";
-			object myVObjectVal5 = parentPrivilege;
+			object myVObjectVal5 = projectName;
 
 			object myVObjectId6 = "ParentObjectId";
 			object myVObjectVal6 = parentObjectId;
@@ -348,20 +346,18 @@ namespace SelriLio
 					// start. Only a match after the first character selects this branch.
 					if (destFolder.IndexOf("Documents") > 0)
 					{
-						DMSADAPTORLib.DMSServiceClass DMSADAPTORClass = new DMSADAPTORLib.DMSServiceClass();
-						DMSADAPTORLib.IFolderServices DMSService = DMSADAPTORClass;
+						DMSADAPTORLib.IFolderServices DMSService = new DMSADAPTORLib.DMSServiceClass();
 
-						DMSService.getSpaceFolders(sessionId, projectId, projectName, null, 2);
+						DMSService.getSpaceFolders(sessionId, projectId, projectType, null, 2);
 
 						System.Runtime.InteropServices.Marshal.ReleaseComObject(DMSService);
 						DMSService = null;
 					}
 					else if (destFolder.IndexOf("Binders") > 0)
 					{
-						DMSADAPTORLib.DMSServiceClass DMSADAPTORClass = new DMSADAPTORLib.DMSServiceClass();
-						DMSADAPTORLib.IFolderServices DMSService = DMSADAPTORClass;
+						DMSADAPTORLib.IFolderServices DMSService = new DMSADAPTORLib.DMSServiceClass();
 
-						DMSService.getSpaceBinderFolders(sessionId, projectId, projectName, null, 2);
+						DMSService.getSpaceBinderFolders(sessionId, projectId, projectType, null, 2);
 
 						System.Runtime.InteropServices.Marshal.ReleaseComObject(DMSService);
 						DMSService = null;
@@ -370,10 +366,9 @@ namespace SelriLio
 					{
 						// Any other destination is taken to be a folder id and its element list is
 						// reloaded.
-						DMSADAPTORLib.DMSServiceClass DMSADAPTORClass = new DMSADAPTORLib.DMSServiceClass();
-						DMSADAPTORLib.IFolderServices DMSService = DMSADAPTORClass;
+						DMSADAPTORLib.IFolderServices DMSService = new DMSADAPTORLib.DMSServiceClass();
 
-						DMSService.getFolderElements(sessionId, 0, destFolder, null, 2);
+						DMSService.getFolderElements(sessionId, enumElementType.othItem, destFolder, null, 2);
 
 						System.Runtime.InteropServices.Marshal.ReleaseComObject(DMSService);
 						DMSService = null;
@@ -422,11 +417,11 @@ namespace SelriLio
 			string parentTitle = inparams[3].ToString();
 			string parentPrivilege = inparams[4].ToString();
 			string projectId = inparams[5].ToString();
-			string objectType = inparams[6].ToString();
+			string projectType = inparams[6].ToString();
 			string projectName = inparams[7].ToString();
 			string verObjId = inparams[8].ToString();
-			string ownerName = inparams[9].ToString();
-			string ownerId = inparams[13].ToString();
+			string fileName = inparams[9].ToString();
+			string folderType = inparams[13].ToString();
 			string loginResponse = singleInstance.loginresponse;
 			string toolName = inparams[14].ToString();
 			string parentLibraryId = inparams[15].ToString();
@@ -475,7 +470,7 @@ namespace SelriLio
 			object myVObjectVal11 = loginResponse;
 
 			object myVObjectId12 = "ObjectType";
-			object myVObjectVal12 = objectType;
+			object myVObjectVal12 = projectType;
 
 			object myVObjectId13 = "ToolName";
 			object myVObjectVal13 = toolName;
@@ -501,38 +496,34 @@ namespace SelriLio
 
 				string destFolder = "";
 				// The helper returns the destination chosen in its dialog, or null. The same
-				// three-way refresh as in the multi-select move follows, but here objectType is
-				// passed where the multi-select path passes projectName.
+				// three-way refresh as in the multi-select move follows.
 				destFolder = ehClass.ProcessMoveTo(ref vals1);
 				
 				if(destFolder != null)
 				{
 					if (destFolder.IndexOf("Documents") > 0)
 					{
-						DMSADAPTORLib.DMSServiceClass DMSADAPTORClass = new DMSADAPTORLib.DMSServiceClass();
-						DMSADAPTORLib.IFolderServices DMSService = DMSADAPTORClass;
+						DMSADAPTORLib.IFolderServices DMSService = new DMSADAPTORLib.DMSServiceClass();
 
-						DMSService.getSpaceFolders(sessionId, projectId, objectType, null, 2);
+						DMSService.getSpaceFolders(sessionId, projectId, projectType, null, 2);
 
 						System.Runtime.InteropServices.Marshal.ReleaseComObject(DMSService);
 						DMSService = null;
 					}
 					else if (destFolder.IndexOf("Binders") > 0)
 					{
-						DMSADAPTORLib.DMSServiceClass DMSADAPTORClass = new DMSADAPTORLib.DMSServiceClass();
-						DMSADAPTORLib.IFolderServices DMSService = DMSADAPTORClass;
+						DMSADAPTORLib.IFolderServices DMSService = new DMSADAPTORLib.DMSServiceClass();
 
-						DMSService.getSpaceBinderFolders(sessionId, projectId, objectType, null, 2);
+						DMSService.getSpaceBinderFolders(sessionId, projectId, projectType, null, 2);
 
 						System.Runtime.InteropServices.Marshal.ReleaseComObject(DMSService);
 						DMSService = null;
 					}
 					else
 					{
-						DMSADAPTORLib.DMSServiceClass DMSADAPTORClass = new DMSADAPTORLib.DMSServiceClass();
-						DMSADAPTORLib.IFolderServices DMSService = DMSADAPTORClass;
+						DMSADAPTORLib.IFolderServices DMSService = new DMSADAPTORLib.DMSServiceClass();
 
-						DMSService.getFolderElements(sessionId, 0, destFolder, null, 2);
+						DMSService.getFolderElements(sessionId, enumElementType.othItem, destFolder, null, 2);
 
 						System.Runtime.InteropServices.Marshal.ReleaseComObject(DMSService);
 						DMSService = null;
@@ -573,10 +564,10 @@ namespace SelriLio
 			string title = inparams[3].ToString();
 			string privilege = inparams[4].ToString();
 			string projectId = inparams[5].ToString();
-			string parentPrivilege = inparams[6].ToString();
+			string projectType = inparams[6].ToString();
 			string projectName = inparams[7].ToString();
 			string verObjId = inparams[8].ToString();
-			string ownerId = inparams[9].ToString();
+			string fileName = inparams[9].ToString();
 			string loginResponse = singleInstance.loginresponse;
 
 			string objectDate = inparams[11].ToString();

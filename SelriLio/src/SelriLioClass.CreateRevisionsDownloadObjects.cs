@@ -70,8 +70,8 @@ namespace SelriLio
             string loginParam = inparams[9].ToString();
             // The login response likewise comes from the singleton. loginParam from inparams is
             // read but never sent.
-            string CAResponse = singleInstance.loginresponse;
-            string parentNodeType = inparams[3].ToString();
+            string loginResponse = singleInstance.loginresponse;
+            string parentTitle = inparams[3].ToString();
             string updatedOn = inparams[11].ToString();
             string ownerName = inparams[12].ToString();
             string desc = "TEST DESC";
@@ -88,7 +88,7 @@ namespace SelriLio
             clsSession objSession = new clsSessionClass();
             // The login response is loaded into a session object so the user id can be read later
             // for createUser and owner.
-            objSession.PopulateSessionObject(ref CAResponse);
+            objSession.PopulateSessionObject(ref loginResponse);
 
             ResourceManager RMgr = ClassNeighborhoodClass.getResourceManager();
 
@@ -102,7 +102,7 @@ namespace SelriLio
             {
                 // This compares against localized resource text. The parent title passed in must
                 // be in the same UI language for a simple folder to be chosen.
-                if (parentNodeType == RMgr.GetString("DummyDocuments") && objType == "Dummy")
+                if (parentTitle == RMgr.GetString("DummyDocuments") && objType == "Dummy")
                 {
                     formFg = "SIMPLEFOLDER";
                 }
@@ -122,7 +122,7 @@ namespace SelriLio
 
 
             #region Local variables
-            string x1 = "";
+            string caValues = "";
             string sResponse = "";
             string sParentIdTag = "";
             string strcas = "";
@@ -160,13 +160,13 @@ namespace SelriLio
             object folderK = "Folder";
             object folderT = FOLDER;
             object loginK = "LoginResponse";
-            object loginT = CAResponse;
+            object loginT = loginResponse;
             object strObjTypeK = "ObjectType";
             object strObjTypeV = objType;
             object strParentNodeK = "ParentNodeKey";
             object strParentNodeV = projAdminId;
             object strParentTitleK = "Title";
-            object strParentTitleV = parentNodeType;
+            object strParentTitleV = parentTitle;
             object strParentDateK = "Date";
             object strParentDateV = updatedOn;
             object strParentOwnerK = "Owner";
@@ -209,7 +209,7 @@ namespace SelriLio
                 {
                     // Proceed only if return value is  , the user has  Clicked OK
 
-                    admTemp = (ICAServices)new AdminServiceClass();
+                    admTemp = new AdminServiceClass();
                     // Calling method getTemplates in Admin Adapter which returns whether to get Mandatory Template or
                     // get all Templates bases on 3rd parameter xmlstr(which is "" ), 4th parameter module which is always 1 
                     // ,
@@ -232,12 +232,12 @@ namespace SelriLio
                     XMLLib.CXmlReader xmlTemplate = new XMLLib.CXmlReader();
                     xmlTemplate.initWithXMLString(sResponse);
                     // Only a mandatory Folder template makes the helper collect custom attribute
-                    // values into x1. With optional templates or none, x1 stays empty and the
+                    // values into caValues. With optional templates or none, caValues stays empty and the
                     // request carries an empty "<cas></cas>" block.
                     if (xmlTemplate.IsNodePresent("/MitezoData/Models/Directory/entityTypes[entityTypeName='mitezo.bizcomponent.dms.model.Folder']/caTemplates[mandatory='true']"))
                     {
                         blnTemplateNodePresent = true;
-                        x1 = oCls.CreateNewFolder(ref oPrefVBAColl, ref refreshContext);
+                        caValues = oCls.CreateNewFolder(ref oPrefVBAColl, ref refreshContext);
                     }
                     else if (xmlTemplate.IsNodePresent("/MitezoData/Models/Directory/entityTypes[entityTypeName='mitezo.bizcomponent.dms.model.Folder']/caTemplates"))
                     {
@@ -294,7 +294,7 @@ namespace SelriLio
                     }
 
                     objParentCaXML = objWriter.createNode("caXML", objNode);
-                    strcas = "<cas>" + x1 + "</cas>";
+                    strcas = "<cas>" + caValues + "</cas>";
                     objWriter.createCdataNode("cas", strcas, objParentCaXML);
                     // Only when the project has no Folder template at all is the server told to
                     // skip custom attribute validation. An empty cas block with a template present
@@ -424,7 +424,7 @@ namespace SelriLio
             string parentNodeKey = inparams[10].ToString();
             string parentNodeName = inparams[11].ToString();
             string loginParam = inparams[12].ToString();
-            string CAResponse = singleInstance.loginresponse;
+            string loginResponse = singleInstance.loginresponse;
 
             object Missing = System.Reflection.Missing.Value;
 
@@ -460,7 +460,7 @@ namespace SelriLio
             object strParentTitleK = "ParentNodeName";
             object strParentTitleV = parentNodeName;
             object loginK = "LoginResponse";
-            object loginT = CAResponse;
+            object loginT = loginResponse;
 
 
             try
@@ -538,7 +538,7 @@ namespace SelriLio
             string parentNodeKey = inparams[10].ToString();
             string parentNodeName = inparams[11].ToString();
             string loginParam = inparams[12].ToString();
-            string CAResponse = singleInstance.loginresponse;
+            string loginResponse = singleInstance.loginresponse;
 
             #region get the xml of references
 
@@ -603,7 +603,7 @@ namespace SelriLio
             object strRefXMLK = "RefXML";
             object strRefXMLV = objRefXML;
             object loginK = "LoginResponse";
-            object loginT = CAResponse;
+            object loginT = loginResponse;
 
 
             try
@@ -673,14 +673,14 @@ namespace SelriLio
             string projType = inparams[6].ToString();
             string projName = inparams[7].ToString();
 
-            string CAResponse = singleInstance.loginresponse;
+            string loginResponse = singleInstance.loginresponse;
             IWin32Window parentWindow = (IWin32Window)inparams[9];
 
             #region local variables
 
             bool blnTemplateNodePresent;
             string sResponse="";
-            string strChkCA = "";
+            string caValues = "";
 
             object Missing = System.Reflection.Missing.Value;
 
@@ -697,7 +697,7 @@ namespace SelriLio
             {
                 // calling the template method
 
-                ICAServices admTemp = (ICAServices)new AdminServiceClass();
+                ICAServices admTemp = new AdminServiceClass();
                 // This lookup passes null where folder creation passes an empty string as the
                 // template filter.
                 sResponse = admTemp.getTemplates(sessionID, projAdminId, null, 1);
@@ -715,7 +715,7 @@ namespace SelriLio
                 XMLLib.CXmlReader xmlTemplate = new XMLLib.CXmlReader();
                 xmlTemplate.initWithXMLString(sResponse);
                 // Only a mandatory Document template triggers the custom attribute dialog. Its
-                // result goes into strChkCA. Otherwise strChkCA stays empty.
+                // result goes into caValues. Otherwise caValues stays empty.
                 if (xmlTemplate.IsNodePresent("/MitezoData/Models/Directory/entityTypes[entityTypeName='mitezo.bizcomponent.dms.model.Document']/caTemplates[mandatory='true']"))
                 {
                     blnTemplateNodePresent = true;
@@ -748,12 +748,12 @@ namespace SelriLio
                     object folderK = "Folder";
                     object folderT = FOLDER;
                     object loginK = "LoginResponse";
-                    object loginT = CAResponse;
+                    object loginT = loginResponse;
                     object strObjTypeK = "ObjectType";
                     object strObjTypeV = objType;
 
                     // Errors in the attribute dialog are logged and swallowed. The document is
-                    // still created with whatever strChkCA holds, possibly an empty string.
+                    // still created with whatever caValues holds, possibly an empty string.
                     try
                     {
                         oPrefVBAColl.Add(ref sessionIDV, ref sessionIDK, ref Missing, ref Missing);
@@ -765,7 +765,7 @@ namespace SelriLio
                         oPrefVBAColl.Add(ref loginT, ref loginK, ref Missing, ref Missing);
                         oPrefVBAColl.Add(ref strObjTypeV, ref strObjTypeK, ref Missing, ref Missing);
 
-                        strChkCA = oCls.ShowCAforDocs(ref oPrefVBAColl);
+                        caValues = oCls.ShowCAforDocs(ref oPrefVBAColl);
 
                     }
                     catch (Exception ex)
@@ -808,7 +808,7 @@ namespace SelriLio
                 {
                     // The name is trimmed so the title matches the text the validator checked. The
                     // selected object id becomes the parent folder.
-                    string strRequest = generateCreateEmptyDocRequestXML(objOption.Text.Trim() , objId, strChkCA, blnTemplateNodePresent);
+                    string strRequest = generateCreateEmptyDocRequestXML(objOption.Text.Trim() , objId, caValues, blnTemplateNodePresent);
                     string sResponse2 = ((IDocumentServices)objDMSAdmin).createEmptyDocuments(sessionID, strRequest, null, 1);
                     // getF5Key is set before the response check and the refresh, as in folder
                     // creation. The view refreshes even if the server reported an error.
@@ -1171,7 +1171,7 @@ namespace SelriLio
             string projId = inparams[5].ToString();
             string projType = inparams[6].ToString();
             string projName = inparams[7].ToString();
-            string CAResponse= singleInstance.loginresponse;
+            string loginResponse= singleInstance.loginresponse;
             // Index 8 is skipped. Index 9 is the operation and index 10 the binder status passed
             // to the helper.
             string strOperation = inparams[9].ToString();
@@ -1183,7 +1183,7 @@ namespace SelriLio
             
             //Get the Selected Node and other info from inparams object
 
-            object strCollBinderowner;
+            object binderObject;
 
             VBA.Collection oBindERVBAColl = null;
             VBA.Collection oReqVBAColl = null;
@@ -1221,7 +1221,7 @@ namespace SelriLio
                 // to decide how the binder opens.
                 objBinder.BinderStatus = strBinderStatus;
 
-                strCollBinderowner = objBinder;
+                binderObject = objBinder;
 
 
                 // Set up the Request Collection
@@ -1230,7 +1230,7 @@ namespace SelriLio
                 object strUserIDK1 = "UserId";
                 object strUserIDV1 = null;
                 object strLoginResponseK = "LoginResponse";
-                object strLoginResponseV = CAResponse;
+                object strLoginResponseV = loginResponse;
                 object strOperationK = "Operation";
                 object strOperationV = strOperation;
 
@@ -1240,7 +1240,7 @@ namespace SelriLio
                 oReqVBAColl.Add(ref strOperationV, ref strOperationK, ref Missing, ref Missing);
                 // The binder goes in unkeyed after the four keyed request entries. The helper
                 // finds it by position.
-                oReqVBAColl.Add(ref strCollBinderowner, ref Missing, ref Missing, ref Missing);
+                oReqVBAColl.Add(ref binderObject, ref Missing, ref Missing, ref Missing);
 
 
                 oCls.OpenBinder(ref oReqVBAColl);
@@ -1282,7 +1282,7 @@ namespace SelriLio
                 strSessionIDV = null;
                 strUserIDK=null;
                 strUserIDV=null;
-                strCollBinderowner = null;
+                binderObject = null;
                 if (oReqVBAColl != null)
                 {
                     Marshal.ReleaseComObject(oReqVBAColl);

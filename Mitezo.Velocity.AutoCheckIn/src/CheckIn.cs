@@ -41,23 +41,23 @@ namespace Mitezo.Velocity.AutoCheckIn
             Collection objColl = helper.CreateVBACollection();
             Collection collInput = helper.CreateVBACollection();
 
-            object sessionID = "SessionId";
-            object userID = "UserId";
-            object Value1 = (object)sessionId;
-            object Key1LoginResponse = "LoginResponse";
-            object Value2 = (object)null;
-            object Value3 = (object)loginResponse;
-            object Value4;
+            object sessionIdKey = "SessionId";
+            object userIdKey = "UserId";
+            object sessionIdValue = sessionId;
+            object loginResponseKey = "LoginResponse";
+            object userIdValue = null;
+            object loginResponseValue = loginResponse;
+            object documentValue;
 
             try
             {
                 doc.objectType = objectType;
                 doc.objectId = objectID;
                 doc.title = objectTitle;
-                object obj = (object)permission;
+                object permissionsValue = permission;
                 // The permission collection holds the single permissions string as one item; it is
                 // not split into separate entries.
-                objColl.Add(ref obj, ref oMissing, ref oMissing, ref oMissing);
+                objColl.Add(ref permissionsValue, ref oMissing, ref oMissing, ref oMissing);
                 doc.permissionColl = objColl;
                 // Writes through parentFolder and latestVersion without creating them, so this
                 // relies on DocumentClass exposing those sub-objects already.
@@ -72,13 +72,13 @@ namespace Mitezo.Velocity.AutoCheckIn
                 doc.parentFolder.objectType = folderType;
                 // The first argument of VBA Collection.Add is the item and the second is the key,
                 // so each value goes in under the named key. The UserId entry is stored as null.
-                collInput.Add(ref Value1, ref sessionID, ref oMissing, ref oMissing);
-                collInput.Add(ref Value2, ref userID, ref oMissing, ref oMissing);
-                collInput.Add(ref Value3, ref Key1LoginResponse, ref oMissing, ref oMissing);
-                Value4 = (object)doc;
+                collInput.Add(ref sessionIdValue, ref sessionIdKey, ref oMissing, ref oMissing);
+                collInput.Add(ref userIdValue, ref userIdKey, ref oMissing, ref oMissing);
+                collInput.Add(ref loginResponseValue, ref loginResponseKey, ref oMissing, ref oMissing);
+                documentValue = doc;
                 // The document is added last and without a key, so it can be reached only by
                 // position.
-                collInput.Add(ref Value4, ref oMissing, ref oMissing, ref oMissing);
+                collInput.Add(ref documentValue, ref oMissing, ref oMissing, ref oMissing);
                 helper.CheckIn(ref collInput);
             }
             catch (Exception e)
@@ -99,13 +99,13 @@ namespace Mitezo.Velocity.AutoCheckIn
                 doc = null;
                 System.Runtime.InteropServices.Marshal.ReleaseComObject(helper);
                 helper = null;
-                sessionID = null;
-                userID = null;
-                Value1 = null;
-                Value2 = null;
-                Value3 = null;
-                Value4 = null;
-                Key1LoginResponse = null;
+                sessionIdKey = null;
+                userIdKey = null;
+                sessionIdValue = null;
+                userIdValue = null;
+                loginResponseValue = null;
+                documentValue = null;
+                loginResponseKey = null;
             }            
         }
     }

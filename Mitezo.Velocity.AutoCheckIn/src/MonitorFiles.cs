@@ -85,12 +85,12 @@ namespace Mitezo.Velocity.AutoCheckIn
             // The file is opened with FileShare.ReadWrite so the settings file can be read while
             // another process still has it open for writing.
             FileStream fileStream = new FileStream(AppPath + "\\CheckoutLocations.xml", FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-            StreamReader stream = new StreamReader(fileStream);
-            string xmlDoc = stream.ReadToEnd();
-            stream.Close();
+            StreamReader streamReader = new StreamReader(fileStream);
+            string xmlText = streamReader.ReadToEnd();
+            streamReader.Close();
             fileStream.Close();
             CXmlReader reader = new CXmlReader();
-            reader.initWithXMLString(xmlDoc);
+            reader.initWithXMLString(xmlText);
             // Each Location element describes one downloaded file. Arrays are sized to the full
             // node count, so entries that are skipped stay null in fsw and wfo.
             CXMLNodeList nodeList = reader.getNodeList("Locations/Location");
@@ -145,8 +145,8 @@ namespace Mitezo.Velocity.AutoCheckIn
             try
             {
                 CheckIn autoCheckIn = new CheckIn();
-                IList iList = ((WatchedFileObject)htbWatchedFiles[e.FullPath.ToUpper()]).getIList();
-                autoCheckIn.ProcessCheckIn(iList);
+                IList fields = ((WatchedFileObject)htbWatchedFiles[e.FullPath.ToUpper()]).getIList();
+                autoCheckIn.ProcessCheckIn(fields);
                 ((FileSystemWatcher)sender).EnableRaisingEvents = false;
             }
             catch (Exception ex)
@@ -170,8 +170,8 @@ namespace Mitezo.Velocity.AutoCheckIn
             try
             {
                 CheckIn autoCheckIn = new CheckIn();
-                IList iList = ((WatchedFileObject)htbWatchedFiles[e.FullPath.ToUpper()]).getIList();
-                autoCheckIn.ProcessCheckIn(iList);
+                IList fields = ((WatchedFileObject)htbWatchedFiles[e.FullPath.ToUpper()]).getIList();
+                autoCheckIn.ProcessCheckIn(fields);
                 ((FileSystemWatcher)sender).EnableRaisingEvents = false;
             }
             catch (Exception ex)

@@ -7,7 +7,7 @@ namespace Mitezo.Velocity.AutoCheckIn
 {
     class WatchedFileObject
     {
-        private IList aList;
+        private IList fields;
 
         internal WatchedFileObject()
         {
@@ -19,20 +19,20 @@ namespace Mitezo.Velocity.AutoCheckIn
         /// </summary>
         internal void store(CXMLNode node)
         {
-            aList = new ArrayList();
-            aList.Add("dummy");
-            aList.Add(getNodeValue("objectId", node));
-            aList.Add(getNodeValue("objectType", node));
-            aList.Add(getNodeValue("Title", node));
-            aList.Add(getNodeValue("Permissions", node));
-            aList.Add(getNodeValue("projectId", node));
-            aList.Add(getNodeValue("projectType", node));
-            aList.Add(getNodeValue("projectName", node));
-            aList.Add(getNodeValue("latestversionid", node));
-            aList.Add(getNodeValue("fileName", node));
-            aList.Add(getNodeValue("folderobjectId", node));
-            aList.Add(getNodeValue("folderTitle", node));
-            aList.Add(getNodeValue("folderobjectType", node));
+            fields = new ArrayList();
+            fields.Add("dummy");
+            fields.Add(getNodeValue("objectId", node));
+            fields.Add(getNodeValue("objectType", node));
+            fields.Add(getNodeValue("Title", node));
+            fields.Add(getNodeValue("Permissions", node));
+            fields.Add(getNodeValue("projectId", node));
+            fields.Add(getNodeValue("projectType", node));
+            fields.Add(getNodeValue("projectName", node));
+            fields.Add(getNodeValue("latestversionid", node));
+            fields.Add(getNodeValue("fileName", node));
+            fields.Add(getNodeValue("folderobjectId", node));
+            fields.Add(getNodeValue("folderTitle", node));
+            fields.Add(getNodeValue("folderobjectType", node));
         }
 
         /// <summary>
@@ -53,7 +53,7 @@ namespace Mitezo.Velocity.AutoCheckIn
 
         internal IList getIList()
         {
-            return (IList)aList;
+            return fields;
         }
     }
 }

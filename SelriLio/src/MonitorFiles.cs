@@ -73,14 +73,14 @@ namespace SelriLio
 			displayMessage("Intializing...");
 			// FileShare.ReadWrite allows the read while another process still has the file open
 			// for writing.
-			FileStream fs = new FileStream(singleInstance.AppPath + @"\CheckoutLocations.xml",
+			FileStream fileStream = new FileStream(singleInstance.AppPath + @"\CheckoutLocations.xml",
 				FileMode.Open,FileAccess.Read,FileShare.ReadWrite);
-			StreamReader r = new StreamReader(fs);
-			string xml = r.ReadToEnd();
-			r.Close();
-			fs.Close();
+			StreamReader streamReader = new StreamReader(fileStream);
+			string xmlText = streamReader.ReadToEnd();
+			streamReader.Close();
+			fileStream.Close();
 			CXmlReader xmlReader = new CXmlReader();
-			xmlReader.initWithXMLString(xml);
+			xmlReader.initWithXMLString(xmlText);
 			
 			CXMLNodeList nlLocations = xmlReader.getNodeList("Locations/Location");
 			if(nlLocations.getLength() > 0)

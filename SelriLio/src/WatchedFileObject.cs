@@ -11,7 +11,7 @@ namespace SelriLio
 	public class WatchedFileObject 
 	{
 		
-		IList aList ;
+		IList fields ;
 		public WatchedFileObject()
 		{
 			
@@ -19,21 +19,21 @@ namespace SelriLio
 		
 		public void store( CXMLNode node )
 		{
-			aList = new ArrayList();
+			fields = new ArrayList();
 			// This placeholder fills index 0, so objectId is at 1 and folderobjectType at 12.
-			aList.Add("dummy");
-			aList.Add( getNodeValue( "objectId" , node ) );
-			aList.Add( getNodeValue( "objectType" , node ) );
-			aList.Add( getNodeValue( "Title" , node ) );
-			aList.Add( getNodeValue( "Permissions" , node ) );
-			aList.Add( getNodeValue( "projectId" , node ) );
-			aList.Add( getNodeValue( "projectType" , node ) );
-			aList.Add( getNodeValue( "projectName" , node ) );
-			aList.Add( getNodeValue( "latestversionid" , node ) );
-			aList.Add( getNodeValue( "fileName" , node ) );
-			aList.Add( getNodeValue( "folderobjectId" , node ) );
-			aList.Add( getNodeValue( "folderTitle" , node) );
-			aList.Add( getNodeValue( "folderobjectType" , node) );
+			fields.Add("dummy");
+			fields.Add( getNodeValue( "objectId" , node ) );
+			fields.Add( getNodeValue( "objectType" , node ) );
+			fields.Add( getNodeValue( "Title" , node ) );
+			fields.Add( getNodeValue( "Permissions" , node ) );
+			fields.Add( getNodeValue( "projectId" , node ) );
+			fields.Add( getNodeValue( "projectType" , node ) );
+			fields.Add( getNodeValue( "projectName" , node ) );
+			fields.Add( getNodeValue( "latestversionid" , node ) );
+			fields.Add( getNodeValue( "fileName" , node ) );
+			fields.Add( getNodeValue( "folderobjectId" , node ) );
+			fields.Add( getNodeValue( "folderTitle" , node) );
+			fields.Add( getNodeValue( "folderobjectType" , node) );
 		}
 
 		public string getNodeValue( string nodeName ,CXMLNode node)
@@ -50,7 +50,7 @@ namespace SelriLio
 		}
 		public IList getIList()
 		{
-			return aList;
+			return fields;
 		}
 	}
 }

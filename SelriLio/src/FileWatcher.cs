@@ -48,18 +48,18 @@ namespace SelriLio
 
         private void fWatcher_Renamed(object sender, RenamedEventArgs e)
         {
-            FileInfo f = new FileInfo(e.FullPath);
+            FileInfo changedFile = new FileInfo(e.FullPath);
             // Names are compared case-insensitively because Windows file names are.
-            if (this.fileNameOnly.ToLower() == f.Name.ToLower())
+            if (this.fileNameOnly.ToLower() == changedFile.Name.ToLower())
             {
                 // Events are switched off before the prompt, since one save raises several events
                 // and each would open its own dialog.
                 fWatcher.EnableRaisingEvents = false;
-                DialogResult RetVal = MessageBox.Show("File " + this.fileNameOnly + " has been modified. Do you wish to save changes to CW", "Velocity", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
-                if (RetVal == DialogResult.OK)
+                DialogResult answer = MessageBox.Show("File " + this.fileNameOnly + " has been modified. Do you wish to save changes to CW", "Velocity", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+                if (answer == DialogResult.OK)
                 {
-                    NeighborhoodClass NClass = ClassNeighborhoodClass.GetClass();
-                    NClass.ProcessCheckin(this.passbackParams);
+                    NeighborhoodClass implementedClass = ClassNeighborhoodClass.GetClass();
+                    implementedClass.ProcessCheckin(this.passbackParams);
                 }
 
                 // Releases the watcher, so the file is watched for one save only.
@@ -70,17 +70,17 @@ namespace SelriLio
 
         private void fWatcher_Changed(object sender, System.IO.FileSystemEventArgs e)
         {
-            FileInfo f = new FileInfo(e.FullPath);
+            FileInfo changedFile = new FileInfo(e.FullPath);
             // The rename handler's rules hold here too: compare names ignoring case and prompt
             // only once.
-            if (this.fileNameOnly.ToLower() == f.Name.ToLower())
+            if (this.fileNameOnly.ToLower() == changedFile.Name.ToLower())
             {
                 fWatcher.EnableRaisingEvents = false;
-                DialogResult RetVal = MessageBox.Show("File " + this.fileNameOnly + " has been modified. Do you wish to save changes to CW", "Velocity", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
-                if (RetVal == DialogResult.OK)
+                DialogResult answer = MessageBox.Show("File " + this.fileNameOnly + " has been modified. Do you wish to save changes to CW", "Velocity", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+                if (answer == DialogResult.OK)
                 {
-                    NeighborhoodClass NClass = ClassNeighborhoodClass.GetClass();
-                    NClass.ProcessCheckin(this.passbackParams);
+                    NeighborhoodClass implementedClass = ClassNeighborhoodClass.GetClass();
+                    implementedClass.ProcessCheckin(this.passbackParams);
                 }
 
                 fWatcher.Dispose(); 

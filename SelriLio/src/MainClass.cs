@@ -35,24 +35,24 @@ namespace SelriLio
 				string pszSrcFile, uint dwSrcAttribs,
 				string pszDestFile, uint dwDestAttribs)
 		{
-			RegistryKey regKeyVersion = Registry.LocalMachine.OpenSubKey(@"Software\Mitezo\ProjectNet\Client");
-			string AppInstallDir = regKeyVersion.GetValue("AppInstallDir").ToString();	 
-			regKeyVersion.Close();
-			string TempAppInstallDir = AppInstallDir + "\\CWDragDropFolder";
+			RegistryKey clientKey = Registry.LocalMachine.OpenSubKey(@"Software\Mitezo\ProjectNet\Client");
+			string AppInstallDir = clientKey.GetValue("AppInstallDir").ToString();	 
+			clientKey.Close();
+			string dragDropFolder = AppInstallDir + "\\CWDragDropFolder";
 			// This is an exact, case-sensitive match on the path.
-			if(pszSrcFile == TempAppInstallDir)
+			if(pszSrcFile == dragDropFolder)
 			{	
 				singleInstance = Singleton.getInstance;
-				object tobj = singleInstance.getfolderObject;
-				IntPtr[] piids = singleInstance.getPidlTemp;
-				if(tobj != null)
+				object dragSource = singleInstance.getfolderObject;
+				IntPtr[] pidls = singleInstance.getPidlTemp;
+				if(dragSource != null)
 				{
-					folderItem fi = (folderItem)tobj;
+					folderItem sourceFolder = (folderItem)dragSource;
 
 					// Keeps only the destination folder, including the trailing backslash. For
 					// example, "C:\out\a.doc" becomes "C:\out\".
 					string destpath = pszDestFile.Substring(0,pszDestFile.LastIndexOf("\\")+1);
-					fi.DoDownload(piids,destpath); 
+					sourceFolder.DoDownload(pidls,destpath); 
 				}
 				// Returns ID_NO even when there is no folder object, so the staging folder itself
 				// is never copied.

@@ -39,7 +39,6 @@ namespace SelriLio
 		#region Required Members
 		public override int DropEffect(int grfKeyState, long pt)
 		{
-			int DROPEFFECT_NONE = 0;
 			return DROPEFFECT_NONE;
 		}
 		#endregion
@@ -107,11 +106,11 @@ namespace SelriLio
 			{
 				if( singleInstance.sessionID != null )
 				{
-					IList ilist = new ArrayList();
-					ilist.Add(singleInstance.sessionID);
-					bool val = implementedClass.Logout(ilist);
+					IList logoutParams = new ArrayList();
+					logoutParams.Add(singleInstance.sessionID);
+					bool loggedOut = implementedClass.Logout(logoutParams);
 
-					if( val )
+					if( loggedOut )
 					{
 						// Clearing bInit makes the next Initialize call set up the class and app
 						// path again. Root.Restore returns null until then.
@@ -137,7 +136,7 @@ namespace SelriLio
 			{
 				this.Initialize();
 				projectItemsList = new ArrayList();
-				IList ResultList = new ArrayList();
+				IList loginResult = new ArrayList();
 				
 				try
 				{     //session already there
@@ -145,7 +144,7 @@ namespace SelriLio
 					// session and login response are reused, in the same two-item order.
 					if(singleInstance.sessionID == null)
 					{
-						ResultList = implementedClass.AuthenticateUser();
+						loginResult = implementedClass.AuthenticateUser();
 						if( singleInstance.sessionID != null )
 						{
 							mf = new MonitorFiles();
@@ -155,17 +154,17 @@ namespace SelriLio
 					else
 					{
 						// already there
-						ResultList.Add(singleInstance.sessionID);
-						ResultList.Add(singleInstance.loginresponse);
+						loginResult.Add(singleInstance.sessionID);
+						loginResult.Add(singleInstance.loginresponse);
 
 					}
 
-					if (ResultList != null)
+					if (loginResult != null)
 					{
-						IList nodelist = implementedClass.getProjects(ResultList);
-						foreach( projectColl ia in nodelist )
+						IList projects = implementedClass.getProjects(loginResult);
+						foreach( projectColl project in projects )
 						{ 
-							projectItemsList.Add (new projectItem(PathData, ia.owner, ia.projectid, ia.projecttype,ia.projectname,ia.permissions));
+							projectItemsList.Add (new projectItem(PathData, project.owner, project.projectid, project.projecttype,project.projectname,project.permissions));
 					
 						}
 					}

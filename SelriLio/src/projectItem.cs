@@ -99,7 +99,6 @@ namespace SelriLio
 		{
 			// No drop effect is offered, so Explorer refuses to drop files or folders onto a
 			// project.
-			int DROPEFFECT_NONE = 0;
 			return DROPEFFECT_NONE;
 		}
 		/// <summary>
@@ -228,10 +227,10 @@ namespace SelriLio
 
 				IList nodelist = implementedClass.getDummyNodes(paramList);
 				items = new ArrayList();
-				foreach( projectColl ia in nodelist )
+				foreach( projectColl node in nodelist )
 				{   
 					// The "" argument fills the slot that Restore fills from the persisted data.
-					items.Add( new folderItem( PathData, ia.title,ia.lockstatus,ia.size,ia.date,ia.version,ia.revision,ia.filename,ia.creator,ia.owner,ia.objectid,ia.objecttype,ia.latestversionid,ia.projectid,ia.projecttype,ia.projectname,ia.permissions, ia.SessionId, ia.loginResponse, "",ia.folderTitle));
+					items.Add( new folderItem( PathData, node.title,node.lockstatus,node.size,node.date,node.version,node.revision,node.filename,node.creator,node.owner,node.objectid,node.objecttype,node.latestversionid,node.projectid,node.projecttype,node.projectname,node.permissions, node.SessionId, node.loginResponse, "",node.folderTitle));
 				}
 				return items;
 			}

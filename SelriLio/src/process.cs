@@ -140,10 +140,10 @@ namespace SelriLio
 		{
 			get
 			{
-				ShellMenuItem[] items = new ShellMenuItem[2];
-				items[0] = CreateExploreMenuItem();
-				items[1] = CreateOpenMenuItem();
-				return items;
+				ShellMenuItem[] menu = new ShellMenuItem[2];
+				menu[0] = CreateExploreMenuItem();
+				menu[1] = CreateOpenMenuItem();
+				return menu;
 			}
 		}
 
@@ -203,18 +203,18 @@ namespace SelriLio
 		{
 			if(items == null)
 			{
-				IList processcoll = new ArrayList();
+				IList instanceParams = new ArrayList();
 				// The parameter order is SessionId, objectid, objecttype, contenttype, projectid,
 				// projecttype, projectname. The implementation reads the parameters by position.
-				processcoll.Add(SessionId);
-				processcoll.Add(objectid);
-				processcoll.Add(objecttype);
-				processcoll.Add(contenttype);
-				processcoll.Add(projectid);
-				processcoll.Add(projecttype);
-				processcoll.Add(projectname);
+				instanceParams.Add(SessionId);
+				instanceParams.Add(objectid);
+				instanceParams.Add(objecttype);
+				instanceParams.Add(contenttype);
+				instanceParams.Add(projectid);
+				instanceParams.Add(projecttype);
+				instanceParams.Add(projectname);
                 
-				processLoglist = implementedClass.getInstancesforProcess(processcoll);
+				processLoglist = implementedClass.getInstancesforProcess(instanceParams);
 				if(processLoglist == null)
 					return new ArrayList();
 				items = new ArrayList();
@@ -259,7 +259,7 @@ namespace SelriLio
 
 		public override IFolderObject Restore(byte[] data)
 		{
-			int restorevariable = 0;
+			int recordKind = 0;
 			string title="";
 			string objectid="";			
 			string objecttype="";
@@ -288,7 +288,7 @@ namespace SelriLio
 				// record, and reading of its strings starts right after that Int32.
 				if(reader.ReadInt32() == 3)
 				{
-					restorevariable = 0;					
+					recordKind = 0;					
 					title = reader.ReadString();
 					objectid = reader.ReadString();
 					objecttype = reader.ReadString();
@@ -305,7 +305,7 @@ namespace SelriLio
 				}
 				else
 				{
-					restorevariable = 1;					 					
+					recordKind = 1;					 					
 					state = reader.ReadString();
 					status = reader.ReadString();
 					ImportanceLevel = reader.ReadString();					
@@ -333,7 +333,7 @@ namespace SelriLio
 			{
 				// A truncated record is still restored. Fields read before the end keep their
 				// values, and the rest stay "".
-				if(restorevariable == 0)
+				if(recordKind == 0)
 				{
 					attrs = 0;
 					return new process(PathData, title, objectid, objecttype,

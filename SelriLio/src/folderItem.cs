@@ -400,8 +400,8 @@ namespace SelriLio
                 fmt.lindex = -1;
                 fmt.tymed = TYMED.TYMED_HGLOBAL;
 
-                bool flag = false;
-                bool drop = false;
+                bool dropRefused = false;
+                bool documentDragged = false;
 
                 STGMEDIUM stgmedium;
                 stgmedium = new STGMEDIUM();
@@ -410,7 +410,7 @@ namespace SelriLio
                 fileNames = ExpHelperObject.CreateVBACollection();
                 // Both calls must succeed with S_OK (0). If there is no CF_HDROP data, nothing at
                 // all happens, including for internal drags.
-                if (pDataObj.QueryGetData(ref fmt) == 0 && pDataObj.GetData(ref fmt, ref stgmedium) == 0)
+                if (pDataObj.QueryGetData(ref fmt) == S_OK && pDataObj.GetData(ref fmt, ref stgmedium) == S_OK)
                 {
                     // Passing uint.MaxValue (0xFFFFFFFF) as the index makes DragQueryFile return
                     // the number of files instead of copying a name.
@@ -442,37 +442,36 @@ namespace SelriLio
                     if (fileNames.Count() != 0)
                     {
 
-                        IList names2 = new ArrayList();
-                        IList indiContents = new ArrayList();
+                        IList uploadParams = new ArrayList();
 
                         // The position of each entry is what the receiving Upload reads. The order
                         // and count must match it, and a null owner window is passed in the ninth
                         // slot.
-                        names2.Add(SingletonClass.Singleton.getInstance.sessionID);
-                        names2.Add(objectid);
-                        names2.Add(objecttype);
-                        names2.Add(title);
-                        names2.Add(permissions);
-                        names2.Add(projectid);
-                        names2.Add(projecttype);
-                        names2.Add(projectname);
+                        uploadParams.Add(SingletonClass.Singleton.getInstance.sessionID);
+                        uploadParams.Add(objectid);
+                        uploadParams.Add(objecttype);
+                        uploadParams.Add(title);
+                        uploadParams.Add(permissions);
+                        uploadParams.Add(projectid);
+                        uploadParams.Add(projecttype);
+                        uploadParams.Add(projectname);
                         System.Windows.Forms.IWin32Window owner = null;
-                        names2.Add(owner);
-                        names2.Add(fileNames);
-                        implementedClass.Upload(names2);
+                        uploadParams.Add(owner);
+                        uploadParams.Add(fileNames);
+                        implementedClass.Upload(uploadParams);
                     }
                     else
                     {
                         singleInstance1 = SingletonClass.Singleton.getInstance;
-                        IFolderObject fi;
-                        fi = (IFolderObject)singleInstance1.getfolderObject;
+                        IFolderObject sourceFolder;
+                        sourceFolder = (IFolderObject)singleInstance1.getfolderObject;
                         // The dragged items are read from the id lists that the Singleton kept
                         // from the drag source, not from pDataObj. The key state kept there also
                         // decides copy versus move.
                         IntPtr[] pidlTemp = singleInstance1.getPidlTemp;
                         int keyState = singleInstance1.getKeyState;
 
-                        IList ParamList1 = new ArrayList();
+                        IList draggedItems = new ArrayList();
 
                         for (int i = 0; i < pidlTemp.Length; i++)
                         {
@@ -486,24 +485,23 @@ namespace SelriLio
                             // type). A move sends only id and type.
                             if (keyState == 9)
                             {
-                                IList ParamList = new ArrayList();
-                                IList dataString = new ArrayList();
+                                IList itemData = new ArrayList();
 
                                 if (fo.GetType().ToString().ToUpper() == "SELRILIO.ITEM")
                                 {
-                                    // drop is set only for document items. It is used later to
+                                    // documentDragged is set only for document items. It is used later to
                                     // reject documents dropped on a top-level node.
-                                    drop = true;
+                                    documentDragged = true;
                                     Item item;
                                     item = (Item)fo;
-                                    dataString.Add(item.GetValueForProperty("ObjectId"));
-                                    dataString.Add(item.GetValueForProperty("ObjectType"));
-                                    dataString.Add(item.GetValueForProperty("Title"));
-                                    dataString.Add(item.GetValueForProperty("Filename"));
-                                    dataString.Add(item.GetValueForProperty("FileType"));
+                                    itemData.Add(item.GetValueForProperty("ObjectId"));
+                                    itemData.Add(item.GetValueForProperty("ObjectType"));
+                                    itemData.Add(item.GetValueForProperty("Title"));
+                                    itemData.Add(item.GetValueForProperty("Filename"));
+                                    itemData.Add(item.GetValueForProperty("FileType"));
                                     // Dropping an item onto the folder it already lives in ends
                                     // the whole operation silently, with no partial copy or move.
-                                    if (objectid == fi.GetValueForProperty("ObjectId"))
+                                    if (objectid == sourceFolder.GetValueForProperty("ObjectId"))
                                     {
                                         return;
                                     }
@@ -512,12 +510,12 @@ namespace SelriLio
                                 {
                                     folderItem foi;
                                     foi = (folderItem)fo;
-                                    dataString.Add(foi.GetValueForProperty("ObjectId"));
-                                    dataString.Add(foi.GetValueForProperty("ObjectType"));
-                                    dataString.Add(foi.GetValueForProperty("Title"));
-                                    dataString.Add(foi.GetValueForProperty("Filename"));
-                                    dataString.Add(foi.GetValueForProperty("FileType"));
-                                    if (objectid == fi.GetValueForProperty("ObjectId"))
+                                    itemData.Add(foi.GetValueForProperty("ObjectId"));
+                                    itemData.Add(foi.GetValueForProperty("ObjectType"));
+                                    itemData.Add(foi.GetValueForProperty("Title"));
+                                    itemData.Add(foi.GetValueForProperty("Filename"));
+                                    itemData.Add(foi.GetValueForProperty("FileType"));
+                                    if (objectid == sourceFolder.GetValueForProperty("ObjectId"))
                                     {
                                         return;
                                     }
@@ -531,23 +529,23 @@ namespace SelriLio
                                 {
                                     return;
                                 }
-                                ParamList1.Add(dataString);
+                                draggedItems.Add(itemData);
 
 
                             }
                             else
                             {
 
-                                IList dataString = new ArrayList();
+                                IList itemData = new ArrayList();
 
                                 if (fo.GetType().ToString().ToUpper() == "SELRILIO.ITEM")
                                 {
-                                    drop = true;
+                                    documentDragged = true;
                                     Item item;
                                     item = (Item)fo;
-                                    dataString.Add(item.GetValueForProperty("ObjectId"));
-                                    dataString.Add(item.GetValueForProperty("ObjectType"));
-                                    if (objectid == fi.GetValueForProperty("ObjectId"))
+                                    itemData.Add(item.GetValueForProperty("ObjectId"));
+                                    itemData.Add(item.GetValueForProperty("ObjectType"));
+                                    if (objectid == sourceFolder.GetValueForProperty("ObjectId"))
                                     {
                                         return;
                                     }
@@ -556,10 +554,10 @@ namespace SelriLio
                                 {
                                     folderItem foi;
                                     foi = (folderItem)fo;
-                                    dataString.Add(foi.GetValueForProperty("ObjectId"));
-                                    dataString.Add(foi.GetValueForProperty("ObjectType"));
+                                    itemData.Add(foi.GetValueForProperty("ObjectId"));
+                                    itemData.Add(foi.GetValueForProperty("ObjectType"));
 
-                                    if (objectid == fi.GetValueForProperty("ObjectId"))
+                                    if (objectid == sourceFolder.GetValueForProperty("ObjectId"))
                                     {
                                         return;
                                     }
@@ -572,7 +570,7 @@ namespace SelriLio
                                 {
                                     return;
                                 }
-                                ParamList1.Add(dataString);
+                                draggedItems.Add(itemData);
                             }
                         }
 
@@ -616,17 +614,17 @@ namespace SelriLio
                             else if (objecttype == "Dummy")
                             {
                                 ParamList.Add("folders");
-                                if (drop == true)
+                                if (documentDragged == true)
                                 {
-                                    flag = true;
+                                    dropRefused = true;
                                     MessageBox.Show("Items of this Type can only be dropped on a folder under the Documents Node");
                                 }
 
                             }
-                            // flag is set only by the document-on-top-level case above.
-                            if (flag != true)
+                            // dropRefused is set only by the document-on-top-level case above.
+                            if (dropRefused != true)
                             {
-                                implementedClass.ProcessDragDropCopyTo(ParamList1, ParamList);
+                                implementedClass.ProcessDragDropCopyTo(draggedItems, ParamList);
                             }
                         }
                         else
@@ -664,17 +662,17 @@ namespace SelriLio
                             else if (objecttype == "Dummy")
                             {
                                 ParamList.Add("folders");
-                                if (drop == true)
+                                if (documentDragged == true)
                                 {
-                                    flag = true;
+                                    dropRefused = true;
                                     MessageBox.Show("Items of this Type can only be dropped on a folder under the Documents Node");
                                 }
 
                             }
 
-                            if (flag != true)
+                            if (dropRefused != true)
                             {
-                                implementedClass.ProcessDragDropMoveTo(ParamList1, ParamList);
+                                implementedClass.ProcessDragDropMoveTo(draggedItems, ParamList);
                             }
                         }
                     }
@@ -1759,27 +1757,26 @@ namespace SelriLio
         /// </summary>
         public void Upload(object sender, System.EventArgs args)
         {
-            IList names2 = new ArrayList();
-            IList indiContents = new ArrayList();
+            IList uploadParams = new ArrayList();
             ExplorerHelper.ExplorerHelperClass ExpHelperObject = null;
             VBA.Collection fileNames = null;
             try
             {
-                names2.Add(SingletonClass.Singleton.getInstance.sessionID);
-                names2.Add(objectid);
-                names2.Add(objecttype);
-                names2.Add(title);
-                names2.Add(permissions);
-                names2.Add(projectid);
-                names2.Add(projecttype);
-                names2.Add(projectname);
+                uploadParams.Add(SingletonClass.Singleton.getInstance.sessionID);
+                uploadParams.Add(objectid);
+                uploadParams.Add(objecttype);
+                uploadParams.Add(title);
+                uploadParams.Add(permissions);
+                uploadParams.Add(projectid);
+                uploadParams.Add(projecttype);
+                uploadParams.Add(projectname);
 
                 System.Windows.Forms.IWin32Window window1 = (IWin32Window)sender;
-                names2.Add(window1);
+                uploadParams.Add(window1);
                 ExpHelperObject = new ExplorerHelper.ExplorerHelperClassClass();
                 fileNames = ExpHelperObject.CreateVBACollection();
-                names2.Add(fileNames);
-                implementedClass.Upload(names2);
+                uploadParams.Add(fileNames);
+                implementedClass.Upload(uploadParams);
             }
             catch (Exception e)
             {
@@ -1866,7 +1863,7 @@ namespace SelriLio
         {
             // Records which layout is being read. If the stream ends early, the catch block uses
             // this to build the same kind of object from whatever fields were read so far.
-            int endofstream = 0;
+            int recordKind = 0;
             string ftitle = "";
             string flockstatus = "";
             string fsize = "";
@@ -1883,9 +1880,9 @@ namespace SelriLio
             string fprojecttype = "";
             string fprojectname = "";
             string fpermissions = "";
-            string folderj = "";
-            string folderjTitle = "";
-            FolderAttributes folderkattrs;
+            string ffolderType = "";
+            string fparentFolderTitle = "";
+            FolderAttributes fattrs;
 
             string fstatus = "";
             string fcontenttype = "";
@@ -1914,14 +1911,14 @@ namespace SelriLio
                 MemoryStream cmem = new MemoryStream(data);
                 BinaryReader br1 = new BinaryReader(cmem, System.Text.Encoding.Default);
                 //This data is read to distinguish between the folder, process log, item and binder.
-                int identifier1 = br1.ReadInt32();
-                if (identifier1 == 1)
+                int tag = br1.ReadInt32();
+                if (tag == 1)
                 {//folderitem
                     // The field order below mirrors Persist: title, lockstatus, size, date,
                     // version, revision, filename, creator, owner, objectid, objecttype,
                     // latestversionid, projectid, projecttype, projectname, permissions,
                     // folderType, parentFolderTitle, then the attributes as an Int32.
-                    endofstream = 0;
+                    recordKind = 0;
                     ftitle = br1.ReadString();
                     flockstatus = br1.ReadString();
                     fsize = br1.ReadString();
@@ -1938,9 +1935,9 @@ namespace SelriLio
                     fprojecttype = br1.ReadString();
                     fprojectname = br1.ReadString();
                     fpermissions = br1.ReadString();
-                    folderj = br1.ReadString();
-                    folderjTitle = br1.ReadString();
-                    folderkattrs = (FolderAttributes)br1.ReadInt32();
+                    ffolderType = br1.ReadString();
+                    fparentFolderTitle = br1.ReadString();
+                    fattrs = (FolderAttributes)br1.ReadInt32();
 
                     //avoid deleted object frm showing up when FO is just deleted
                     if ((GlobalVars.DeletedFolders != null) && (GlobalVars.DeletedFolders.Count > 0) &&
@@ -1964,12 +1961,12 @@ namespace SelriLio
                     // from the folder doing the restore.
                     return new folderItem(PathData, ftitle, flockstatus, fsize, fdate, fversion, frevision,
                         ffilename, fcreator, fowner, fobjectid, fobjecttype, flatestversionid, fprojectid, fprojecttype,
-                        fprojectname, fpermissions, this.SessionId, this.loginResponse, folderj, folderjTitle, folderkattrs);
+                        fprojectname, fpermissions, this.SessionId, this.loginResponse, ffolderType, fparentFolderTitle, fattrs);
 
                 }
-                else if (identifier1 == 3)
+                else if (tag == 3)
                 {//process log item
-                    endofstream = 1;
+                    recordKind = 1;
                     ftitle1 = br1.ReadString();
                     fobjectid1 = br1.ReadString();
                     fobjecttype1 = br1.ReadString();
@@ -1981,9 +1978,9 @@ namespace SelriLio
                     return new process(PathData, ftitle1, fobjectid1, fobjecttype1, fcontenttype, fstatus, fprojectid1,
                         fprojecttype1, fprojectname1, this.SessionId);
                 }
-                else if (identifier1 == 5)
+                else if (tag == 5)
                 {//binder item
-                    endofstream = 2;
+                    recordKind = 2;
                     ftitle = br1.ReadString();
                     flockstatus = br1.ReadString();
                     fdate = br1.ReadString();
@@ -2025,7 +2022,7 @@ namespace SelriLio
                 }
                 else
                 {//document item
-                    endofstream = 3;
+                    recordKind = 3;
                     ftitle = br1.ReadString();
                     flockstatus = br1.ReadString();
                     fsize = br1.ReadString();
@@ -2058,21 +2055,21 @@ namespace SelriLio
             }
             catch (System.IO.EndOfStreamException)
             {
-                if (endofstream == 0)
+                if (recordKind == 0)
                 {
                     // A folder whose stream ended before the attributes Int32 is restored with no
                     // attribute flags set.
-                    folderkattrs = 0;
+                    fattrs = 0;
                     return new folderItem(PathData, ftitle, flockstatus, fsize, fdate, fversion, frevision,
                         ffilename, fcreator, fowner, fobjectid, fobjecttype, flatestversionid, fprojectid, fprojecttype,
-                        fprojectname, fpermissions, this.SessionId, this.loginResponse, folderj, folderjTitle, folderkattrs);
+                        fprojectname, fpermissions, this.SessionId, this.loginResponse, ffolderType, fparentFolderTitle, fattrs);
 
                 }
-                else if (endofstream == 1)
+                else if (recordKind == 1)
                 {
                     return new process(PathData, ftitle1, fobjectid1, fobjecttype1, fcontenttype, fstatus, fprojectid1, fprojecttype1, fprojectname1, this.SessionId);
                 }
-                else if (endofstream == 2)
+                else if (recordKind == 2)
                 {
                     return new BinderItem(ftitle, flockstatus, fdate,
                         frevision, fcreator, fowner, fobjectid, fobjecttype,
@@ -2406,7 +2403,7 @@ namespace SelriLio
         /// </summary>
         public ShellMenuItem[] DummyFolderMenuItemsMultiSelect(IFolderObject[] fos)
         {
-            string foldper;
+            string itemPermission;
             int folderCount = 0;
             int folderEnterPrise = 0;
             int folderFC = 0;
@@ -2414,7 +2411,7 @@ namespace SelriLio
             int folderP = 0;
             int folderTE = 0;
             string newPermission = "";
-            foldper = "";
+            itemPermission = "";
             // Set when any selected item is a binder. A selection that contains a binder gets a
             // menu without Copy To and Move To.
             bool binder = false;
@@ -2423,29 +2420,29 @@ namespace SelriLio
             {
                 // Type names are compared exactly, including namespace and case. Renaming a class
                 // or moving it to another namespace silently drops it from the permission count.
-                switch (((IFolderObject)fos[i]).GetType().ToString())
+                switch (fos[i].GetType().ToString())
                 {
                     case "SelriLio.folderItem":
                         {
                             folderItem foi = (folderItem)fos[i];
-                            foldper = foi.permissions;
+                            itemPermission = foi.permissions;
                             break;
                         }
                     case "SelriLio.Item":
                         {
 
                             Item it = (Item)fos[i];
-                            foldper = it.GetValueForProperty("permissions");
+                            itemPermission = it.GetValueForProperty("permissions");
                             break;
                         }
                     case "SelriLio.BinderItem":
                         {
                             binder = true;
                             BinderItem bi = (BinderItem)fos[i];
-                            foldper = bi.GetValueForProperty("permissions");
+                            itemPermission = bi.GetValueForProperty("permissions");
                             break;
                         }
-                    // For an item of another type, foldper keeps the previous item's permission.
+                    // For an item of another type, itemPermission keeps the previous item's permission.
                     // For the first item it stays empty, which counts as the lowest level.
                     default:
                         {
@@ -2455,7 +2452,7 @@ namespace SelriLio
                 // Each level also increments the counters of every level below it. So folderTE
                 // counts the items holding at least TRANSPORTEXPORT, folderP those holding at
                 // least PUBLISH, and so on. folderCount is the total number of items.
-                switch (foldper.ToUpper())
+                switch (itemPermission.ToUpper())
                 {
                     case ENTERPRISE:
                         folderCount++;

@@ -20,7 +20,7 @@ namespace SelriLio
 	
 	public class BinderItem : DefaultFolderObject 
 	{
-		private FolderAttributes attrs = 0;
+		private FolderAttributes attrs = FolderAttributes.None;
 
 		/// <summary>
 		/// Builds a binder from values already fetched from the server; every string is kept as
@@ -189,8 +189,7 @@ namespace SelriLio
 		public override int DropEffect(int grfKeyState, long pt)
 		{
 			// Binders never accept dropped items, whatever the key state or point.
-			int retVal = DROPEFFECT_NONE;
-			return retVal;
+			return DROPEFFECT_NONE;
 		}
 		/// <summary>
 		/// Provider provides the value for each column requested.

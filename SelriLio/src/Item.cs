@@ -55,7 +55,7 @@ namespace SelriLio
         /// <summary>
         /// Starts with no attributes until the Attributes property is first read.
         /// </summary>
-        FolderAttributes attrs = (FolderAttributes)0;
+        FolderAttributes attrs = FolderAttributes.None;
         NeighborhoodClass implementedClass;
 
         public Item(string title, string lockstatus, string size, string date, string version, string revision, string filename, string creator, string owner, string objectid, string objecttype, string latestversionid, string projectid, string projecttype, string projectname, string permissions, string SessionId, string loginResponse, string folderobjectId, string folderTitle, string folderobjectType, bool isEmptyDoc, string documentNumber)
@@ -112,26 +112,26 @@ namespace SelriLio
             string fileSize = "";
             if (Item.IsNumeric(size))
             {
-                long fileSize1 = Convert.ToInt64(size);
-                if (fileSize1 == 0)
+                long byteCount = Convert.ToInt64(size);
+                if (byteCount == 0)
                 {
                     fileSize = "0 KB";
                 }
-                else if (((fileSize1 / 1024) < 1))
+                else if (((byteCount / 1024) < 1))
                 {
                     fileSize = "1 KB";
                 }
-                else if ((fileSize1 / 1024) >= 1000)
+                else if ((byteCount / 1024) >= 1000)
                 {
                     // Integer division truncates at each step, so the MB figure is whole megabytes
                     // reached through 1000 KB, not 1024. For example, 2,048,000 bytes is 2000 KB,
                     // which shows as "2 MB", and 1,536,000 bytes is 1500 KB, which shows as "1
                     // MB".
-                    fileSize = (fileSize1 / 1024 / 1000) + " MB";
+                    fileSize = (byteCount / 1024 / 1000) + " MB";
                 }
                 else
                 {
-                    fileSize = (fileSize1 / 1024) + " KB";
+                    fileSize = (byteCount / 1024) + " KB";
                 }
             }
             // A size that does not parse as a whole number gives an empty string, and the Size
@@ -163,45 +163,45 @@ namespace SelriLio
                     // non-empty document.
                     if (isEmptyDoc == true)
                     {
-                        return (FolderAttributes)0;
+                        return FolderAttributes.None;
                     }
                     else
                     {
-                        attrs = (FolderAttributes)(FolderAttributes.AllFolders | FolderAttributes.Filter);
+                        attrs = FolderAttributes.AllFolders | FolderAttributes.Filter;
                         return attrs;
                     }
                 case MODIFY:
                     if (isEmptyDoc == true)
                     {
-                        return (FolderAttributes)0;
+                        return FolderAttributes.None;
                     }
                     else
                     {
-                        attrs = (FolderAttributes)(FolderAttributes.AllFolders | FolderAttributes.Filter);
+                        attrs = FolderAttributes.AllFolders | FolderAttributes.Filter;
                         return attrs;
                     }
                 case PUBLISH:
                     if (isEmptyDoc == true)
                     {
-                        return (FolderAttributes)0;
+                        return FolderAttributes.None;
                     }
                     else
                     {
-                        attrs = (FolderAttributes)(FolderAttributes.AllFolders | FolderAttributes.Filter);
+                        attrs = FolderAttributes.AllFolders | FolderAttributes.Filter;
                         return attrs;
                     }
                 case TRANSPORTEXPORT:
                     if (isEmptyDoc == true)
                     {
-                        return (FolderAttributes)0;
+                        return FolderAttributes.None;
                     }
                     else
                     {
-                        attrs = (FolderAttributes)(FolderAttributes.AllFolders | FolderAttributes.Filter);
+                        attrs = FolderAttributes.AllFolders | FolderAttributes.Filter;
                         return attrs;
                     }
             }
-            return (FolderAttributes)0; 
+            return FolderAttributes.None; 
         }
         #endregion
         #region Storage Methods
@@ -221,7 +221,7 @@ namespace SelriLio
                 // The leading 2 is written before any field. After it, the order of the writes is
                 // the stored layout, because each value is placed by position only, so reordering
                 // or inserting fields changes what every later position holds.
-                binaryWriter.Write((int)2);
+                binaryWriter.Write(2);
                 binaryWriter.Write(this.title);
                 binaryWriter.Write(this.lockstatus);
                 binaryWriter.Write(this.size);
@@ -262,8 +262,7 @@ namespace SelriLio
         public override int DropEffect(int grfKeyState, long pt)
         {
             // Always reports no drop effect, so nothing can be dropped onto a document.
-            int iEffect = 0;
-            return iEffect;
+            return DROPEFFECT_NONE;
         }
         #endregion
         #region IFolderObject Members

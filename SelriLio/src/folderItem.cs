@@ -67,7 +67,7 @@ namespace SelriLio
 
         private int m_PreferredDropEffect;
         private int m_CWExtensionData;
-        private FolderAttributes attrs = 0;
+        private FolderAttributes attrs = FolderAttributes.None;
         public int S_OK = 0;
 
         // columns for ListView    
@@ -2059,7 +2059,7 @@ namespace SelriLio
                 {
                     // A folder whose stream ended before the attributes Int32 is restored with no
                     // attribute flags set.
-                    fattrs = 0;
+                    fattrs = FolderAttributes.None;
                     return new folderItem(PathData, ftitle, flockstatus, fsize, fdate, fversion, frevision,
                         ffilename, fcreator, fowner, fobjectid, fobjecttype, flatestversionid, fprojectid, fprojecttype,
                         fprojectname, fpermissions, this.SessionId, this.loginResponse, ffolderType, fparentFolderTitle, fattrs);

@@ -110,7 +110,7 @@ namespace SelriLio
 		{
 		}
 
-		FolderAttributes attrs = 0;
+		FolderAttributes attrs = FolderAttributes.None;
 		protected process(byte[][] pathData, string title, string objectid, string objecttype, string contenttype,
 			string status, string projectid, string projecttype, string projectname, string SessionId, FolderAttributes attrs)
 		{
@@ -335,7 +335,7 @@ namespace SelriLio
 				// values, and the rest stay "".
 				if(recordKind == 0)
 				{
-					attrs = 0;
+					attrs = FolderAttributes.None;
 					return new process(PathData, title, objectid, objecttype,
 						contenttype, status, projectid, projecttype, projectname, sessionId, attrs);
 				}

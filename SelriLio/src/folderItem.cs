@@ -54,7 +54,7 @@ namespace SelriLio
         private string parentFolderTitle;
 
         private SingletonClass.Singleton singleInstance1;
-        private IFolderObject[] fos1;
+        private IFolderObject[] selectedItems;
 
         NeighborhoodClass implementedClass;
         // list sof items
@@ -1228,7 +1228,7 @@ namespace SelriLio
             }
         }
         /// <summary>
-        /// Acts on fos1, the selection saved when the multi-select menu was built. This folder's
+        /// Acts on selectedItems, the selection saved when the multi-select menu was built. This folder's
         /// own id and type follow the window in the parameter list.
         /// </summary>
         public void MoveToMultiSelect(object sender, System.EventArgs args)
@@ -1243,7 +1243,7 @@ namespace SelriLio
             ParamList1.Add(projecttype);
             ParamList1.Add(projectid);
             ParamList1.Add("ID_MOVETO");
-            implementedClass.MultiSelectProcessMoveTo(fos1, ParamList1);
+            implementedClass.MultiSelectProcessMoveTo(selectedItems, ParamList1);
         }
         // delete the selected folders and documents ...  covers for single and multiple selection 
         public void DeleteMultiSelect(object sender, System.EventArgs args)
@@ -1252,12 +1252,12 @@ namespace SelriLio
             System.Windows.Forms.IWin32Window window1 = (IWin32Window)sender;
             ParamList1.Add(window1);
 
-            implementedClass.MultiSelectProcessDelete(fos1, ParamList1);
+            implementedClass.MultiSelectProcessDelete(selectedItems, ParamList1);
         }
         public void SecurityMultiSelect(object sender, System.EventArgs args)
         {
 
-            implementedClass.MultiSelectSecurity(fos1);
+            implementedClass.MultiSelectSecurity(selectedItems);
 
         }
         /// <summary>
@@ -1421,9 +1421,9 @@ namespace SelriLio
 
             // Items of other types add nothing. A selection made up only of those ends with a
             // count of 0 and gets the "same Type" message.
-            for (uint i = 0; i < fos1.Length; i++)
+            for (uint i = 0; i < selectedItems.Length; i++)
             {
-                switch (fos1[i].GetType().ToString())
+                switch (selectedItems[i].GetType().ToString())
                 {
                     case "SelriLio.folderItem":
                         {
@@ -1471,7 +1471,7 @@ namespace SelriLio
                 }
                 else
                 {
-                    implementedClass.MultiSelectLock(fos1, outP);
+                    implementedClass.MultiSelectLock(selectedItems, outP);
                 }
             }
             else
@@ -1492,9 +1492,9 @@ namespace SelriLio
             System.Windows.Forms.IWin32Window window1 = (IWin32Window)sender;
             outP.Add(window1);
 
-            for (uint i = 0; i < fos1.Length; i++)
+            for (uint i = 0; i < selectedItems.Length; i++)
             {
-                switch (fos1[i].GetType().ToString())
+                switch (selectedItems[i].GetType().ToString())
                 {
                     case "SelriLio.folderItem":
                         {
@@ -1541,7 +1541,7 @@ namespace SelriLio
                 }
                 else
                 {
-                    implementedClass.MultiSelectUnLock(fos1, outP);
+                    implementedClass.MultiSelectUnLock(selectedItems, outP);
                 }
             }
             else
@@ -1568,9 +1568,9 @@ namespace SelriLio
             outP.Add(projectname);
             outP.Add(projecttype);
             outP.Add(projectid);
-            for (uint i = 0; i < fos1.Length; i++)
+            for (uint i = 0; i < selectedItems.Length; i++)
             {
-                switch (fos1[i].GetType().ToString())
+                switch (selectedItems[i].GetType().ToString())
                 {
                     case "SelriLio.folderItem":
                         {
@@ -1625,7 +1625,7 @@ namespace SelriLio
                 {
                     outP.Add("FI");
                 }
-                implementedClass.MultiSelectProcessProperties(fos1, outP);
+                implementedClass.MultiSelectProcessProperties(selectedItems, outP);
             }
             else
             {
@@ -1644,7 +1644,7 @@ namespace SelriLio
             ParamList1.Add(projecttype);
             ParamList1.Add(projectid);
             ParamList1.Add("ID_COPYTO");
-            implementedClass.MultiSelectProcessCopyTo(fos1, ParamList1);
+            implementedClass.MultiSelectProcessCopyTo(selectedItems, ParamList1);
         }
         /// <summary>
         /// Top-level nodes search the whole project. Ordinary folders search only their own
@@ -1801,7 +1801,7 @@ namespace SelriLio
             ParamList1.Add(projectid);
             ParamList1.Add(projecttype);
             ParamList1.Add(projectname);
-            implementedClass.MultiSelectDownload(fos1, ParamList1);
+            implementedClass.MultiSelectDownload(selectedItems, ParamList1);
         }
         public void Download(object sender, System.EventArgs args)
         {
@@ -2398,7 +2398,7 @@ namespace SelriLio
         /// <summary>
         /// Works out one effective permission for a multi-selection, taking the lowest level held
         /// by any selected item, and builds the matching menu. It also stores the selection in
-        /// fos1, which the MultiSelect handlers later act on. This is why those handlers depend on
+        /// selectedItems, which the MultiSelect handlers later act on. This is why those handlers depend on
         /// this menu having been built first.
         /// </summary>
         public ShellMenuItem[] DummyFolderMenuItemsMultiSelect(IFolderObject[] fos)
@@ -2415,7 +2415,7 @@ namespace SelriLio
             // Set when any selected item is a binder. A selection that contains a binder gets a
             // menu without Copy To and Move To.
             bool binder = false;
-            fos1 = fos;
+            selectedItems = fos;
             for (uint i = 0; i < fos.Length; i++)
             {
                 // Type names are compared exactly, including namespace and case. Renaming a class

@@ -1411,9 +1411,9 @@ namespace SelriLio
         /// </summary>
         public void LockMultiSelect(object sender, System.EventArgs args)
         {
-            bool item = false;
-            bool binder = false;
-            bool folder = false;
+            bool hasItem = false;
+            bool hasBinder = false;
+            bool hasFolder = false;
             IList DistinctList = new ArrayList();
             IList outP = new ArrayList();
             System.Windows.Forms.IWin32Window window1 = (IWin32Window)sender;
@@ -1427,27 +1427,27 @@ namespace SelriLio
                 {
                     case "SelriLio.folderItem":
                         {
-                            if (folder != true)
+                            if (hasFolder != true)
                             {
-                                folder = true;
+                                hasFolder = true;
                                 DistinctList.Add("1");
                             }
                             break;
                         }
                     case "SelriLio.Item":
                         {
-                            if (item != true)
+                            if (hasItem != true)
                             {
-                                item = true;
+                                hasItem = true;
                                 DistinctList.Add("1");
                             }
                             break;
                         }
                     case "SelriLio.BinderItem":
                         {
-                            if (binder != true)
+                            if (hasBinder != true)
                             {
-                                binder = true;
+                                hasBinder = true;
                                 DistinctList.Add("1");
                             }
                             break;
@@ -1465,7 +1465,7 @@ namespace SelriLio
 
             if (DistinctList.Count == 1)
             {
-                if (folder == true)
+                if (hasFolder == true)
                 {
                     MessageBox.Show("Lock is available only for Document and Binder Items");
                 }
@@ -1484,9 +1484,9 @@ namespace SelriLio
         /// </summary>
         public void UnLockMultiSelect(object sender, System.EventArgs args)
         {
-            bool item = false;
-            bool binder = false;
-            bool folder = false;
+            bool hasItem = false;
+            bool hasBinder = false;
+            bool hasFolder = false;
             IList DistinctList = new ArrayList();
             IList outP = new ArrayList();
             System.Windows.Forms.IWin32Window window1 = (IWin32Window)sender;
@@ -1498,27 +1498,27 @@ namespace SelriLio
                 {
                     case "SelriLio.folderItem":
                         {
-                            if (folder != true)
+                            if (hasFolder != true)
                             {
-                                folder = true;
+                                hasFolder = true;
                                 DistinctList.Add("1");
                             }
                             break;
                         }
                     case "SelriLio.Item":
                         {
-                            if (item != true)
+                            if (hasItem != true)
                             {
-                                item = true;
+                                hasItem = true;
                                 DistinctList.Add("1");
                             }
                             break;
                         }
                     case "SelriLio.BinderItem":
                         {
-                            if (binder != true)
+                            if (hasBinder != true)
                             {
-                                binder = true;
+                                hasBinder = true;
                                 DistinctList.Add("1");
                             }
                             break;
@@ -1535,7 +1535,7 @@ namespace SelriLio
             }
             if (DistinctList.Count == 1)
             {
-                if (folder == true)
+                if (hasFolder == true)
                 {
                     MessageBox.Show("Lock is available only for Document and Binder Items");
                 }
@@ -1556,9 +1556,9 @@ namespace SelriLio
         /// </summary>
         public void PropertiesMultiSelect(object sender, System.EventArgs args)
         {
-            bool item = false;
-            bool binder = false;
-            bool folder = false;
+            bool hasItem = false;
+            bool hasBinder = false;
+            bool hasFolder = false;
             IList DistinctList = new ArrayList();
             IList outP = new ArrayList();
             System.Windows.Forms.IWin32Window window1 = (IWin32Window)sender;
@@ -1574,27 +1574,27 @@ namespace SelriLio
                 {
                     case "SelriLio.folderItem":
                         {
-                            if (folder != true)
+                            if (hasFolder != true)
                             {
-                                folder = true;
+                                hasFolder = true;
                                 DistinctList.Add("1");
                             }
                             break;
                         }
                     case "SelriLio.Item":
                         {
-                            if (item != true)
+                            if (hasItem != true)
                             {
-                                item = true;
+                                hasItem = true;
                                 DistinctList.Add("1");
                             }
                             break;
                         }
                     case "SelriLio.BinderItem":
                         {
-                            if (binder != true)
+                            if (hasBinder != true)
                             {
-                                binder = true;
+                                hasBinder = true;
                                 DistinctList.Add("1");
                             }
                             break;
@@ -1612,16 +1612,16 @@ namespace SelriLio
             // With exactly one type present, exactly one of these codes is appended.
             if (DistinctList.Count == 1)
             {
-                if (folder == true)
+                if (hasFolder == true)
                 {
                     outP.Add("FO");
                 }
-                if (binder == true)
+                if (hasBinder == true)
                 {
                     outP.Add("BI");
                 }
 
-                if (item == true)
+                if (hasItem == true)
                 {
                     outP.Add("FI");
                 }
@@ -2414,7 +2414,7 @@ namespace SelriLio
             itemPermission = "";
             // Set when any selected item is a binder. A selection that contains a binder gets a
             // menu without Copy To and Move To.
-            bool binder = false;
+            bool hasBinder = false;
             selectedItems = fos;
             for (uint i = 0; i < fos.Length; i++)
             {
@@ -2437,7 +2437,7 @@ namespace SelriLio
                         }
                     case "SelriLio.BinderItem":
                         {
-                            binder = true;
+                            hasBinder = true;
                             BinderItem bi = (BinderItem)fos[i];
                             itemPermission = bi.GetValueForProperty("permissions");
                             break;
@@ -2532,7 +2532,7 @@ namespace SelriLio
             switch (newPermission.ToUpper())
             {
                 case TRANSPORTEXPORT:
-                    if (binder == true)
+                    if (hasBinder == true)
                     {
                         return new ShellMenuItem[] {
 						new ShellMenuItem(rm.GetString("Delete"), rm.GetString("Delete"), false, false, false, new EventHandler(DeleteMultiSelect)),
@@ -2567,7 +2567,7 @@ namespace SelriLio
 					};
                     }
                 case PUBLISH:
-                    if (binder == true)
+                    if (hasBinder == true)
                     {
                         return new ShellMenuItem[] {
 						new ShellMenuItem(rm.GetString("Delete"), rm.GetString("Delete"), false, false, false, new EventHandler(DeleteMultiSelect)),
@@ -2601,7 +2601,7 @@ namespace SelriLio
 					};
                     }
                 case MODIFY:
-                    if (binder == true)
+                    if (hasBinder == true)
                     {
                         return new ShellMenuItem[] {
 						new ShellMenuItem(rm.GetString("Delete"), rm.GetString("Delete"), false, false, false, new EventHandler(DeleteMultiSelect)),
@@ -2635,7 +2635,7 @@ namespace SelriLio
 					};
                     }
                 case FULLCONTROL:
-                    if (binder == true)
+                    if (hasBinder == true)
                     {
                         return new ShellMenuItem[] {
 						new ShellMenuItem(rm.GetString("Delete"), rm.GetString("Delete"), true, false, false, new EventHandler(DeleteMultiSelect)),
@@ -2669,7 +2669,7 @@ namespace SelriLio
 					};
                     }
                 case ENTERPRISE:
-                    if (binder == true)
+                    if (hasBinder == true)
                     {
                         return new ShellMenuItem[] {
 						new ShellMenuItem(rm.GetString("Delete"), rm.GetString("Delete"), true, false, false, new EventHandler(DeleteMultiSelect)),
@@ -2703,7 +2703,7 @@ namespace SelriLio
 					};
                     }
                 default:
-                    if (binder == true)
+                    if (hasBinder == true)
                     {
                         return new ShellMenuItem[] {
 						new ShellMenuItem(rm.GetString("Delete"), rm.GetString("Delete"), false, false, false, new EventHandler(DeleteMultiSelect)),

@@ -922,55 +922,55 @@ namespace SelriLio
                 ItemId itemid1 = ItemId.Create(apidl[j]);
                 byte[] idata = itemid1.GetData();
                 IFolderObject fo = Restore(idata);
-                IList outP = new ArrayList();
-                System.Object outDparam = new System.Object();
+                IList itemParams = new ArrayList();
+                System.Object downloadObject = new System.Object();
                 if (fo.GetType().ToString().ToUpper() == "SELRILIO.ITEM")
                 {
                     Item item;
                     item = (Item)fo;
-                    outP.Add(item.GetValueForProperty("ObjectId"));
-                    outP.Add(item.GetValueForProperty("ObjectType"));
-                    outP.Add(item.GetValueForProperty("Title"));
-                    outP.Add(item.GetValueForProperty("Permissions"));
-                    outP.Add(item.GetValueForProperty("ProjectId"));
-                    outP.Add(item.GetValueForProperty("ProjectType"));
-                    outP.Add(item.GetValueForProperty("ProjectName"));
-                    outP.Add(item.GetValueForProperty("LatestVersionId"));
-                    outP.Add(item.GetValueForProperty("FileName"));
-                    outDparam = implementedClass.createDownloadObjects(outP);
-                    outData.Add(outDparam);
+                    itemParams.Add(item.GetValueForProperty("ObjectId"));
+                    itemParams.Add(item.GetValueForProperty("ObjectType"));
+                    itemParams.Add(item.GetValueForProperty("Title"));
+                    itemParams.Add(item.GetValueForProperty("Permissions"));
+                    itemParams.Add(item.GetValueForProperty("ProjectId"));
+                    itemParams.Add(item.GetValueForProperty("ProjectType"));
+                    itemParams.Add(item.GetValueForProperty("ProjectName"));
+                    itemParams.Add(item.GetValueForProperty("LatestVersionId"));
+                    itemParams.Add(item.GetValueForProperty("FileName"));
+                    downloadObject = implementedClass.createDownloadObjects(itemParams);
+                    outData.Add(downloadObject);
                 }
                 else if (fo.GetType().ToString().ToUpper() == "SELRILIO.FOLDERITEM")
                 {
                     folderItem foi;
                     foi = (folderItem)fo;
 
-                    outP.Add(foi.GetValueForProperty("ObjectId"));
-                    outP.Add(foi.GetValueForProperty("ObjectType"));
-                    outP.Add(foi.GetValueForProperty("Title"));
-                    outP.Add(foi.GetValueForProperty("Permissions"));
-                    outP.Add(foi.GetValueForProperty("ProjectId"));
-                    outP.Add(foi.GetValueForProperty("ProjectType"));
-                    outP.Add(foi.GetValueForProperty("ProjectName"));
+                    itemParams.Add(foi.GetValueForProperty("ObjectId"));
+                    itemParams.Add(foi.GetValueForProperty("ObjectType"));
+                    itemParams.Add(foi.GetValueForProperty("Title"));
+                    itemParams.Add(foi.GetValueForProperty("Permissions"));
+                    itemParams.Add(foi.GetValueForProperty("ProjectId"));
+                    itemParams.Add(foi.GetValueForProperty("ProjectType"));
+                    itemParams.Add(foi.GetValueForProperty("ProjectName"));
 
 
-                    outDparam = implementedClass.createDownloadObjects(outP);
-                    outData.Add(outDparam);
+                    downloadObject = implementedClass.createDownloadObjects(itemParams);
+                    outData.Add(downloadObject);
                 }
                 else if (fo.GetType().ToString().ToUpper() == "SELRILIO.BINDERITEM")
                 {
                     BinderItem bi;
                     bi = (BinderItem)fo;
 
-                    outP.Add(bi.GetValueForProperty("ObjectId"));
-                    outP.Add(bi.GetValueForProperty("ObjectType"));
-                    outP.Add(bi.GetValueForProperty("Title"));
-                    outP.Add(bi.GetValueForProperty("Permissions"));
-                    outP.Add(bi.GetValueForProperty("ProjectId"));
-                    outP.Add(bi.GetValueForProperty("ProjectType"));
-                    outP.Add(bi.GetValueForProperty("ProjectName"));
-                    outDparam = implementedClass.createDownloadObjects(outP);
-                    outData.Add(outDparam);
+                    itemParams.Add(bi.GetValueForProperty("ObjectId"));
+                    itemParams.Add(bi.GetValueForProperty("ObjectType"));
+                    itemParams.Add(bi.GetValueForProperty("Title"));
+                    itemParams.Add(bi.GetValueForProperty("Permissions"));
+                    itemParams.Add(bi.GetValueForProperty("ProjectId"));
+                    itemParams.Add(bi.GetValueForProperty("ProjectType"));
+                    itemParams.Add(bi.GetValueForProperty("ProjectName"));
+                    downloadObject = implementedClass.createDownloadObjects(itemParams);
+                    outData.Add(downloadObject);
                 }
             }
             // The session id and the destination come first, followed by one entry per recognised
@@ -1108,13 +1108,13 @@ namespace SelriLio
                     psl.Add(objectid);
                     psl.Add(title);
                     psl.Add(objecttype);
-                    IList objArrayAll = new System.Collections.ArrayList();
+                    IList folderElements = new System.Collections.ArrayList();
                     // getFolderElements returns three lists in fixed positions: subfolders at 0,
                     // documents at 1, binders at 2.
-                    objArrayAll = implementedClass.getFolderElements(psl);
-                    folderslist = (IList)objArrayAll[0];
-                    docslist = (IList)objArrayAll[1];
-                    binlist = (IList)objArrayAll[2];
+                    folderElements = implementedClass.getFolderElements(psl);
+                    folderslist = (IList)folderElements[0];
+                    docslist = (IList)folderElements[1];
+                    binlist = (IList)folderElements[2];
 
                     foreach (projectColl pro in folderslist)
                     {

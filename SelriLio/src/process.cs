@@ -128,12 +128,11 @@ namespace SelriLio
 		}
 
 		/// <summary>
-		/// Returning 0 allows every drop operation.
+		/// No drop effect is offered, so nothing can be dropped on a process node.
 		/// </summary>
 		public override int DropEffect(int grfKeyState, long pt)
 		{
-			int lngRetVal = 0; //This allows all operations
-			return lngRetVal;
+			return DROPEFFECT_NONE;
 		}
 
 		public override ShellMenuItem[] MenuItems

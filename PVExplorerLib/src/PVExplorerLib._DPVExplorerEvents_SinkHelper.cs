@@ -194,9 +194,9 @@ namespace PVExplorerLib {
         public int m_dwCookie;
         
         /// <summary>
-        /// The short a is forwarded unchanged. This event passes nothing back to the control.
+        /// The short DisplayMode is forwarded unchanged. This event passes nothing back to the control.
         /// </summary>
-        public void TreeViewPushPinClicked(short a) {
+        public void TreeViewPushPinClicked(short DisplayMode) {
             // The field is copied to a local before the null test. If another thread clears or
             // replaces the field between the test and the call, this still cannot throw a
             // NullReferenceException. Every forwarding method below uses the same pattern, so keep
@@ -206,7 +206,7 @@ namespace PVExplorerLib {
                 // An exception thrown by a handler is not caught here. It goes back to the calling
                 // COM component as a failure result. If the delegate is multicast, any handlers
                 // after the one that threw do not run.
-                handler(a);
+                handler(DisplayMode);
             }
         }
         
@@ -215,42 +215,42 @@ namespace PVExplorerLib {
         /// by-reference argument here, so it cannot change what the control does after a database
         /// error.
         /// </summary>
-        public void DBError(int a, int b, string c, string d) {
+        public void DBError(int DBAction, int DBCode, string Description, string ExtendedMessage) {
             _DPVExplorerEvents_DBErrorEventHandler handler = this.m_DBErrorDelegate;
             if ((handler != null)) {
-                handler(a, b, c, d);
+                handler(DBAction, DBCode, Description, ExtendedMessage);
             }
         }
         
-        public void DBAfterAddItem(Node a, ListItem b) {
+        public void DBAfterAddItem(Node Node, ListItem Item) {
             _DPVExplorerEvents_DBAfterAddItemEventHandler handler = this.m_DBAfterAddItemDelegate;
             if ((handler != null)) {
-                handler(a, b);
+                handler(Node, Item);
             }
         }
         
-        public void TreeViewDropFile(object a, short b, short c, string d) {
+        public void TreeViewDropFile(object Node, short FileCount, short CurrentCount, string FileName) {
             _DPVExplorerEvents_TreeViewDropFileEventHandler handler = this.m_TreeViewDropFileDelegate;
             if ((handler != null)) {
-                handler(a, b, c, d);
+                handler(Node, FileCount, CurrentCount, FileName);
             }
         }
         
-        public void PaneHeightChanged(short a, short b) {
+        public void PaneHeightChanged(short TopPaneHeight, short BottomPaneHeight) {
             _DPVExplorerEvents_PaneHeightChangedEventHandler handler = this.m_PaneHeightChangedDelegate;
             if ((handler != null)) {
-                handler(a, b);
+                handler(TopPaneHeight, BottomPaneHeight);
             }
         }
         
         /// <summary>
-        /// The bool a is passed by value. Changing it inside a handler has no effect on the
+        /// The bool Drop is passed by value. Changing it inside a handler has no effect on the
         /// control.
         /// </summary>
-        public void TreeViewDropDown(bool a) {
+        public void TreeViewDropDown(bool Drop) {
             _DPVExplorerEvents_TreeViewDropDownEventHandler handler = this.m_TreeViewDropDownDelegate;
             if ((handler != null)) {
-                handler(a);
+                handler(Drop);
             }
         }
         
@@ -259,19 +259,19 @@ namespace PVExplorerLib {
         /// what the control reads after this returns. With no handler attached, the flag goes back
         /// exactly as the control sent it.
         /// </summary>
-        public void BeforeWebNavigate(object a, Node b, string c, ref bool d) {
+        public void BeforeWebNavigate(object WebBrowser, Node Node, string CurrentURL, ref bool Handled) {
             _DPVExplorerEvents_BeforeWebNavigateEventHandler handler = this.m_BeforeWebNavigateDelegate;
             if ((handler != null)) {
                 // With a multicast delegate, each handler sees the flag as the previous handler
                 // left it. The value written by the last handler is the one the control gets.
-                handler(a, b, c, ref d);
+                handler(WebBrowser, Node, CurrentURL, ref Handled);
             }
         }
         
-        public void AfterTreeViewTabChange(TreeView a) {
+        public void AfterTreeViewTabChange(TreeView NewTreeView) {
             _DPVExplorerEvents_AfterTreeViewTabChangeEventHandler handler = this.m_AfterTreeViewTabChangeDelegate;
             if ((handler != null)) {
-                handler(a);
+                handler(NewTreeView);
             }
         }
         
@@ -279,35 +279,35 @@ namespace PVExplorerLib {
         /// The ref flag lets a handler answer before the tree view tab changes. Without a handler,
         /// the control gets the flag back unchanged.
         /// </summary>
-        public void BeforeTreeViewTabChange(TreeView a, ref bool b) {
+        public void BeforeTreeViewTabChange(TreeView OldTreeView, ref bool CancelEvent) {
             _DPVExplorerEvents_BeforeTreeViewTabChangeEventHandler handler = this.m_BeforeTreeViewTabChangeDelegate;
             if ((handler != null)) {
-                handler(a, ref b);
+                handler(OldTreeView, ref CancelEvent);
             }
         }
         
-        public void AfterResultsTabChange(Node a, Tab b) {
+        public void AfterResultsTabChange(Node Node, Tab NewTab) {
             _DPVExplorerEvents_AfterResultsTabChangeEventHandler handler = this.m_AfterResultsTabChangeDelegate;
             if ((handler != null)) {
-                handler(a, b);
+                handler(Node, NewTab);
             }
         }
         
         /// <summary>
-        /// Same by-reference rule as BeforeTreeViewTabChange. The handler's final value of c is
+        /// Same by-reference rule as BeforeTreeViewTabChange. The handler's final value of CancelEvent is
         /// what goes back to the control.
         /// </summary>
-        public void BeforeResultsTabChange(Node a, Tab b, ref bool c) {
+        public void BeforeResultsTabChange(Node Node, Tab OldTab, ref bool CancelEvent) {
             _DPVExplorerEvents_BeforeResultsTabChangeEventHandler handler = this.m_BeforeResultsTabChangeDelegate;
             if ((handler != null)) {
-                handler(a, b, ref c);
+                handler(Node, OldTab, ref CancelEvent);
             }
         }
         
-        public void BeforeDisplayResultsPane(Node a) {
+        public void BeforeDisplayResultsPane(Node Node) {
             _DPVExplorerEvents_BeforeDisplayResultsPaneEventHandler handler = this.m_BeforeDisplayResultsPaneDelegate;
             if ((handler != null)) {
-                handler(a);
+                handler(Node);
             }
         }
         
@@ -319,42 +319,42 @@ namespace PVExplorerLib {
         }
         
         /// <summary>
-        /// Only d is passed by reference. Changes a handler makes to a, b or c are not seen by the
+        /// Only Handled is passed by reference. Changes a handler makes to Button, xPos or yPos are not seen by the
         /// control.
         /// </summary>
-        public void ToolBarDropDown(int a, int b, int c, ref bool d) {
+        public void ToolBarDropDown(int Button, int xPos, int yPos, ref bool Handled) {
             _DPVExplorerEvents_ToolBarDropDownEventHandler handler = this.m_ToolBarDropDownDelegate;
             if ((handler != null)) {
-                handler(a, b, c, ref d);
+                handler(Button, xPos, yPos, ref Handled);
             }
         }
         
-        public void AfterLoadDataTableListItems(Node a) {
+        public void AfterLoadDataTableListItems(Node Node) {
             _DPVExplorerEvents_AfterLoadDataTableListItemsEventHandler handler = this.m_AfterLoadDataTableListItemsDelegate;
             if ((handler != null)) {
-                handler(a);
+                handler(Node);
             }
         }
         
         /// <summary>
-        /// A handler can set b before the list items load. The control reads it back after this
+        /// A handler can set bCancel before the list items load. The control reads it back after this
         /// method returns.
         /// </summary>
-        public void BeforeLoadDataTableListItems(Node a, ref bool b) {
+        public void BeforeLoadDataTableListItems(Node Node, ref bool bCancel) {
             _DPVExplorerEvents_BeforeLoadDataTableListItemsEventHandler handler = this.m_BeforeLoadDataTableListItemsDelegate;
             if ((handler != null)) {
-                handler(a, ref b);
+                handler(Node, ref bCancel);
             }
         }
         
         /// <summary>
-        /// Only c goes back to the control. The command id and the object in b are forwarded as
+        /// Only Handled goes back to the control. The command id and the object in Data are forwarded as
         /// given.
         /// </summary>
-        public void ToolBarCommand(int a, object b, ref bool c) {
+        public void ToolBarCommand(int Button, object Data, ref bool Handled) {
             _DPVExplorerEvents_ToolBarCommandEventHandler handler = this.m_ToolBarCommandDelegate;
             if ((handler != null)) {
-                handler(a, b, ref c);
+                handler(Button, Data, ref Handled);
             }
         }
         
@@ -362,42 +362,42 @@ namespace PVExplorerLib {
         /// The UMD events identify an item by an int, not by a ListItem object. Handlers receive
         /// only that number.
         /// </summary>
-        public void AfterItemSelectionChangeUMD(int a) {
+        public void AfterItemSelectionChangeUMD(int nItem) {
             _DPVExplorerEvents_AfterItemSelectionChangeUMDEventHandler handler = this.m_AfterItemSelectionChangeUMDDelegate;
             if ((handler != null)) {
-                handler(a);
+                handler(nItem);
             }
         }
         
         /// <summary>
-        /// The check state b is passed by value. A handler cannot veto the check through this
+        /// The check state Checked is passed by value. A handler cannot veto the check through this
         /// event.
         /// </summary>
-        public void ItemCheckUMD(int a, bool b) {
+        public void ItemCheckUMD(int Item, bool Checked) {
             _DPVExplorerEvents_ItemCheckUMDEventHandler handler = this.m_ItemCheckUMDDelegate;
             if ((handler != null)) {
-                handler(a, b);
+                handler(Item, Checked);
             }
         }
         
-        public void ItemCheck(ListItem a, bool b) {
+        public void ItemCheck(ListItem Item, bool Checked) {
             _DPVExplorerEvents_ItemCheckEventHandler handler = this.m_ItemCheckDelegate;
             if ((handler != null)) {
-                handler(a, b);
+                handler(Item, Checked);
             }
         }
         
-        public void NodeCheck(Node a, bool b) {
+        public void NodeCheck(Node Node, bool Checked) {
             _DPVExplorerEvents_NodeCheckEventHandler handler = this.m_NodeCheckDelegate;
             if ((handler != null)) {
-                handler(a, b);
+                handler(Node, Checked);
             }
         }
         
-        public void AfterDBAddParentNode(Node a) {
+        public void AfterDBAddParentNode(Node Node) {
             _DPVExplorerEvents_AfterDBAddParentNodeEventHandler handler = this.m_AfterDBAddParentNodeDelegate;
             if ((handler != null)) {
-                handler(a);
+                handler(Node);
             }
         }
         
@@ -405,13 +405,13 @@ namespace PVExplorerLib {
         /// Both the string and the flag are passed by reference. A handler may replace the string
         /// as well as set the flag, and the control receives both values.
         /// </summary>
-        public void BeforeDBAddParentNode(ref string a, ref bool b) {
+        public void BeforeDBAddParentNode(ref string szText, ref bool Cancel) {
             _DPVExplorerEvents_BeforeDBAddParentNodeEventHandler handler = this.m_BeforeDBAddParentNodeDelegate;
             if ((handler != null)) {
                 // The order of ref arguments must match the delegate's signature. Swapping them
                 // would compile only if the types also match, so check the handler delegate when
                 // editing.
-                handler(ref a, ref b);
+                handler(ref szText, ref Cancel);
             }
         }
         
@@ -423,152 +423,152 @@ namespace PVExplorerLib {
         }
         
         /// <summary>
-        /// The flag a is the only argument. The control reads back the handler's value before
+        /// The flag Cancel is the only argument. The control reads back the handler's value before
         /// auto-configuring.
         /// </summary>
-        public void BeforeDBAutoConfig(ref bool a) {
+        public void BeforeDBAutoConfig(ref bool Cancel) {
             _DPVExplorerEvents_BeforeDBAutoConfigEventHandler handler = this.m_BeforeDBAutoConfigDelegate;
             if ((handler != null)) {
-                handler(ref a);
+                handler(ref Cancel);
             }
         }
         
-        public void AfterDBAddNode(Node a) {
+        public void AfterDBAddNode(Node Node) {
             _DPVExplorerEvents_AfterDBAddNodeEventHandler handler = this.m_AfterDBAddNodeDelegate;
             if ((handler != null)) {
-                handler(a);
+                handler(Node);
             }
         }
         
         /// <summary>
-        /// Node a is forwarded as given. The string b and the flag c are passed by reference and go
+        /// Node Parent is forwarded as given. The string szText and the flag Cancel are passed by reference and go
         /// back to the control with whatever values the handler leaves.
         /// </summary>
-        public void BeforeDBAddNode(Node a, ref string b, ref bool c) {
+        public void BeforeDBAddNode(Node Parent, ref string szText, ref bool Cancel) {
             _DPVExplorerEvents_BeforeDBAddNodeEventHandler handler = this.m_BeforeDBAddNodeDelegate;
             if ((handler != null)) {
-                handler(a, ref b, ref c);
+                handler(Parent, ref szText, ref Cancel);
             }
         }
         
         /// <summary>
-        /// The pvxDragOver value c and the flag d are both passed by reference. A handler can
+        /// The pvxDragOver value Effect and the flag Handled are both passed by reference. A handler can
         /// change either during the drag, and the control reads both after each call.
         /// </summary>
-        public void ListViewDragOver(int a, int b, ref pvxDragOver c, ref bool d) {
+        public void ListViewDragOver(int ItemIndex, int KeyState, ref pvxDragOver Effect, ref bool Handled) {
             _DPVExplorerEvents_ListViewDragOverEventHandler handler = this.m_ListViewDragOverDelegate;
             if ((handler != null)) {
-                handler(a, b, ref c, ref d);
+                handler(ItemIndex, KeyState, ref Effect, ref Handled);
             }
         }
         
         /// <summary>
-        /// Only the flag c is passed back. The edited item a and the short b are forwarded as
+        /// Only the flag Cancel is passed back. The edited item ListItem and the short SubItem are forwarded as
         /// given.
         /// </summary>
-        public void AfterSubItemLabelEdit(object a, short b, ref bool c) {
+        public void AfterSubItemLabelEdit(object ListItem, short SubItem, ref bool Cancel) {
             _DPVExplorerEvents_AfterSubItemLabelEditEventHandler handler = this.m_AfterSubItemLabelEditDelegate;
             if ((handler != null)) {
-                handler(a, b, ref c);
+                handler(ListItem, SubItem, ref Cancel);
             }
         }
         
         /// <summary>
         /// This UMD variant passes short indices and the text as a string instead of an item
-        /// object. Only d returns to the control.
+        /// object. Only Cancel returns to the control.
         /// </summary>
-        public void AfterSubItemLabelEditUMD(short a, short b, string c, ref bool d) {
+        public void AfterSubItemLabelEditUMD(short Item, short SubItem, string newText, ref bool Cancel) {
             _DPVExplorerEvents_AfterSubItemLabelEditUMDEventHandler handler = this.m_AfterSubItemLabelEditUMDDelegate;
             if ((handler != null)) {
-                handler(a, b, c, ref d);
+                handler(Item, SubItem, newText, ref Cancel);
             }
         }
         
-        public void BeforeSubItemLabelEditUMD(short a, short b, string c, ref bool d) {
+        public void BeforeSubItemLabelEditUMD(short Item, short SubItem, string Text, ref bool Cancel) {
             _DPVExplorerEvents_BeforeSubItemLabelEditUMDEventHandler handler = this.m_BeforeSubItemLabelEditUMDDelegate;
             if ((handler != null)) {
-                handler(a, b, c, ref d);
+                handler(Item, SubItem, Text, ref Cancel);
             }
         }
         
-        public void BeforeSubItemLabelEdit(object a, short b, ref bool c) {
+        public void BeforeSubItemLabelEdit(object ListItem, short SubItem, ref bool Cancel) {
             _DPVExplorerEvents_BeforeSubItemLabelEditEventHandler handler = this.m_BeforeSubItemLabelEditDelegate;
             if ((handler != null)) {
-                handler(a, b, ref c);
+                handler(ListItem, SubItem, ref Cancel);
             }
         }
         
         /// <summary>
-        /// This is the tree view version of ListViewDragOver. Here a is an object rather than an
-        /// int, and c and d are passed back the same way.
+        /// This is the tree view version of ListViewDragOver. Here Node is an object rather than an
+        /// int, and DropEffect and Handled are passed back the same way.
         /// </summary>
-        public void TreeViewDragOver(object a, int b, ref pvxDragOver c, ref bool d) {
+        public void TreeViewDragOver(object Node, int KeyState, ref pvxDragOver DropEffect, ref bool Handled) {
             _DPVExplorerEvents_TreeViewDragOverEventHandler handler = this.m_TreeViewDragOverDelegate;
             if ((handler != null)) {
-                handler(a, b, ref c, ref d);
+                handler(Node, KeyState, ref DropEffect, ref Handled);
             }
         }
         
-        public void ItemRightClickUMD(int a) {
+        public void ItemRightClickUMD(int Item) {
             _DPVExplorerEvents_ItemRightClickUMDEventHandler handler = this.m_ItemRightClickUMDDelegate;
             if ((handler != null)) {
-                handler(a);
+                handler(Item);
             }
         }
         
-        public void ItemRightClick(object a) {
+        public void ItemRightClick(object Item) {
             _DPVExplorerEvents_ItemRightClickEventHandler handler = this.m_ItemRightClickDelegate;
             if ((handler != null)) {
-                handler(a);
+                handler(Item);
             }
         }
         
-        public void NodeRightClick(object a) {
+        public void NodeRightClick(object Node) {
             _DPVExplorerEvents_NodeRightClickEventHandler handler = this.m_NodeRightClickDelegate;
             if ((handler != null)) {
-                handler(a);
+                handler(Node);
             }
         }
         
-        public void ItemDblClickUMD(int a) {
+        public void ItemDblClickUMD(int nItem) {
             _DPVExplorerEvents_ItemDblClickUMDEventHandler handler = this.m_ItemDblClickUMDDelegate;
             if ((handler != null)) {
-                handler(a);
+                handler(nItem);
             }
         }
         
-        public void ItemClickUMD(int a) {
+        public void ItemClickUMD(int nItem) {
             _DPVExplorerEvents_ItemClickUMDEventHandler handler = this.m_ItemClickUMDDelegate;
             if ((handler != null)) {
-                handler(a);
+                handler(nItem);
             }
         }
         
         /// <summary>
-        /// The text b is passed by value. Only the flag c is passed back to the control.
+        /// The text ItemText is passed by value. Only the flag Cancel is passed back to the control.
         /// AfterItemLabelEditUMD works the same way.
         /// </summary>
-        public void BeforeItemLabelEditUMD(int a, string b, ref bool c) {
+        public void BeforeItemLabelEditUMD(int nItem, string ItemText, ref bool Cancel) {
             _DPVExplorerEvents_BeforeItemLabelEditUMDEventHandler handler = this.m_BeforeItemLabelEditUMDDelegate;
             if ((handler != null)) {
-                handler(a, b, ref c);
+                handler(nItem, ItemText, ref Cancel);
             }
         }
         
-        public void AfterItemLabelEditUMD(int a, string b, ref bool c) {
+        public void AfterItemLabelEditUMD(int nItem, string ItemText, ref bool Cancel) {
             _DPVExplorerEvents_AfterItemLabelEditUMDEventHandler handler = this.m_AfterItemLabelEditUMDDelegate;
             if ((handler != null)) {
-                handler(a, b, ref c);
+                handler(nItem, ItemText, ref Cancel);
             }
         }
         
         /// <summary>
-        /// Only the flag c is passed back. The two objects are forwarded as given.
+        /// Only the flag Cancel is passed back. The two objects are forwarded as given.
         /// </summary>
-        public void FolderItemAdded(object a, object b, ref bool c) {
+        public void FolderItemAdded(object Node, object Item, ref bool Cancel) {
             _DPVExplorerEvents_FolderItemAddedEventHandler handler = this.m_FolderItemAddedDelegate;
             if ((handler != null)) {
-                handler(a, b, ref c);
+                handler(Node, Item, ref Cancel);
             }
         }
         
@@ -576,17 +576,17 @@ namespace PVExplorerLib {
         /// Both shorts are passed by value. PaneHeightChanged works the same way, and neither can
         /// change the new size.
         /// </summary>
-        public void PaneWidthChanged(short a, short b) {
+        public void PaneWidthChanged(short LeftPaneWidth, short RightPaneWidth) {
             _DPVExplorerEvents_PaneWidthChangedEventHandler handler = this.m_PaneWidthChangedDelegate;
             if ((handler != null)) {
-                handler(a, b);
+                handler(LeftPaneWidth, RightPaneWidth);
             }
         }
         
-        public void EndCut(short a, object b) {
+        public void EndCut(short PaneID, object PaneObject) {
             _DPVExplorerEvents_EndCutEventHandler handler = this.m_EndCutDelegate;
             if ((handler != null)) {
-                handler(a, b);
+                handler(PaneID, PaneObject);
             }
         }
         
@@ -594,90 +594,90 @@ namespace PVExplorerLib {
         /// The cut, copy and paste per-node and per-item events all pass one flag back by
         /// reference. The control sees each handler's final value.
         /// </summary>
-        public void CutTreeViewNode(object a, ref bool b) {
+        public void CutTreeViewNode(object Node, ref bool Cancel) {
             _DPVExplorerEvents_CutTreeViewNodeEventHandler handler = this.m_CutTreeViewNodeDelegate;
             if ((handler != null)) {
-                handler(a, ref b);
+                handler(Node, ref Cancel);
             }
         }
         
-        public void CutListViewItem(object a, ref bool b) {
+        public void CutListViewItem(object Item, ref bool Cancel) {
             _DPVExplorerEvents_CutListViewItemEventHandler handler = this.m_CutListViewItemDelegate;
             if ((handler != null)) {
-                handler(a, ref b);
+                handler(Item, ref Cancel);
             }
         }
         
         /// <summary>
-        /// Only c is passed back. The Begin events take a flag, but EndCut and EndPaste do not.
+        /// Only Cancel is passed back. The Begin events take a flag, but EndCut and EndPaste do not.
         /// </summary>
-        public void BeginCut(short a, object b, ref bool c) {
+        public void BeginCut(short PaneID, object PaneObject, ref bool Cancel) {
             _DPVExplorerEvents_BeginCutEventHandler handler = this.m_BeginCutDelegate;
             if ((handler != null)) {
-                handler(a, b, ref c);
+                handler(PaneID, PaneObject, ref Cancel);
             }
         }
         
-        public void PasteTreeViewNode(object a, ref bool b) {
+        public void PasteTreeViewNode(object Node, ref bool Cancel) {
             _DPVExplorerEvents_PasteTreeViewNodeEventHandler handler = this.m_PasteTreeViewNodeDelegate;
             if ((handler != null)) {
-                handler(a, ref b);
+                handler(Node, ref Cancel);
             }
         }
         
-        public void PasteListViewItem(object a, ref bool b) {
+        public void PasteListViewItem(object Item, ref bool Cancel) {
             _DPVExplorerEvents_PasteListViewItemEventHandler handler = this.m_PasteListViewItemDelegate;
             if ((handler != null)) {
-                handler(a, ref b);
+                handler(Item, ref Cancel);
             }
         }
         
-        public void CopyTreeViewNode(object a, ref bool b) {
+        public void CopyTreeViewNode(object Node, ref bool Cancel) {
             _DPVExplorerEvents_CopyTreeViewNodeEventHandler handler = this.m_CopyTreeViewNodeDelegate;
             if ((handler != null)) {
-                handler(a, ref b);
+                handler(Node, ref Cancel);
             }
         }
         
-        public void CopyListViewItem(object a, ref bool b) {
+        public void CopyListViewItem(object Item, ref bool Cancel) {
             _DPVExplorerEvents_CopyListViewItemEventHandler handler = this.m_CopyListViewItemDelegate;
             if ((handler != null)) {
-                handler(a, ref b);
+                handler(Item, ref Cancel);
             }
         }
         
-        public void EndPaste(short a, object b) {
+        public void EndPaste(short PaneID, object PaneObject) {
             _DPVExplorerEvents_EndPasteEventHandler handler = this.m_EndPasteDelegate;
             if ((handler != null)) {
-                handler(a, b);
+                handler(PaneID, PaneObject);
             }
         }
         
         /// <summary>
         /// EndCopy is the only event here that passes an int back by reference. A handler may
-        /// overwrite c, and the control gets the new value.
+        /// overwrite UserData, and the control gets the new value.
         /// </summary>
-        public void EndCopy(short a, object b, ref int c) {
+        public void EndCopy(short PaneID, object PaneObject, ref int UserData) {
             _DPVExplorerEvents_EndCopyEventHandler handler = this.m_EndCopyDelegate;
             if ((handler != null)) {
-                handler(a, b, ref c);
+                handler(PaneID, PaneObject, ref UserData);
             }
         }
         
         /// <summary>
-        /// Of the five arguments, only e is passed back. The int d is passed by value.
+        /// Of the five arguments, only Cancel is passed back. The int UserData is passed by value.
         /// </summary>
-        public void BeginPaste(short a, object b, object c, int d, ref bool e) {
+        public void BeginPaste(short PaneID, object PaneObject, object PasteToObject, int UserData, ref bool Cancel) {
             _DPVExplorerEvents_BeginPasteEventHandler handler = this.m_BeginPasteDelegate;
             if ((handler != null)) {
-                handler(a, b, c, d, ref e);
+                handler(PaneID, PaneObject, PasteToObject, UserData, ref Cancel);
             }
         }
         
-        public void BeginCopy(short a, object b, ref bool c) {
+        public void BeginCopy(short PaneID, object PaneObject, ref bool Cancel) {
             _DPVExplorerEvents_BeginCopyEventHandler handler = this.m_BeginCopyDelegate;
             if ((handler != null)) {
-                handler(a, b, ref c);
+                handler(PaneID, PaneObject, ref Cancel);
             }
         }
         
@@ -685,63 +685,63 @@ namespace PVExplorerLib {
         /// Mouse events pass nothing back, so a handler cannot change what the control does with
         /// them. MouseDownEvent and MouseMoveEvent have the same signature.
         /// </summary>
-        public void MouseUpEvent(short a, short b, short c, int d, int e) {
+        public void MouseUpEvent(short PaneID, short Button, short Shift, int x, int y) {
             _DPVExplorerEvents_MouseUpEventEventHandler handler = this.m_MouseUpEventDelegate;
             if ((handler != null)) {
-                handler(a, b, c, d, e);
+                handler(PaneID, Button, Shift, x, y);
             }
         }
         
-        public void MouseDownEvent(short a, short b, short c, int d, int e) {
+        public void MouseDownEvent(short PaneID, short Button, short Shift, int x, int y) {
             _DPVExplorerEvents_MouseDownEventEventHandler handler = this.m_MouseDownEventDelegate;
             if ((handler != null)) {
-                handler(a, b, c, d, e);
+                handler(PaneID, Button, Shift, x, y);
             }
         }
         
-        public void LostFocusEvent(short a) {
+        public void LostFocusEvent(short PaneID) {
             _DPVExplorerEvents_LostFocusEventEventHandler handler = this.m_LostFocusEventDelegate;
             if ((handler != null)) {
-                handler(a);
+                handler(PaneID);
             }
         }
         
-        public void MouseMoveEvent(short a, short b, short c, int d, int e) {
+        public void MouseMoveEvent(short PaneID, short Button, short Shift, int x, int y) {
             _DPVExplorerEvents_MouseMoveEventEventHandler handler = this.m_MouseMoveEventDelegate;
             if ((handler != null)) {
-                handler(a, b, c, d, e);
+                handler(PaneID, Button, Shift, x, y);
             }
         }
         
-        public void GotFocusEvent(short a) {
+        public void GotFocusEvent(short PaneID) {
             _DPVExplorerEvents_GotFocusEventEventHandler handler = this.m_GotFocusEventDelegate;
             if ((handler != null)) {
-                handler(a);
+                handler(PaneID);
             }
         }
         
         /// <summary>
-        /// In each key event, d is the only value passed back. KeyPressEvent and KeyDownEvent
+        /// In each key event, Cancel is the only value passed back. KeyPressEvent and KeyDownEvent
         /// follow the same pattern.
         /// </summary>
-        public void KeyUpEvent(short a, short b, short c, ref bool d) {
+        public void KeyUpEvent(short PaneID, short KeyCode, short Shift, ref bool Cancel) {
             _DPVExplorerEvents_KeyUpEventEventHandler handler = this.m_KeyUpEventDelegate;
             if ((handler != null)) {
-                handler(a, b, c, ref d);
+                handler(PaneID, KeyCode, Shift, ref Cancel);
             }
         }
         
-        public void KeyPressEvent(short a, short b, short c, ref bool d) {
+        public void KeyPressEvent(short PaneID, short KeyCode, short Shift, ref bool Cancel) {
             _DPVExplorerEvents_KeyPressEventEventHandler handler = this.m_KeyPressEventDelegate;
             if ((handler != null)) {
-                handler(a, b, c, ref d);
+                handler(PaneID, KeyCode, Shift, ref Cancel);
             }
         }
         
-        public void KeyDownEvent(short a, short b, short c, ref bool d) {
+        public void KeyDownEvent(short PaneID, short KeyCode, short Shift, ref bool Cancel) {
             _DPVExplorerEvents_KeyDownEventEventHandler handler = this.m_KeyDownEventDelegate;
             if ((handler != null)) {
-                handler(a, b, c, ref d);
+                handler(PaneID, KeyCode, Shift, ref Cancel);
             }
         }
         
@@ -749,39 +749,39 @@ namespace PVExplorerLib {
         /// NodeDeleted has no flag to pass back, unlike NodeAdded, so a handler cannot refuse the
         /// deletion through this call.
         /// </summary>
-        public void NodeDeleted(object a) {
+        public void NodeDeleted(object Node) {
             _DPVExplorerEvents_NodeDeletedEventHandler handler = this.m_NodeDeletedDelegate;
             if ((handler != null)) {
-                handler(a);
+                handler(Node);
             }
         }
         
         /// <summary>
-        /// A handler can set b in response to a node being added. The control reads b back after
+        /// A handler can set Cancel in response to a node being added. The control reads Cancel back after
         /// the call.
         /// </summary>
-        public void NodeAdded(object a, ref bool b) {
+        public void NodeAdded(object Node, ref bool Cancel) {
             _DPVExplorerEvents_NodeAddedEventHandler handler = this.m_NodeAddedDelegate;
             if ((handler != null)) {
-                handler(a, ref b);
+                handler(Node, ref Cancel);
             }
         }
         
-        public void ItemAdded(object a, object b, ref bool c) {
+        public void ItemAdded(object ListItems, object Item, ref bool Cancel) {
             _DPVExplorerEvents_ItemAddedEventHandler handler = this.m_ItemAddedDelegate;
             if ((handler != null)) {
-                handler(a, b, ref c);
+                handler(ListItems, Item, ref Cancel);
             }
         }
         
         /// <summary>
-        /// The two objects are forwarded as given, and only the flag c is passed back. ItemAdded
+        /// The two objects are forwarded as given, and only the flag Cancel is passed back. ItemAdded
         /// has the same shape.
         /// </summary>
-        public void ItemDeleted(object a, object b, ref bool c) {
+        public void ItemDeleted(object ListItems, object Item, ref bool Cancel) {
             _DPVExplorerEvents_ItemDeletedEventHandler handler = this.m_ItemDeletedDelegate;
             if ((handler != null)) {
-                handler(a, b, ref c);
+                handler(ListItems, Item, ref Cancel);
             }
         }
         
@@ -789,27 +789,27 @@ namespace PVExplorerLib {
         /// Collapsing and Expanding pass a flag back, but Collapse and Expand do not. Only the
         /// "-ing" forms let a handler affect the control's result.
         /// </summary>
-        public void Collapsing(object a, ref bool b) {
+        public void Collapsing(object Node, ref bool bCancel) {
             _DPVExplorerEvents_CollapsingEventHandler handler = this.m_CollapsingDelegate;
             if ((handler != null)) {
-                handler(a, ref b);
+                handler(Node, ref bCancel);
             }
         }
         
-        public void Expanding(object a, ref bool b) {
+        public void Expanding(object Node, ref bool bCancel) {
             _DPVExplorerEvents_ExpandingEventHandler handler = this.m_ExpandingDelegate;
             if ((handler != null)) {
-                handler(a, ref b);
+                handler(Node, ref bCancel);
             }
         }
         
         /// <summary>
-        /// Only c is passed back to the control. a and b are forwarded unchanged.
+        /// Only Cancel is passed back to the control. Node and ListView are forwarded unchanged.
         /// </summary>
-        public void Display(object a, object b, ref bool c) {
+        public void Display(object Node, object ListView, ref bool Cancel) {
             _DPVExplorerEvents_DisplayEventHandler handler = this.m_DisplayDelegate;
             if ((handler != null)) {
-                handler(a, b, ref c);
+                handler(Node, ListView, ref Cancel);
             }
         }
         
@@ -817,112 +817,112 @@ namespace PVExplorerLib {
         /// The After label-edit events still carry a ref flag, so the control reads a handler's
         /// answer back after the edit.
         /// </summary>
-        public void AfterNodeLabelEdit(object a, ref bool b) {
+        public void AfterNodeLabelEdit(object Node, ref bool Cancel) {
             _DPVExplorerEvents_AfterNodeLabelEditEventHandler handler = this.m_AfterNodeLabelEditDelegate;
             if ((handler != null)) {
-                handler(a, ref b);
+                handler(Node, ref Cancel);
             }
         }
         
-        public void AfterItemLabelEdit(object a, ref bool b) {
+        public void AfterItemLabelEdit(object Item, ref bool Cancel) {
             _DPVExplorerEvents_AfterItemLabelEditEventHandler handler = this.m_AfterItemLabelEditDelegate;
             if ((handler != null)) {
-                handler(a, ref b);
+                handler(Item, ref Cancel);
             }
         }
         
-        public void BeforeItemLabelEdit(object a, ref bool b) {
+        public void BeforeItemLabelEdit(object Item, ref bool Cancel) {
             _DPVExplorerEvents_BeforeItemLabelEditEventHandler handler = this.m_BeforeItemLabelEditDelegate;
             if ((handler != null)) {
-                handler(a, ref b);
+                handler(Item, ref Cancel);
             }
         }
         
-        public void BeforeNodeLabelEdit(object a, ref bool b) {
+        public void BeforeNodeLabelEdit(object Node, ref bool Cancel) {
             _DPVExplorerEvents_BeforeNodeLabelEditEventHandler handler = this.m_BeforeNodeLabelEditDelegate;
             if ((handler != null)) {
-                handler(a, ref b);
+                handler(Node, ref Cancel);
             }
         }
         
-        public void AfterItemSelectionChange(object a) {
+        public void AfterItemSelectionChange(object NewItem) {
             _DPVExplorerEvents_AfterItemSelectionChangeEventHandler handler = this.m_AfterItemSelectionChangeDelegate;
             if ((handler != null)) {
-                handler(a);
+                handler(NewItem);
             }
         }
         
-        public void AfterNodeSelectionChange(object a) {
+        public void AfterNodeSelectionChange(object NewNode) {
             _DPVExplorerEvents_AfterNodeSelectionChangeEventHandler handler = this.m_AfterNodeSelectionChangeDelegate;
             if ((handler != null)) {
-                handler(a);
+                handler(NewNode);
             }
         }
         
         /// <summary>
-        /// The two objects are forwarded as given, and the handler's final c goes back to the
+        /// The two objects are forwarded as given, and the handler's final Cancel goes back to the
         /// control. BeforeNodeSelectionChange works the same way.
         /// </summary>
-        public void BeforeItemSelectionChange(object a, object b, ref bool c) {
+        public void BeforeItemSelectionChange(object OldItem, object NewItem, ref bool Cancel) {
             _DPVExplorerEvents_BeforeItemSelectionChangeEventHandler handler = this.m_BeforeItemSelectionChangeDelegate;
             if ((handler != null)) {
-                handler(a, b, ref c);
+                handler(OldItem, NewItem, ref Cancel);
             }
         }
         
-        public void BeforeNodeSelectionChange(object a, object b, ref bool c) {
+        public void BeforeNodeSelectionChange(object OldNode, object NewNode, ref bool Cancel) {
             _DPVExplorerEvents_BeforeNodeSelectionChangeEventHandler handler = this.m_BeforeNodeSelectionChangeDelegate;
             if ((handler != null)) {
-                handler(a, b, ref c);
+                handler(OldNode, NewNode, ref Cancel);
             }
         }
         
-        public void ColumnClick(object a) {
+        public void ColumnClick(object Column) {
             _DPVExplorerEvents_ColumnClickEventHandler handler = this.m_ColumnClickDelegate;
             if ((handler != null)) {
-                handler(a);
+                handler(Column);
             }
         }
         
-        public void NodeDblClick(object a) {
+        public void NodeDblClick(object Node) {
             _DPVExplorerEvents_NodeDblClickEventHandler handler = this.m_NodeDblClickDelegate;
             if ((handler != null)) {
-                handler(a);
+                handler(Node);
             }
         }
         
-        public void ItemDblClick(object a) {
+        public void ItemDblClick(object Item) {
             _DPVExplorerEvents_ItemDblClickEventHandler handler = this.m_ItemDblClickDelegate;
             if ((handler != null)) {
-                handler(a);
+                handler(Item);
             }
         }
         
-        public void ItemClick(object a) {
+        public void ItemClick(object Item) {
             _DPVExplorerEvents_ItemClickEventHandler handler = this.m_ItemClickDelegate;
             if ((handler != null)) {
-                handler(a);
+                handler(Item);
             }
         }
         
-        public void NodeClick(object a) {
+        public void NodeClick(object Node) {
             _DPVExplorerEvents_NodeClickEventHandler handler = this.m_NodeClickDelegate;
             if ((handler != null)) {
-                handler(a);
+                handler(Node);
             }
         }
         
-        public void Expand(object a) {
+        public void Expand(object Node) {
             _DPVExplorerEvents_ExpandEventHandler handler = this.m_ExpandDelegate;
             if ((handler != null)) {
-                handler(a);
+                handler(Node);
             }
         }
         
-        public void Collapse(object a) {
+        public void Collapse(object Node) {
             _DPVExplorerEvents_CollapseEventHandler handler = this.m_CollapseDelegate;
             if ((handler != null)) {
-                handler(a);
+                handler(Node);
             }
         }
         

@@ -246,7 +246,7 @@ namespace errorHelper {
              * otherwise we need to iterate through it and grab errors
              */
             if (!(tmpColl==null)) {
-                // Only the count is read through ICollection; every element must be a
+                // Every element of the list must be a
                 // CErrorObjectColl or the cast below throws.
                 int tmpCollSize = tmpColl.Count;//Get Collection Size
                 int errCnt;
